@@ -1,0 +1,15 @@
+/// <summary>
+/// The named parts of a day.
+/// </summary>
+public enum PartsOfDay
+{
+    Morning,
+    EarlyMorning,
+    LateMorning,
+    Afternoon,
+    EarlyAfternoon,
+    LateAfternoon,
+    Evening,
+    EarlyEvening,
+    Night
+}
