@@ -1,6 +1,5 @@
 using MvvmCross;
 using MvvmCross.Navigation;
-using MvvmCross.Plugin;
 using MvvmCross.ViewModels;
 using MvvmCrossLib.Helper.Logs;
 using MvvmCrossLib.Helper.Logs.TheWatchOwl;

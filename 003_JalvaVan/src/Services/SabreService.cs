@@ -113,7 +113,7 @@ namespace JalvaVan.Services
             // throws.
             FlightQuery query = baseQuery as FlightQuery;
             // Cabin class filtering is always added to whatever filter style the query carries.
-            var results = new FlightResultList(query.FlightFilterStyle | FlightResultFilter.FilterStyle.CABIN_CLASS);
+            var results = new FlightResultList(query.FlightFilterStyle | Models.Flight.FlightResultFilter.FilterStyle.CABIN_CLASS);
 
             CancellationToken = cancellationTokenSource;
             if (CancellationToken.IsCancellationRequested)

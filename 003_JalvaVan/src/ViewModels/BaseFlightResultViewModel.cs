@@ -11,8 +11,6 @@ using JalvaVan.Services;
 using JalvaVan.Services.DataStore;
 using JalvaVan.Services.DataStore.Base;
 using static JalvaVan.Helpers.DeveloperOptions;
-using JalvaVan.Helpers.Static;
-using JalvaVan.Services.DataStore.Base.DataService;
 using JalvaVan.Models.Flight;
 using MvvmCross;
 using MvvmCrossLib.Payments.Kiwi;

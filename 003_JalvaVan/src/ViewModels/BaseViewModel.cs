@@ -3,7 +3,6 @@ using System.Linq;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Navigation;
-using MvvmCross.Navigation.EventArguments;
 using MvvmCross.ViewModels;
 using MvvmCrossLib.EventFirer;
 using MvvmCrossLib.Model.UI;

@@ -9,8 +9,8 @@ namespace JalvaVan.ViewModels
     using MvvmCross.Navigation;
     using MvvmCrossLib.EventFirer;
     using MvvmCrossLib.Model.UI;
-    using JalvaVan.Exceptions;
     using JalvaVan.Helpers;
+    using PluginType = JalvaVan.Enums.PluginTypes;
     using JalvaVan.Interfaces;
     using JalvaVan.Models.Call;
     using JalvaVan.Models.Flight.RepeatedSearch;

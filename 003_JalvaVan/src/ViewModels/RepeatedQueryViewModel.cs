@@ -207,7 +207,7 @@ namespace JalvaVan.ViewModels
             var querySettings = new FlightRepeatedQuerySettings
             {
                 LimitPrice = double.Parse(LimitPrice, CultureInfo.InvariantCulture),
-                CurrencyCode = Settings.CurrentCurrency,
+                CurrencyCode = Helpers.Settings.CurrentCurrency,
                 IsRemindTwice = IsRemindTwice,
                 IsRemindFoundResult = IsRemindFoundResult,
             };
@@ -246,7 +246,7 @@ namespace JalvaVan.ViewModels
         private void StartExecute()
         {
 
-            if (!Settings.IsShowAgreementRepeatedSearch)
+            if (!Helpers.Settings.IsShowAgreementRepeatedSearch)
             {
                 var alertItem = new AlertOptionItem
                 {
@@ -257,7 +257,7 @@ namespace JalvaVan.ViewModels
                 };
                 alertItem.OnAcceptClick += delegate
                 {
-                    Settings.IsShowAgreementRepeatedSearch = true;
+                    Helpers.Settings.IsShowAgreementRepeatedSearch = true;
                     OnStartExecute();
                 };
 
@@ -363,7 +363,7 @@ namespace JalvaVan.ViewModels
                     _indexTime = 0;
                 }
                 var time = _timeRepeatTask.ElementAt(_indexTime);
-                Settings.PeriodSecondRepeatedSearch = time.Value.ToString();
+                Helpers.Settings.PeriodSecondRepeatedSearch = time.Value.ToString();
                 ShowAlert("", "Period repeated search is " + time.Key);
                 _indexTime++;
             }

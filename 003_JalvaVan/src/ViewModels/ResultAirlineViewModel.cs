@@ -34,7 +34,7 @@ namespace JalvaVan.ViewModels
             {
                 var group = parameter;
                 GroupName = group.GroupName;
-                SetFlightResults(group.Results);
+                SetFlightResults((System.Collections.Generic.List<FlightSearchResult>)group.Results);
             }
             catch (System.Exception ex)
             {

@@ -5,8 +5,8 @@ namespace JalvaVan.ViewModels
     using MvvmCross.ViewModels;
     using Microsoft.Extensions.Logging;
     using MvvmCross.Navigation;
-    using JalvaVan.Exceptions;
     using JalvaVan.Helpers;
+    using PluginType = JalvaVan.Enums.PluginTypes;
     using JalvaVan.ViewModels.Hotels;
     using JalvaVan.ViewModels.RentalCar;
 
@@ -45,9 +45,9 @@ namespace JalvaVan.ViewModels
             }
             ShowViewModel<MenuViewModel>();
 
-            // NULL means no search type was chosen yet, so flight search is the default.
+            // NONE means no search type was chosen yet, so flight search is the default.
             if (Helpers.Settings.DefaultPluginType == (int)PluginType.FLIGHT ||
-                Helpers.Settings.DefaultPluginType == (int)PluginType.NULL)
+                Helpers.Settings.DefaultPluginType == (int)PluginType.NONE)
             {
                 ShowViewModel<FlightQueryViewModel>();
                 Helpers.Settings.IsFlightQueryViewModelOpen = true;

@@ -16,13 +16,8 @@ namespace JalvaVan.ViewModels
     using JalvaVan.Helpers;
     using JalvaVan.Models.BaseSearchObject;
     using JalvaVan.Services.DataStore.Base;
-    using JalvaVan.Services.DataStore.Flight;
     using JalvaVan.Services.DataStore.Hotels;
-    using JalvaVan.Services.DataStore.RentalCar;
     using JalvaVan.Services.BaseSearchService;
-    using JalvaVan.Services.FlightSearchService;
-    using JalvaVan.Services.HotelSearchService;
-    using JalvaVan.Services.RentalCarSerchService;
 
     /// <summary>
     /// Waiting screen for a running search. Subclasses supply _managerService and _dbQueryStory and

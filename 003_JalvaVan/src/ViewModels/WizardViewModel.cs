@@ -5,30 +5,15 @@ namespace JalvaVan.ViewModels
     using System.Linq;
     using MvvmCross;
     using MvvmCross.Commands;
-    using MvvmCross.Logging;
     using Microsoft.Extensions.Logging;
     using MvvmCross.Navigation;
     using MvvmCross.ViewModels;
     using JalvaVan.Resources.Language;
-    using JalvaVan.DataBase.Entity;
-    using JalvaVan.Exceptions;
     using JalvaVan.Helpers;
-    using JalvaVan.Services.Settings.CurrencyFormat;
-    using JalvaVan.Services.Settings.FormatEmail;
-    using JalvaVan.Services.Settings.FullDateFormat;
-    using JalvaVan.Services.Settings.PhoneLanguage;
-    using JalvaVan.Services.Settings.ShortDateFormat;
-    using JalvaVan.Services.Settings.UnitDistance;
-    using JalvaVan.Services.Settings.UnitTemperature;
     using JalvaVan.ViewModels.Wizard;
     using JalvaVan.ViewModels.Settings;
     using JalvaVan.ViewModels.Settings.CurrencySettings;
-    using JalvaVan.ViewModels.Settings.EmailSettings;
     using JalvaVan.ViewModels.Settings.LanguageSettings;
-    using JalvaVan.ViewModels.Settings.PhoneLanguageFrom;
-    using JalvaVan.ViewModels.Settings.PhoneLanguageTo;
-    using JalvaVan.ViewModels.Settings.UnitDistance;
-    using JalvaVan.ViewModels.Settings.UnitTemperature;
 
     /// <summary>
     /// First-run wizard: an ordered list of pages, welcome first and finish last, with settings

@@ -129,12 +129,12 @@ namespace JalvaVan.Models.BaseSearchObject
         }
 
         /// <summary>
-        /// DAY repeats every 12 hours (43200 s) and DAILY every 24 hours (86400 s); any other
-        /// value, including an unset default, falls to one week (604800 s).
+        /// TWICE_A_DAY (also the unset default) repeats every 12 hours (43200 s) and DAILY every
+        /// 24 hours (86400 s); any other value falls to one week (604800 s).
         /// </summary>
         public int GetPeriodSeconds()
         {
-            if (RemindTwiceTypeValue == RemindTwiceType.DAY)
+            if (RemindTwiceTypeValue == RemindTwiceType.TWICE_A_DAY)
             {
                 return 43200;
             }
@@ -150,7 +150,7 @@ namespace JalvaVan.Models.BaseSearchObject
         /// </summary>
         public string GetRemindTwiceMessage()
         {
-            if (RemindTwiceTypeValue == RemindTwiceType.DAY)
+            if (RemindTwiceTypeValue == RemindTwiceType.TWICE_A_DAY)
             {
                 return AppResource.RepeatedNotificationStillProgressSearchADay;
             }

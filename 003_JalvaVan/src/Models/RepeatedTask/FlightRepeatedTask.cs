@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using SQLite;
-using JalvaVan.Helpers.Enums;
+using JalvaVan.Enums;
 using JalvaVan.Models.BaseSearchObject;
 using JalvaVan.Models.Flight.RepeatedSearch;
 using JalvaVan.Services;
@@ -18,7 +18,7 @@ namespace JalvaVan.Models.RepeatedTask
         {
             // Marks the row so it can be rebuilt as this subtype when read back from the shared
             // RepeatedTask table.
-            SearchPluginType = (int)SearchPluginTypeEnum.FlightSearcher;
+            SearchPluginType = (int)PluginTypes.FLIGHT;
         }
 
         /// <summary>

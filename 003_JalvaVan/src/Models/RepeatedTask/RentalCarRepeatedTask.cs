@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using System;
-using JalvaVan.Helpers.Enums;
+using JalvaVan.Enums;
 using JalvaVan.Models.BaseSearchObject;
 using SQLite;
 using Plugin.Settings.Abstractions;
@@ -23,7 +23,7 @@ namespace JalvaVan.Models.RepeatedTask
         public RentalCarRepeatedTask()
         {
             // Tags the row as a rental car task in the shared RepeatedTask table.
-            SearchPluginType = (int)SearchPluginTypeEnum.RentalCarSearcher;
+            SearchPluginType = (int)PluginTypes.RENTAL_CAR;
         }
 
         /// <summary>

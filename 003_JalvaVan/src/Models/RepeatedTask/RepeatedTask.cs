@@ -2,8 +2,6 @@ using Newtonsoft.Json;
 using SQLite;
 using System;
 using JalvaVan.Helpers;
-using JalvaVan.Helpers.Enums;
-using JalvaVan.Helpers.Extentions;
 using JalvaVan.Models.BaseSearchObject;
 using JalvaVan.Models.Flight.RepeatedSearch;
 using JalvaVan.Resources.Language;

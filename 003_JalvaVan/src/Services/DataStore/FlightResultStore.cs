@@ -56,7 +56,7 @@ namespace JalvaVan.Services.DataStore
 
                     // Only simple queries are candidates for per-insert events; other query types
                     // just get the final count event.
-                    var needEventFirer = query.QueryType == BaseSearchObject.SearchQueryType.SIMPLE_QUERY;
+                    var needEventFirer = query.QueryType == Models.BaseSearchObject.SearchQueryType.SIMPLE_QUERY;
 
                     _dbConnection.RunInTransaction(() =>
                     {

@@ -1,4 +1,3 @@
-using MvvmCross.Logging;
 using Plugin.Settings;
 using System;
 using System.Collections;

@@ -1,5 +1,4 @@
 using MvvmCross;
-using MvvmCrossLib.Extensions;
 using MvvmCrossLib.Helper.Logs;
 using MvvmCrossLib.Payments.Kiwi.Model;
 using System;
@@ -141,7 +140,7 @@ namespace JalvaVan.Services.FlightSearchServices
 
         private FlightResultList ParseResults(FlightQuery query, FlightResultList results)
         {
-            if (query.CabinClass != CabinClassType.ALL)
+            if (query.CabinClass != FlightClassType.ECONOMY)
                 return results;
 
             foreach (var item in Response.FlightData)

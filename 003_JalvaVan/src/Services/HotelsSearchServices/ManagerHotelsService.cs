@@ -6,7 +6,6 @@ namespace JalvaVan.Services.HotelsSearchServices
     using System.Threading.Tasks;
     using JalvaVan.Helpers;
     using JalvaVan.Models.BaseSearchObject;
-    using JalvaVan.Models.Connectivity;
     using JalvaVan.Models.Flight.SearchServiceObject;
     using JalvaVan.Models.Hotels;
     using JalvaVan.Models.Response;

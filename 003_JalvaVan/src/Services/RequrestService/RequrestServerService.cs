@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using JalvaVan.Helpers;
-using JalvaVan.Helpers.Extensions;
 using JalvaVan.Models.RepeatedTask;
 using JalvaVan.Models.Response;
 using JalvaVan.Services.Facebook;

@@ -3,7 +3,6 @@ using Microsoft.Extensions.Logging;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using JalvaVan.Helpers;
-using JalvaVan.Models.Enums;
 using JalvaVan.Resources.Language;
 using JalvaVan.Models;
 

@@ -34,7 +34,7 @@ namespace JalvaVan.ViewModels.Flight
         public void ShowFlightQuery()
         {
             // The plugin type is set before opening the query screen, which probably reads it.
-            Settings.DefaultPluginType = 1;
+            Helpers.Settings.DefaultPluginType = 1;
             ShowQueryViewModel();
         }
 

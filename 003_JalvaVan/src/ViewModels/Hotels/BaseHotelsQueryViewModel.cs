@@ -6,7 +6,6 @@ using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
 using Plugin.Settings.Abstractions;
 using JalvaVan.Helpers;
-using JalvaVan.Models.BaseModels;
 using JalvaVan.Models.Flight.AirportModels;
 using JalvaVan.Models.Hotels;
 using JalvaVan.Resources.Language;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Navigation;
-using JalvaVan.Models.BaseModels;
 using JalvaVan.Models.BaseSearchObject;
 using JalvaVan.Models.Hotels;
 using JalvaVan.Models.Hotels.HotelResultFilter;

@@ -11,8 +11,6 @@ using JalvaVan.Models.BaseSearchObject;
 using JalvaVan.Models.Hotels;
 using JalvaVan.Resources.Language;
 using MvvmCrossLib.Helper.Logs;
-using MvvmCrossLib.Helper.UI;
-using JalvaVan.Models.BaseModels;
 using JalvaVan.Models.Flight.AirportModels;
 using JalvaVan.Services.DataStore.AirportDataStore;
 using JalvaVan.Services.DataStore.Hotels;

@@ -3,7 +3,7 @@ using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
 using MvvmCross.Views;
-using MvvmCrossLib.ViewModels.Base;
+using JalvaVan.Enums;
 using JalvaVan.Helpers;
 using JalvaVan.Models.BaseSearchObject;
 using JalvaVan.Resources.Language;
@@ -40,7 +40,7 @@ namespace JalvaVan.ViewModels.Hotels
         public void ShowHotelQuery()
         {
             // Records hotels as the default search type before returning to the query screen.
-            Settings.DefaultPluginType = SearchType.Hotels;
+            Helpers.Settings.DefaultPluginType = (int)PluginTypes.HOTELS;
             ShowQueryViewModel();
         }
 

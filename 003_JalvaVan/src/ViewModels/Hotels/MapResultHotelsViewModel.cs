@@ -10,7 +10,7 @@ using JalvaVan.Helpers;
 using JalvaVan.Models.Hotels;
 using JalvaVan.Models.Map;
 using JalvaVan.Resources.Language;
-using static JalvaVan.Models.Hotels.HotelResultFilter;
+using JalvaVan.Models.Hotels.HotelResultFilter;
 
 namespace JalvaVan.ViewModels.Hotels
 {

@@ -12,7 +12,6 @@ using JalvaVan.Helpers;
 using JalvaVan.Models.Car;
 using JalvaVan.Services.DataStore.Cars;
 using JalvaVan.Services.RepeatedService;
-using JalvaVan.Services.RepeatedService.Interfaces;
 
 using MvvmCross;
 using System.Globalization;
@@ -114,7 +113,7 @@ namespace JalvaVan.ViewModels.RentalCar
         /// </summary>
         private void StartExecute()
         {
-            if (!Settings.IsShowAgreementRepeatedSearch)
+            if (!Helpers.Settings.IsShowAgreementRepeatedSearch)
             {
                 AlertOptionItem item = new AlertOptionItem();
                 item.Title = "";
@@ -125,7 +124,7 @@ namespace JalvaVan.ViewModels.RentalCar
                 // dialog is dismissed.
                 item.OnAcceptClick += (sender) =>
                 {
-                    Settings.IsShowAgreementRepeatedSearch = true;
+                    Helpers.Settings.IsShowAgreementRepeatedSearch = true;
                     OnStartExecute();
                 };
                 var dialog = Mvx.IoCProvider.Resolve<IActionSheetDialog>();
@@ -224,7 +223,7 @@ namespace JalvaVan.ViewModels.RentalCar
             TravelAssistantRentalCarQuerySettings settings = new TravelAssistantRentalCarQuerySettings
             {
                 LimitPrice = double.Parse(LimitPrice, CultureInfo.InvariantCulture),
-                CurrencyCode = Settings.CurrentCurrency,
+                CurrencyCode = Helpers.Settings.CurrentCurrency,
                 IsRemindTwice = IsRemindTwice,
                 IsRemindFoundResult = IsRemindFoundResult
             };
@@ -327,7 +326,7 @@ namespace JalvaVan.ViewModels.RentalCar
                 }
 
                 var time = _timeRepeatTask.ElementAt(_indexTime);
-                Settings.PeriodSecondRepeatedSearch = time.Value.ToString(CultureInfo.InvariantCulture);
+                Helpers.Settings.PeriodSecondRepeatedSearch = time.Value.ToString(CultureInfo.InvariantCulture);
                 ShowAlert("", $"Period repeated search is {time.Key}");
                 _indexTime++;
             }

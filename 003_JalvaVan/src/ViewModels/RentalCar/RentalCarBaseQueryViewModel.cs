@@ -4,12 +4,8 @@ using System.Threading.Tasks;
 using JalvaVan.Helpers;
 using JalvaVan.Models;
 using JalvaVan.Models.Car;
-using JalvaVan.Models.CarSearch;
-using JalvaVan.Models.CarSearchResults;
-using JalvaVan.Services.Cars;
 
 using JalvaVan.Services.DataStore.Cars;
-using JalvaVan.Services.DataStore.Cars.Interfaces;
 using Newtonsoft.Json;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Navigation;

@@ -6,13 +6,9 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using JalvaVan.Helpers;
 using JalvaVan.Models.Car;
-using JalvaVan.Models.CarSearch;
-using JalvaVan.Models.CarSearchResults;
 using JalvaVan.Services.CarSearchService;
-using JalvaVan.Services.Cars;
 
 using JalvaVan.Services.DataStore.Cars;
-using JalvaVan.Services.DataStore.Cars.Interfaces;
 
 using Newtonsoft.Json;
 using Microsoft.Extensions.Logging;

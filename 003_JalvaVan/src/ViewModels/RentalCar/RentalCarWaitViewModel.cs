@@ -1,15 +1,13 @@
 using MvvmCross.Commands;
 using JalvaVan.Helpers;
+using JalvaVan.Enums;
 using JalvaVan.Models;
 using JalvaVan.Models.Car;
-using JalvaVan.Models.CarSearchResults;
 using JalvaVan.Services.CarSearchService;
 using JalvaVan.Services.DataStore.Cars;
 
-using JalvaVan.Services.DataStore.Cars.Interfaces;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Navigation;
-using JalvaVan.Models.Poco;
 using JalvaVan.Models.BaseSearchObject;
 using MvvmCrossLib.Helper.Logs;
 
@@ -39,7 +37,7 @@ namespace JalvaVan.ViewModels.RentalCar
         public void ShowRentalCarQuery()
         {
             // Stores rental car as the default search type before returning to the query screen.
-            Settings.DefaultPluginType = (int)TypeCarQuery.RentalCar;
+            Helpers.Settings.DefaultPluginType = (int)PluginTypes.RENTAL_CAR;
             ShowQueryViewModel();
         }
 

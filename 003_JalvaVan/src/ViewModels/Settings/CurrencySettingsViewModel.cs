@@ -10,7 +10,6 @@ using JalvaVan.Services.DataStore;
 using JalvaVan.Models.Currency;
 using JalvaVan.Resources.Language;
 
-using static JalvaVan.Helpers.ExtensionHelper;
 
 namespace JalvaVan.ViewModels.Settings
 {

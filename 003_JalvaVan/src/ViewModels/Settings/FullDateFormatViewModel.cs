@@ -8,7 +8,6 @@ using MvvmCross.Navigation;
 using JalvaVan.Helpers;
 using JalvaVan.Resources.Language;
 
-using static JalvaVan.Helpers.ExtensionHelper;
 
 namespace JalvaVan.ViewModels.Settings
 {

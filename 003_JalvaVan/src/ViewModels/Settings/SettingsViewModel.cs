@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
-using MvvmCross.Localization;
 using MvvmCross.Navigation;
 using MvvmCrossLib.EventFirer;
 using MvvmCrossLib.Helper;
@@ -147,7 +146,7 @@ namespace JalvaVan.ViewModels.Settings
                 // hours, so "2 hours" stores the seconds for "2". With no space, IndexOf returns
                 // -1 and Remove throws.
                 int index = _periodTimeSearch.IndexOf(' ');
-                Helpers.Settings.PeriodSecondRepeatedSearch = DateTimeHelper.SecondsFromHours(_periodTimeSearch.Remove(index));
+                Helpers.Settings.PeriodSecondRepeatedSearch = Helpers.DateTimeHelper.SecondsFromHours(_periodTimeSearch.Remove(index));
             }
         }
         
@@ -197,7 +196,7 @@ namespace JalvaVan.ViewModels.Settings
             
             // The setting holds seconds as a string, and int.Parse throws if it is not a whole
             // number. The result is converted back to hours to pick the matching list entry.
-            float period = DateTimeHelper.HoursFromSeconds(int.Parse(Helpers.Settings.PeriodSecondRepeatedSearch));
+            float period = Helpers.DateTimeHelper.HoursFromSeconds(int.Parse(Helpers.Settings.PeriodSecondRepeatedSearch));
             string periodSecondRepeatedSearch = "";
             // Values up to and including 1 get the singular "hour", so a stored 0.5 becomes "0.5
             // hour". The "0.##" format keeps at most two decimals and drops trailing zeros.

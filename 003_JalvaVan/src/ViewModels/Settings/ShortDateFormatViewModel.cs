@@ -9,7 +9,6 @@ using MvvmCross.Navigation;
 using JalvaVan.Helpers;
 using JalvaVan.Models.DateFormat;
 using JalvaVan.Resources.Language;
-using static JalvaVan.Helpers.ExtensionHelper;
 
 namespace JalvaVan.ViewModels.Settings
 {

@@ -1,6 +1,5 @@
 using MvvmCrossLib.Model;
 using MvvmCrossLib.Net.HttpClient;
-using MvvmCrossLib.Service.Messages;
 using Newtonsoft.Json;
 
 namespace MvvmCrossLib.Service.Interface.DeviceInterface

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using MvvmCrossLib.DataBase;
-using MvvmCrossLib.Interfaces;
 using SQLite;
 using JalvaVan.Models.BaseSearchObject;
 using JalvaVan.Models.Car;

@@ -1,6 +1,5 @@
 using System.Linq;
 using MvvmCrossLib.DataBase;
-using MvvmCrossLib.Interfaces;
 using SQLite;
 using JalvaVan.Models.Hotels.RepeatedSearch;
 

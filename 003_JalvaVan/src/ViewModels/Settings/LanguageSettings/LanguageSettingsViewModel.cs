@@ -1,11 +1,9 @@
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Commands;
-using MvvmCross.Localization;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
 using MvvmCrossLib.UI;
-using MvvmCrossLib.ViewModels;
 using JalvaVan.Helpers;
 using JalvaVan.Resources.Language;
 using System.Globalization;

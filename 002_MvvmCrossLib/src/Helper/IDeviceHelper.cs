@@ -1,0 +1,9 @@
+namespace MvvmCrossLib.Helper
+{
+    public interface IDeviceHelper
+    {
+        DeviceInfo GetDeviceInfo();
+        string GetDeviceIdentifier();
+        string GetTimeZone();
+    }
+}

@@ -1,0 +1,6 @@
+namespace MvvmCrossLib.Helper
+{
+    public interface IPlatformDetails
+    {
+    }
+}

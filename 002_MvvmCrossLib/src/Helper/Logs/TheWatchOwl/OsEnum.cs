@@ -1,0 +1,7 @@
+namespace MvvmCrossLib.Helper.Logs.TheWatchOwl
+{
+    public enum OsEnum
+    {
+        Android
+    }
+}

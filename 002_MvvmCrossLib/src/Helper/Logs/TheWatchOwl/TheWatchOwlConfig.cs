@@ -1,0 +1,7 @@
+namespace MvvmCrossLib.Helper.Logs.TheWatchOwl
+{
+    public class TheWatchOwlConfig
+    {
+        public int TwoProjectId { get; set; }
+    }
+}

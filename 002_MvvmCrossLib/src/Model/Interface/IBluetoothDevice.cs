@@ -1,0 +1,6 @@
+namespace MvvmCrossLib.Model.Interface
+{
+    public interface IBluetoothDevice
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace MvvmCrossLib.Model.UI
+{
+    public enum TextFieldType
+    {
+        FLAT,
+        Password
+    }
+}

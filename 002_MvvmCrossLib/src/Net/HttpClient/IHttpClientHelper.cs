@@ -1,0 +1,6 @@
+namespace MvvmCrossLib.Net.HttpClient
+{
+    public interface IHttpClientHelper
+    {
+    }
+}

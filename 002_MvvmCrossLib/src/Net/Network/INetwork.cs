@@ -1,0 +1,7 @@
+namespace MvvmCrossLib.Net.Network
+{
+    public interface INetwork
+    {
+        bool IsConnected { get; }
+    }
+}

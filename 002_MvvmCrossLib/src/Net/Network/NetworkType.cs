@@ -1,0 +1,9 @@
+namespace MvvmCrossLib.Net.Network
+{
+    public enum NetworkType
+    {
+        None,
+        Wifi,
+        Mobile
+    }
+}

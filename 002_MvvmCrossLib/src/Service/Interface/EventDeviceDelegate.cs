@@ -1,0 +1,6 @@
+using MvvmCrossLib.Model;
+
+namespace MvvmCrossLib.Service.Interface
+{
+    public delegate void EventDeviceDelegate(BluetoothDevice device);
+}

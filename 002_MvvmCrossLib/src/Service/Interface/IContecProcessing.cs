@@ -1,0 +1,6 @@
+namespace MvvmCrossLib.Service.Interface
+{
+    public interface IContecProcessing : IDeviceProcessing
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace MvvmCrossLib.Theme
+{
+    public interface IThemeManager
+    {
+        IThemeManager Apply<TKey>(TKey view, string typeViewName, string controlName, string typeControl) where TKey : class;
+    }
+}

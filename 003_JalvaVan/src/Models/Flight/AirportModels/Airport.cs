@@ -1,0 +1,34 @@
+using Newtonsoft.Json;
+using SQLite;
+
+namespace JalvaVan.Models.Flight.AirportModels
+{
+    [Table("Airport")]
+    public class Airport
+    {
+        [JsonProperty("id")]
+        [PrimaryKey, AutoIncrement]
+        public int Id { get; set; }
+
+        [JsonProperty("code")]
+        public string Code { get; set; }
+
+        [JsonProperty("name")]
+        public string Name { get; set; }
+
+        [JsonProperty("idCity")]
+        public int IdCity { get; set; }
+
+        [JsonProperty("country_code"), Column("country_code")]
+        public string CountryCode { get; set; }
+
+        [JsonProperty("state_code"), Column("state_code")]
+        public string StateCode { get; set; }
+
+        /// <summary>
+        /// Set by the code search only; not stored.
+        /// </summary>
+        [JsonProperty("foundByCode"), Ignore]
+        public bool FoundByCode { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace JalvaVan.Models.Flight.FlightResultFilter.GroupResult
+{
+    public class GroupFlightResults
+    {
+        public string NameGroup { get; set; }
+        public List<FlightSearchResult> Results { get; set; }
+    }
+}

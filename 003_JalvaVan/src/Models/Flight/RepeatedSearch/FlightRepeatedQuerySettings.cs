@@ -1,0 +1,15 @@
+using JalvaVan.Models.BaseSearchObject;
+
+namespace JalvaVan.Models.Flight.RepeatedSearch
+{
+    public class FlightRepeatedQuerySettings : BaseTravelAssistantQuerySettings
+    {
+        public FlightRepeatedQuerySettings()
+        {
+        }
+
+        public FlightRepeatedQuerySettings(BaseTravelAssistantQuerySettings settings) : base(settings)
+        {
+        }
+    }
+}

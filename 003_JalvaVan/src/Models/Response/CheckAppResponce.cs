@@ -1,0 +1,6 @@
+namespace JalvaVan.Models.Response
+{
+    public class CheckAppResponce
+    {
+    }
+}

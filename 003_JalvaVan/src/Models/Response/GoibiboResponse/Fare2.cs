@@ -1,0 +1,6 @@
+namespace JalvaVan.Models.Response.GoibiboResponse
+{
+    public class Fare2
+    {
+    }
+}

@@ -1,0 +1,18 @@
+INSERT INTO state (id, code, name) VALUES (1, 'NY', 'New York');
+INSERT INTO state (id, code, name) VALUES (2, 'CA', 'California');
+INSERT INTO state (id, code, name) VALUES (3, 'IL', 'Illinois');
+INSERT INTO state (id, code, name) VALUES (4, 'FL', 'Florida');
+INSERT INTO state (id, code, name) VALUES (5, 'DC', 'District of Columbia');
+INSERT INTO state (id, code, name) VALUES (6, 'MA', 'Massachusetts');
+INSERT INTO state (id, code, name) VALUES (7, 'WA', 'Washington');
+INSERT INTO state (id, code, name) VALUES (8, 'NV', 'Nevada');
+INSERT INTO state (id, code, name) VALUES (9, 'TX', 'Texas');
+INSERT INTO state (id, code, name) VALUES (10, 'GA', 'Georgia');
+INSERT INTO state (id, code, name) VALUES (11, 'ON', 'Ontario');
+INSERT INTO state (id, code, name) VALUES (12, 'BC', 'British Columbia');
+INSERT INTO state (id, code, name) VALUES (13, 'QC', 'Quebec');
+INSERT INTO state (id, code, name) VALUES (14, 'DL', 'Delhi');
+INSERT INTO state (id, code, name) VALUES (15, 'MH', 'Maharashtra');
+INSERT INTO state (id, code, name) VALUES (16, 'KA', 'Karnataka');
+INSERT INTO state (id, code, name) VALUES (17, 'NSW', 'New South Wales');
+INSERT INTO state (id, code, name) VALUES (18, 'VIC', 'Victoria');

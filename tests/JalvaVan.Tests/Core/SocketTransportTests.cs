@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using MvvmCross;
+using MvvmCrossLib.Net.Socket;
+using MvvmCrossLib.Service;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace JalvaVan.Tests.Core
+{
+    public class SocketTransportTests
+    {
+        [Fact]
+        public void FrameIsTenDigitLengthThenPayloadAcrossChunks()
+        {
+            var protocol = new TransportProtocol();
+
+            Assert.Equal(4, protocol.AddData(Encoding.UTF8.GetBytes("0000")));
+            Assert.False(protocol.IsComplete());
+            Assert.Equal(11, protocol.AddData(Encoding.UTF8.GetBytes("000005helloXYZ")));
+            Assert.True(protocol.IsComplete());
+            Assert.Equal("hello", Encoding.UTF8.GetString(protocol.GetData()));
+
+            protocol.Clear();
+            Assert.Equal(-1, protocol.AddData(Encoding.UTF8.GetBytes("length????{}")));
+        }
+
+        [Fact]
+        public void ServiceSaysConnectWithItsTokenWhenTheLinkComesUp()
+        {
+            var transport = new FakeTransport();
+            Mvx.IoCProvider.RegisterSingleton<ITransportResource>(transport);
+
+            var service = new СommunicationSocketService<object>("chat.example", 7000, "token-1");
+            transport.RaiseConnection(true);
+
+            Assert.True(SpinWait.SpinUntil(() => transport.Sent.Count > 0, 5000));
+            var message = JObject.Parse(Encoding.UTF8.GetString(transport.Sent[0]));
+            Assert.Equal("connect", (string)message["action"]);
+            Assert.Equal("token-1", (string)message["token"]);
+            Assert.Equal(("chat.example", 7000), (transport.Host, transport.Port));
+        }
+
+        private class FakeTransport : ITransportResource
+        {
+            public readonly List<byte[]> Sent = new List<byte[]>();
+            public event Action ConnectionError;
+            public event Action<byte[]> DataReceived;
+            public event Action<string> DataReceivedText;
+            public event Action<bool> Connection;
+            public string Host { get; set; }
+            public int Port { get; set; }
+            public void RaiseConnection(bool connected) => Connection?.Invoke(connected);
+            public Task ConnectAsync() => Task.CompletedTask;
+            public Task DisconnectAsync() => Task.CompletedTask;
+            public Task Logout() => Task.CompletedTask;
+            public Task SendData(byte[] data)
+            {
+                lock (Sent)
+                    Sent.Add(data);
+                return Task.CompletedTask;
+            }
+            public void Dispose() { }
+        }
+    }
+}
