@@ -3,7 +3,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Views;
-using Android.Views.Animations;
 using MvvmCrossLib.Theme;
 using System;
 using System.Linq;

@@ -14,3 +14,12 @@ namespace MvvmCross.Exceptions
         }
     }
 }
+
+namespace MvvmCross.Exceptions
+{
+    public static class MvxExceptionExtensions
+    {
+        /// <summary>The exception's type, message and stack, with its inner exceptions.</summary>
+        public static string ToLongString(this System.Exception exception) => exception?.ToString() ?? string.Empty;
+    }
+}

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Android.Media;
 using MvvmCross;
 using MvvmCrossLib.Helper.Logs;
 using MvvmCrossLib.IO;

@@ -3,14 +3,9 @@ using System.Net.Sockets;
 using System.IO;
 using System.Linq;
 using MvvmCross;
-using MvvmCrossLib.Droid.Helper.Controls;
-using MvvmCrossLib.Enums;
 using MvvmCrossLib.Helper.Logs;
-using MvvmCrossLib.MessengerHub.Constants;
 using System.Threading.Tasks;
 using MvvmCrossLib.Net.Socket;
-using MvvmCrossLib.Service.Caches;
-using MvvmCrossLib.Service.Caches.Configs;
 
 namespace MvvmCrossLib.Droid.Net.Socket
 {

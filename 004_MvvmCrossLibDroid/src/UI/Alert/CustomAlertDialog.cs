@@ -7,9 +7,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using MvvmCrossLib.Droid.Views.Activities;
-using MvvmCrossLib.Helper.Extension;
 using MvvmCrossLib.Model.UI;
-using MvvmCrossLib.Serialize;
 using MvvmCrossLib.UI;
 
 namespace MvvmCrossLib.Droid.UI.Alert

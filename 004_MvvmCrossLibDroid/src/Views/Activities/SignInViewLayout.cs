@@ -5,11 +5,6 @@ using AndroidX.AppCompat.Widget;
 using MvvmCross.Binding.BindingContext;
 using MvvmCrossLib.Droid.UI;
 using MvvmCrossLib.Droid.UI.Alert;
-using MvvmCrossLib.Events.ViewModel;
-using MvvmCrossLib.Events.ViewModel.Enum;
-using MvvmCrossLib.Helper.Messaging;
-using MvvmCrossLib.UI.Messaging.Base;
-using MvvmCrossLib.UI.Messaging.SignIn;
 using MvvmCrossLib.ViewModel;
 
 namespace MvvmCrossLib.Droid.Views.Activities

@@ -3,7 +3,7 @@ using Android.OS;
 using MvvmCrossLib.Droid.Service.Bluetooth.DeviceProcessing.Contect;
 using MvvmCrossLib.Helper.Logs;
 using MvvmCrossLib.Model;
-using MvvmCrossLib.Service.BluetoothService;
+using static MvvmCrossLib.Service.BluetoothService;
 using MvvmCrossLib.Service.Interface;
 using Java.Util;
 using System;

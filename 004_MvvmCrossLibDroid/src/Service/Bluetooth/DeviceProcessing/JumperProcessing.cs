@@ -5,11 +5,10 @@ using Android.App;
 using Java.Util;
 using Android.OS;
 using System.Linq;
-using MvvmCrossLib.Service.BluetoothService;
+using static MvvmCrossLib.Service.BluetoothService;
 using System.Collections.Generic;
 using MvvmCrossLib.Helper.Logs;
 using MvvmCrossLib.Service.Interface;
-using MvvmCrossLib.Toolkit;
 using MvvmCrossLib.Model;
 using System.Globalization;
 
