@@ -1,9 +1,7 @@
 using System;
 using Android.App;
-using Android.Gms.Analytics;
 using Android.Runtime;
 using Android.Widget;
-using AviasalesSDK.Segment.Analytics;
 using Firebase;
 using MvvmCross.Platforms.Android.Views;
 using MvvmCrossLib.DataBase;
@@ -12,7 +10,6 @@ using MvvmCrossLib.Helper;
 using MvvmCrossLib.Net.Cache;
 using JalvaVan.Droid.PushNotifications;
 using JalvaVan.Helpers;
-using JalvaVan.Models.BackGroundServices;
 
 namespace JalvaVan.Droid
 {

@@ -6,6 +6,7 @@ using MvvmCross.Platforms.Android.Binding.BindingContext;
 using JalvaVan.Droid.Views.Fragments.Base.TravellAssistant;
 using JalvaVan.Droid.Views.Fragments.Flight.HistoryRepeatedSearchView;
 using JalvaVan.Droid.Views.Fragments.RentalCar.HistoryRepeatedSearchView;
+using JalvaVan.Enums;
 using JalvaVan.Models.RepeatedTask;
 using JalvaVan.ViewModels;
 
@@ -39,7 +40,7 @@ namespace JalvaVan.Droid.Adapters
         {
             IBaseHistoryRepeatedSearchCell cell = null;
             var taskRepeated = ViewModel.Tasks[position];
-            if(taskRepeated.SearchPluginType == JalvaVan.Core.Enums.AviasalesSdk.SearchPluginType.flights)
+            if(taskRepeated.SearchPluginType == (int)PluginTypes.FLIGHT)
             {
                 cell = holder.ItemView as FlightHistoryRepeatedSearchCell;
                 if(cell == null)
@@ -48,7 +49,7 @@ namespace JalvaVan.Droid.Adapters
                     cell = new FlightHistoryRepeatedSearchCell(_context, data, position);
                     holder.ItemView = cell as FlightHistoryRepeatedSearchCell;
                 }
-            }else if(taskRepeated.SearchPluginType == JalvaVan.Core.Enums.AviasalesSdk.SearchPluginType.car)
+            }else if(taskRepeated.SearchPluginType == (int)PluginTypes.RENTAL_CAR)
             {
                 cell = holder.ItemView as RentalCartHistoryRepeatedSearchCell;
                 if (cell == null)

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Android.Animation;
 using Android.App;
 using Android.Content;
 using Android.Graphics;

@@ -6,7 +6,6 @@ using Android.Content;
 using Android.Graphics;
 using Android.Content.Res;
 using Android.Graphics.Drawables;
-using Android.Graphics.Drawables.Shapes;
 using Android.Runtime;
 using Android.Text;
 using Android.Text.Method;

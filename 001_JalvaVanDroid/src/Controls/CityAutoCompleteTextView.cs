@@ -12,11 +12,8 @@ using Android.Views;
 using Android.Widget;
 using Android.Runtime;
 using Android.Views.InputMethods;
-using Android.Animation;
-using Android.Icu.Util;
 using Microsoft.Extensions.Logging;
 using JalvaVan.Droid.Adapters;
-using AndroidX.Core.View.InputMethod;
 using Newtonsoft.Json;
 using JalvaVan.Models.Flight.AirportModels;
 using JalvaVan.Services.DataStore.AirportDataStore;
@@ -112,7 +109,7 @@ namespace JalvaVan.Droid.Controls
         }
 
         public CityAutoCompleteTextView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes,
-    Resources.Theme popupTheme) : base(context, attrs, defStyleAttr, defStyleRes, popupTheme)
+    Android.Content.Res.Resources.Theme popupTheme) : base(context, attrs, defStyleAttr, defStyleRes, popupTheme)
         {
             Init(context);
         }

@@ -6,7 +6,6 @@ using Android.Content;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
-using Android.Views.Animations;
 using Android.Views.InputMethods;
 using Android.Widget;
 using JalvaVan.Helpers;

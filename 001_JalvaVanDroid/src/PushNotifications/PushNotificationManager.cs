@@ -223,12 +223,12 @@ namespace JalvaVan.Droid.PushNotifications
                     Logs.LogInfo(string.Format("Open result by queryId:{0}", queryId));
                     mvxNavigate.ShowPreviousViewModels();
 
-                    var pluginType = Enums.PluginTypes.Tickets;
+                    var pluginType = Enums.PluginTypes.FLIGHT;
                     // Only identifiers that also hold "rentalCar" open car results; all the others
                     // open tickets.
                     if (actionIdentifier.Contains("rentalCar"))
                     {
-                        pluginType = Enums.PluginTypes.RentalCars;
+                        pluginType = Enums.PluginTypes.RENTAL_CAR;
                     }
 
                     mvxNavigate.ShowResultViewModel(pluginType, queryId);

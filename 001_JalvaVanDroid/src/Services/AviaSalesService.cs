@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using MvvmCrossLib.Service;
-using MvvmCrossLib.Template.Interfaces;
 using Newtonsoft.Json;
 using RU.Selnelin.Core;
 using RU.Selnelin.Core.Buy.Object;
@@ -16,6 +15,7 @@ using RU.Selnelin.Core.Identification;
 using RU.Selnelin.Core.Search.Object;
 using RU.Selnelin.Core.Search.Params;
 using RU.Selnelin.Core.Search.Searching;
+using AviasalesSDK = RU.Selnelin.Core.SelnelinSDK;
 using JalvaVan.Droid.Services.Aviasales;
 using JalvaVan.Helpers;
 using JalvaVan.Models;
@@ -214,11 +214,11 @@ namespace JalvaVan.Droid.Services
         private string GetTripClass(FlightQuery flightQuery)
         {
             string tripClass = "Y";
-            if (flightQuery.CabinClass == FlightClassType.Business)
+            if (flightQuery.CabinClass == FlightClassType.BUSINESS)
             {
                 tripClass = "C";
             }
-            else if (flightQuery.CabinClass == FlightClassType.First)
+            else if (flightQuery.CabinClass == FlightClassType.FIRST)
             {
                 tripClass = "W";
             }

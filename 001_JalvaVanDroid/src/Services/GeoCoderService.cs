@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using JalvaVan.Models.Flight.AirportModels;
 using JalvaVan.Services.DataStore.AirportDataStore;
-using Locale = Android.Icu.Util.ULocale;
 
 namespace JalvaVan.Droid.Services
 {

@@ -11,7 +11,6 @@ using JalvaVan.ViewModels;
 using MvvmCross.Commands;
 using MvvmCross.Platforms.Android.Views;
 using MvvmCross.ViewModels;
-using MvvmCross.Plugin.Visibility;
 using JalvaVan.Droid.Services;
 using Android;
 

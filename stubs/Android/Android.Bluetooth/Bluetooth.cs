@@ -91,11 +91,17 @@ namespace Android.Bluetooth
         public IList<BluetoothGattCharacteristic> Characteristics { get; } = new List<BluetoothGattCharacteristic>();
     }
 
+    [Flags]
+    public enum GattPermission { Read = 1, Write = 16 }
+
     public class BluetoothGattCharacteristic : Java.Lang.Object
     {
+        byte[] value;
+        public BluetoothGattCharacteristic(UUID uuid, GattProperty properties, GattPermission permissions) => Properties = properties;
         public GattProperty Properties { get; }
         public IList<BluetoothGattDescriptor> Descriptors { get; } = new List<BluetoothGattDescriptor>();
-        public byte[] GetValue() => null;
+        public byte[] GetValue() => value;
+        public bool SetValue(byte[] value) => (this.value = value) != null;
     }
 
     public class BluetoothGattDescriptor : Java.Lang.Object

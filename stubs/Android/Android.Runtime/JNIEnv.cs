@@ -44,6 +44,7 @@ namespace Android.Runtime
         };
         static ILookup<string, Type> bindings;
         static int scanned;
+        static bool jarsLoaded;
         static long last;
 
         /// <summary>Plugs in the managed stand-in of a Java class: its public constructors stand for
@@ -219,8 +220,23 @@ namespace Android.Runtime
 
         static Type StandIn(string className)
         {
-            lock (sync)
+            lock (sync) {
+                if (!jarsLoaded) {
+                    jarsLoaded = true;
+                    LoadJars();
+                }
                 return standIns.TryGetValue(className, out var type) ? type : null;
+            }
+        }
+
+        /// <summary>The app's Java libraries: assemblies named *.Jar.dll beside the app (each stands in for a
+        /// .jar a binding library carries) register their [JavaClass] types on first use.</summary>
+        static void LoadJars()
+        {
+            foreach (var file in Directory.GetFiles(AppContext.BaseDirectory, "*.Jar.dll"))
+                foreach (var type in Assembly.LoadFrom(file).GetTypes())
+                    if (type.GetCustomAttribute<Android.StandIn.JavaClassAttribute>() is Android.StandIn.JavaClassAttribute java)
+                        Register(java.Name, type);
         }
 
         static (char[] kinds, char ret) Parse(string signature)

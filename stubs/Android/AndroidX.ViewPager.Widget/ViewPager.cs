@@ -30,8 +30,17 @@ namespace AndroidX.ViewPager.Widget
                 adapter = value;
                 adapter?.Pagers.Add(this);
                 current = 0;
-                Populate();
+                if (IsAttachedToWindow)
+                    Populate();
             }
+        }
+
+        /// <summary>As on Android, pages are made once the pager is laid out in a window.</summary>
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+            if (page == null)
+                Populate();
         }
 
         public int CurrentItem { get => current; set => SetCurrentItem(value, true); }

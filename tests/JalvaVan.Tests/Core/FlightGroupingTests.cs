@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using JalvaVan.Models;
+using JalvaVan.Models.Flight;
 using JalvaVan.Models.Flight.FlightResultFilter.GroupResult;
 using Xunit;
 

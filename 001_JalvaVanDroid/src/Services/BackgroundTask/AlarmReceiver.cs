@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.OS;
 using MvvmCross;
-using MvvmCross.Platforms.Android.Services;
 using MvvmCross.Platforms.Android.Views;
 using MvvmCross.ViewModels;
 using System;

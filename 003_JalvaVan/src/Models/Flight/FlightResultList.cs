@@ -1,4 +1,3 @@
-using System.Collections;
 using System.Collections.Generic;
 using JalvaVan.Models.Flight.FlightResultFilter;
 
@@ -13,7 +12,7 @@ namespace JalvaVan.Models.Flight
         private readonly FilterStyle _filterStyle;
         private readonly List<FlightSearchResult> _results = new List<FlightSearchResult>();
 
-        public IEnumerable Results => _results;
+        public List<FlightSearchResult> Results => _results;
 
         public FlightResultList(FilterStyle filterStyle)
         {

@@ -11,7 +11,6 @@ using JalvaVan.Droid.Helpers;
 using MvvmCross.Platforms.Android;
 using MvvmCross.Platforms.Android.Presenters;
 using MvvmCross.Binding.BindingContext;
-using MvvmCross.Logging;
 using MvvmCross.ViewModels;
 using System.Collections.Generic;
 using JalvaVan.Droid.Views.Fragments;

@@ -7,7 +7,6 @@ using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using JalvaVan.Droid.Adapters;
-using JalvaVan.ViewModels.Common;
 using MvvmCross.DroidX.RecyclerView;
 
 namespace JalvaVan.Droid.Views.Fragments.Flight

@@ -150,14 +150,14 @@ namespace JalvaVan.Droid.Views.Fragments.Flight
 
 			// Only the first cheapest tag gets the left background, while the fastest and best
 			// checks below match any tag in their lists.
-			if (tag == ViewModel.GetButtonByIndex(GroupType.Cheapest).FirstOrDefault())
+			if (tag == ViewModel.GetButtonByIndex(GroupType.CARRIER).FirstOrDefault())
 			{
 				button.SetBackgroundResource (Resource.Drawable.button_filterGroupLeftButton);
                 
 			}
 
 			// The first match wins and returns, so a tag in both lists gets the center background.
-			foreach (var item in ViewModel.GetButtonByIndex(GroupType.Fastest)) 
+			foreach (var item in ViewModel.GetButtonByIndex(GroupType.DEPARTURE)) 
 			{
 				if (tag == item) {
 					button.SetBackgroundResource (Resource.Drawable.button_filterGroupCenterButton);
@@ -165,7 +165,7 @@ namespace JalvaVan.Droid.Views.Fragments.Flight
 				}
 			}
 
-			foreach (var item in ViewModel.GetButtonByIndex(GroupType.Best)) 
+			foreach (var item in ViewModel.GetButtonByIndex(GroupType.ARRIVAL)) 
 			{
 				if (tag == item) {
 					button.SetBackgroundResource (Resource.Drawable.button_filterGroupRightButton);

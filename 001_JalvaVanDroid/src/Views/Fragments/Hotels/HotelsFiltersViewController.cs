@@ -239,14 +239,14 @@ namespace JalvaVan.Droid.Views.Fragments.Hotels
         void InitPriceFormat()
         {
             CurrencyStore st = new CurrencyStore();
-            var currentCode = Settings.CurrentCurrency;
+            var currentCode = JalvaVan.Helpers.Settings.CurrentCurrency;
             var hardCodeSymbol = st.GetSymbolByCode(currentCode);
             _nfi = new NumberFormatInfo();
             // Group and decimal separators come from app settings, not the device culture, so
             // prices look the same on every locale.
-            _nfi.NumberGroupSeparator = Settings.PriceFormatGroupSeparator;
-            _nfi.NumberDecimalSeparator = Settings.PriceFormatDecimalSeparator;
-            _priceFormat = string.Format(Settings.PriceFormat, hardCodeSymbol);
+            _nfi.NumberGroupSeparator = JalvaVan.Helpers.Settings.PriceFormatGroupSeparator;
+            _nfi.NumberDecimalSeparator = JalvaVan.Helpers.Settings.PriceFormatDecimalSeparator;
+            _priceFormat = string.Format(JalvaVan.Helpers.Settings.PriceFormat, hardCodeSymbol);
         }
 
 

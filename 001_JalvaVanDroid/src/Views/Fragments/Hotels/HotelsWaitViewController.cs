@@ -9,9 +9,7 @@ using JalvaVan.Droid.Helpers;
 using JalvaVan.ViewModels.Hotels;
 using ElapsedEventArgs = System.Timers.ElapsedEventArgs;
 using JalvaVan.ViewModels;
-using JalvaVan.ViewModels.Common;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
-using JalvaVan.ViewModels.iOSCustomElements;
 
 namespace JalvaVan.Droid.Views.Fragments.Hotels
 {

@@ -11,12 +11,12 @@ using JalvaVan.Droid.Controls;
 using JalvaVan.Droid.Helpers;
 using JalvaVan.Models.Hotels;
 using JalvaVan.ViewModels.Hotels;
+using JalvaVan.ViewModels.Hotels.Enum;
 using Android.Widget;
 using System;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using JalvaVan.ViewModels;
-using JalvaVan.ViewModels.Common;
 using MvvmCross.DroidX.RecyclerView;
 using JalvaVan.Models.BaseSearchObject;
 
@@ -106,22 +106,22 @@ namespace JalvaVan.Droid.Views.Fragments.Hotels
             // All four buttons share the icon id buttonIconResult, so each lookup is scoped to its
             // own button, not the whole view.
             _priceImageView = PriceButton.FindViewById<ImageView>(Resource.Id.buttonIconResult);
-            PriceButton.Tag = (int)SortExtension.SortType.Price;
+            PriceButton.Tag = (int)HotelSortType.PRICE;
             // Price starts as the only button showing a sort icon.
             PriceButton.SetIcon(Resource.Mipmap.sortIcon);
             _priceImageView.Visibility = ViewStates.Visible;
             
             StarsButton = view.FindViewById<ButtonWithIcon>(Resource.Id.startsView);
             _starsImageView = StarsButton.FindViewById<ImageView>(Resource.Id.buttonIconResult);
-            StarsButton.Tag = (int)SortExtension.SortType.Stars;
+            StarsButton.Tag = (int)HotelSortType.STARS;
 
             RatingButton = view.FindViewById<ButtonWithIcon>(Resource.Id.ratingView);
             _ratingImageView = RatingButton.FindViewById<ImageView>(Resource.Id.buttonIconResult);
-            RatingButton.Tag = (int)SortExtension.SortType.Rating;
+            RatingButton.Tag = (int)HotelSortType.RATING;
 
             DistanceButton = view.FindViewById<ButtonWithIcon>(Resource.Id.distantceView);
             _distanceImageView = DistanceButton.FindViewById<ImageView>(Resource.Id.buttonIconResult);
-            DistanceButton.Tag = (int)SortExtension.SortType.Distance;
+            DistanceButton.Tag = (int)HotelSortType.DISTANCE;
 
             SetThemeButtons();
             InitResultTable(view);

@@ -6,7 +6,6 @@ using Android.App;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using JalvaVan.Core;
 using JalvaVan.ViewModels.RentalCar;
 using JalvaVan.Droid.Controls;
 using JalvaVan.Droid.Helpers;

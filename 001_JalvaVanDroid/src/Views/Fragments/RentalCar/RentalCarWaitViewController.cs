@@ -4,7 +4,6 @@ using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using Android.Views;
 using Android.Widget;
-using JalvaVan.Core;
 using JalvaVan.ViewModels;
 using JalvaVan.ViewModels.RentalCar;
 using JalvaVan.Droid.Helpers;

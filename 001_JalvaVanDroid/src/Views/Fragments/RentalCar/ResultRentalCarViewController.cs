@@ -12,7 +12,6 @@ using JalvaVan.ViewModels;
 using JalvaVan.ViewModels.RentalCar;
 using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.DroidX.RecyclerView;
-using JalvaVan.Core;
 
 namespace JalvaVan.Droid.Views.Fragments.RentalCar
 {

@@ -1,4 +1,3 @@
-using JalvaVan.Core;
 using Android.OS;
 using Android.Views;
 using MvvmCross.Binding.BindingContext;

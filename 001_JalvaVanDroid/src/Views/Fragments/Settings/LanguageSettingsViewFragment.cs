@@ -10,6 +10,7 @@ using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;
 using MvvmCross.ViewModels;
 using JalvaVan.Droid.Adapters;
+using JalvaVan.Droid.Controls;
 using JalvaVan.ViewModels;
 using JalvaVan.ViewModels.Settings.LanguageSettings;
 

@@ -3,7 +3,6 @@ using Android.App;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Views.Animations;
 using Android.Widget;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters.Attributes;

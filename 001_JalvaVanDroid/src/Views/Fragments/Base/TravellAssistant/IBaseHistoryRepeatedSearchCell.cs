@@ -1,4 +1,3 @@
-using AviasalesSDKFramework.API.RepeatedTask;
 using JalvaVan.Models.RepeatedTask;
 
 namespace JalvaVan.Droid.Views.Fragments.Base.TravellAssistant

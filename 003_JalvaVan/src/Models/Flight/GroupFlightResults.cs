@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace JalvaVan.Models.Flight.FlightResultFilter.GroupResult
+namespace JalvaVan.Models.Flight
 {
     public class GroupFlightResults
     {

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using SQLite;
 
-namespace JalvaVan.Models.Flight.AirportModels
+namespace JalvaVan.Models
 {
     [Table("Airport")]
     public class Airport
