@@ -10,6 +10,8 @@ namespace JalvaVan.Tests.Core
 {
     public class FlightGroupingTests
     {
+        static FlightGroupingTests() => CoreTestApp.EnsureStarted();
+
         private readonly List<FlightSearchResult> _results = new List<FlightSearchResult>
         {
             Result(100, "LH", "Lufthansa", ("06:10", "09:00"), ("21:00", "23:00")),
