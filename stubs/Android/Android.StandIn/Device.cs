@@ -27,6 +27,7 @@ namespace Android.StandIn
         static readonly List<Exception> crashes = new List<Exception>();
         static readonly List<KeyValuePair<string, Bundle>> events = new List<KeyValuePair<string, Bundle>>();
         static int requests;
+        static int hostBusy;
 
         /// <summary>The folder that holds all app data (files, cache, external, device.log).</summary>
         public static string DataDirectory { get; private set; } = Path.Combine(Path.GetTempPath(), "standin-device");
@@ -41,6 +42,9 @@ namespace Android.StandIn
         /// from the Resources folder beside the assembly.</summary>
         public static void Install(Assembly app, string dataDirectory)
         {
+            if (App != null)
+                Reset();
+            hostBusy = PoolBusy();
             App = app;
             DataDirectory = Path.GetFullPath(dataDirectory);
             foreach (var dir in new[] { "files", "cache", "external" })
@@ -48,6 +52,35 @@ namespace Android.StandIn
             Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Path.Combine(DataDirectory, "files"));
             ResourceTable.Load(app);
         }
+
+        /// <summary>Ends the installed app as if its process died and its data were wiped: activities, dialogs,
+        /// services, notifications, alarms and queued work are dropped (no callbacks run) and the records cleared.</summary>
+        public static void Reset() => RunOnUiThread(() =>
+        {
+            foreach (var alarm in Alarms)
+            {
+                AlarmManager.Instance.Cancel(alarm.Operation);
+                alarm.Operation.Cancel();
+            }
+            lock (notifications)
+            {
+                foreach (var n in notifications.Values)
+                    n.ContentIntent?.Cancel();
+                notifications.Clear();
+            }
+            Looper.MainLooper.Remove(null, int.MinValue, null);
+            activities.Clear();
+            services.Clear();
+            dialogs.Clear();
+            lock (gate)
+            {
+                urls.Clear();
+                log.Clear();
+                crashes.Clear();
+                events.Clear();
+            }
+            Application = null;
+        });
 
         /// <summary>Starts the app as the launcher does: the [Application] class (ctor, OnCreate), then the
         /// MainLauncher activity. Runs on the UI thread; wait with <see cref="WaitForIdle"/>.</summary>
@@ -116,12 +149,15 @@ namespace Android.StandIn
             }
         }
 
-        /// <summary>No thread-pool thread but the caller's runs work, and none is queued.</summary>
-        static bool PoolIdle()
+        /// <summary>No thread-pool thread but the caller's and the host's (a test runner's, counted at Install) runs
+        /// work, and none is queued.</summary>
+        static bool PoolIdle() => PoolBusy() <= hostBusy && ThreadPool.PendingWorkItemCount == 0;
+
+        static int PoolBusy()
         {
             ThreadPool.GetMaxThreads(out int max, out _);
             ThreadPool.GetAvailableThreads(out int available, out _);
-            return max - available <= (Thread.CurrentThread.IsThreadPoolThread ? 1 : 0) && ThreadPool.PendingWorkItemCount == 0;
+            return max - available - (Thread.CurrentThread.IsThreadPoolThread ? 1 : 0);
         }
 
         /// <summary>Waits until <paramref name="condition"/> (checked on the UI thread) holds; false on timeout.</summary>

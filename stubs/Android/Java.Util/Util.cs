@@ -24,7 +24,15 @@ namespace Java.Util
 
         UUID(Guid guid) => this.guid = guid;
 
-        public static UUID FromString(string name) => new UUID(Guid.Parse(name));
+        /// <summary>Parsed as Android does: five dash-separated hex fields of any length, so
+        /// "000011101-0000-1000-8000-00805F9B34FB" is 00011101-0000-1000-8000-00805f9b34fb.</summary>
+        public static UUID FromString(string name)
+        {
+            var f = Array.ConvertAll(name.Split('-'), s => Convert.ToInt64(s, 16));
+            if (f.Length != 5)
+                throw new Java.Lang.IllegalArgumentException("Invalid UUID: " + name);
+            return new UUID(Guid.Parse(((f[0] << 32) | (f[1] << 16) | f[2]).ToString("x16") + ((f[3] << 48) | f[4]).ToString("x16")));
+        }
         public override string ToString() => guid.ToString();
         public override bool Equals(object obj) => obj is UUID u && u.guid == guid;
         public override int GetHashCode() => guid.GetHashCode();

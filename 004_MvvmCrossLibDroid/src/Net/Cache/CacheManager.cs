@@ -68,9 +68,7 @@ namespace MvvmCrossLib.Droid.Net.Cache
                         return Task.FromResult("");
                     }
 
-                    // The stored path is the cache path with "/", the name and ".png" added, so
-                    // the name check in GetPath, which lacks ".png", looks up a different path.
-                    pathToFile = pathToFile + "/" + fileName + ".png";
+                    pathToFile = Mvx.IoCProvider.Resolve<IFileManager>().GetCacheFilePath(fileName);
                     var pathCheck = new Java.IO.File(pathToFile);
                     if (!pathCheck.Exists())
                     {

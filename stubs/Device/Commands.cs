@@ -1,0 +1,237 @@
+// Part of the Android host stand-in (the phone's touch screen and keys): runs the typed commands on the
+// app's UI thread as a user's touches would, waits until the app is idle and shows the screen.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Android.OS;
+using Android.StandIn;
+using Android.Views;
+using Android.Widget;
+using AndroidX.RecyclerView.Widget;
+
+namespace Phone
+{
+    public sealed class Commands
+    {
+        public const string Help = "commands: screen, tap <id|text>, type <id> <text>, item <list id> <n>, back, notifications, open-notification <n>, browser, wait <seconds>, quit";
+
+        public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
+
+        static readonly Handler ui = new Handler(Looper.MainLooper);
+        readonly TextWriter output;
+        readonly bool echo;
+        int crashes;
+
+        /// <summary>Commands printing to <paramref name="output"/>; <paramref name="echo"/> repeats each command line
+        /// before what follows it (a terminal has shown it already).</summary>
+        public Commands(TextWriter output, bool echo = true) => (this.output, this.echo) = (output, echo);
+
+        sealed class CommandException : Exception
+        {
+            public CommandException(string message) : base(message) { }
+        }
+
+        /// <summary>Runs one command line and prints what follows it; false when it ends the session.</summary>
+        public bool Run(string line)
+        {
+            line = line.Trim();
+            if (line.Length == 0)
+                return true;
+            if (echo)
+                output.WriteLine("> " + line);
+            var words = line.Split(' ', 2);
+            var arg = words.Length > 1 ? words[1].Trim() : "";
+            var args = arg.Split(' ', 2);
+            try
+            {
+                switch (words[0])
+                {
+                    case "quit":
+                        return false;
+                    case "screen":
+                        break;
+                    case "tap":
+                        Post(Tap(arg));
+                        break;
+                    case "type":
+                        Post(Type(args[0], args.Length > 1 ? args[1] : ""));
+                        break;
+                    case "item":
+                        Post(Item(args[0], Number(args.Length > 1 ? args[1] : "")));
+                        break;
+                    case "back":
+                        Post(Device.Back);
+                        break;
+                    case "notifications":
+                        output.WriteLine(List(Notifications().Select(n => $"{n.Value} (id {n.Key})")));
+                        return true;
+                    case "open-notification":
+                        var posted = Notifications();
+                        int index = Number(arg);
+                        if (index > posted.Count)
+                            throw new CommandException($"there are {posted.Count} notifications");
+                        Post(() => Device.OpenNotification(posted[index - 1].Key));
+                        break;
+                    case "browser":
+                        output.WriteLine(List(Device.OpenedUrls));
+                        return true;
+                    case "wait":
+                        if (!double.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds) || seconds < 0)
+                            throw new CommandException("wait takes seconds");
+                        Device.AdvanceTime(TimeSpan.FromSeconds(seconds));
+                        break;
+                    default:
+                        throw new CommandException($"unknown command '{words[0]}'; {Help}");
+                }
+            }
+            catch (CommandException ex)
+            {
+                output.WriteLine("error: " + ex.Message);
+                return true;
+            }
+            Show();
+            return true;
+        }
+
+        /// <summary>Waits until the app is idle, tells of crashes since the last look, and prints the screen.</summary>
+        public void Show()
+        {
+            var screen = Settle();
+            var all = Device.Crashes;
+            foreach (var ex in all.Skip(crashes < all.Count ? crashes : all.Count))
+                output.WriteLine("! the app crashed: " + Top(ex));
+            crashes = all.Count;
+            output.WriteLine(screen ?? "(the app is still busy)\n" + Screen.Render());
+        }
+
+        /// <summary>The screen once the app is idle and it stays the same over the app's short real-time delays
+        /// (the drawer's and the suggestions' half a second); null when the app stays busy.</summary>
+        public static string Settle()
+        {
+            string last = null;
+            for (int i = 0; i < 20 && Device.WaitForIdle(Timeout); i++)
+            {
+                var now = Screen.Render();
+                if (now == last)
+                    return now;
+                last = now;
+                Thread.Sleep(600);
+            }
+            return null;
+        }
+
+        /// <summary>What went wrong, and where (the full trace is in device.log).</summary>
+        static string Top(Exception ex)
+        {
+            while (ex.InnerException != null && (ex is AggregateException || ex is TargetInvocationException))
+                ex = ex.InnerException;
+            var at = ex.StackTrace?.Split('\n').FirstOrDefault()?.Trim();
+            return $"{ex.GetType().Name}: {ex.Message}" + (at == null ? "" : " " + at);
+        }
+
+        /// <summary>Touches run as the phone's own events do: queued on the UI thread, where a failure is a crash.</summary>
+        static void Post(Action action) => ui.Post(action);
+
+        static Screen.Entry Find(string target) =>
+            Screen.Take().Find(target) ?? throw new CommandException($"nothing named or showing '{target}' on the screen");
+
+        static Action Tap(string target) => Device.RunOnUiThread<Action>(() =>
+        {
+            var entry = Find(target);
+            if (entry.Item != null)
+                return () => entry.Menu.Menu.PerformIdentifierAction(entry.Item.ItemId, 0);
+            var view = entry.View;
+            if (!view.Enabled)
+                throw new CommandException($"'{target}' is disabled");
+            return () =>
+            {
+                if (view.FocusableInTouchMode)
+                    view.RequestFocus();
+                view.OnTouchEvent(Touch(MotionEventActions.Down));
+                view.OnTouchEvent(Touch(MotionEventActions.Up));
+            };
+        });
+
+        /// <summary>A finger's touch at the view's corner (the stand-in's MotionEvent has no Obtain to make one).</summary>
+        static MotionEvent Touch(MotionEventActions action)
+        {
+            var e = new MotionEvent();
+            typeof(MotionEvent).GetProperty(nameof(MotionEvent.Action)).SetValue(e, action);
+            return e;
+        }
+
+        /// <summary>The view itself when it is a <typeparamref name="T"/>, else the first shown one inside it (an app's
+        /// control wrapping its text box or list).</summary>
+        static View Inner<T>(View view) where T : View
+        {
+            if (view is T || !(view is ViewGroup group))
+                return view;
+            for (int i = 0; i < group.ChildCount; i++)
+                if (group.GetChildAt(i) is View child && child.Visibility == ViewStates.Visible && Inner<T>(child) is T found)
+                    return found;
+            return view;
+        }
+
+        static Action Type(string target, string text) => Device.RunOnUiThread<Action>(() =>
+        {
+            switch (Inner<EditText>(Find(target).View))
+            {
+                case DatePicker picker:
+                    if (!DateTime.TryParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var date))
+                        throw new CommandException("a date is typed as yyyy-MM-dd");
+                    return () => picker.UpdateDate(date.Year, date.Month - 1, date.Day);
+                case NumberPicker number:
+                    if (!int.TryParse(text, out var value))
+                        throw new CommandException("a number picker takes a number");
+                    return () => number.Value = value;
+                case EditText box when box.Enabled:
+                    return () =>
+                    {
+                        box.RequestFocus();
+                        box.Text = text;
+                    };
+                default:
+                    throw new CommandException($"'{target}' takes no typing");
+            }
+        });
+
+        static Action Item(string target, int n) => Device.RunOnUiThread<Action>(() =>
+        {
+            int i = n - 1;
+            var view = Find(target).View;
+            switch (view is AdapterView || view is RecyclerView ? view : Inner<AutoCompleteTextView>(view))
+            {
+                case AutoCompleteTextView box when box.DropDownList is ListView list && list.GetChildAt(i) is View row:
+                    return () => list.PerformItemClick(row, i, list.Adapter?.GetItemId(i) ?? i);
+                case Spinner spinner when i < spinner.Count:
+                    return () => spinner.SetSelection(i);
+                case AdapterView list when list.GetChildAt(i) is View row:
+                    return () => list.PerformItemClick(row, i, list is AbsListView l && l.Adapter != null ? l.Adapter.GetItemId(i) : i);
+                case RecyclerView list when list.GetChildAt(i) is View row:
+                    return () => row.PerformClick();
+                case AutoCompleteTextView:
+                case AdapterView:
+                case RecyclerView:
+                    throw new CommandException($"'{target}' has no row {n}");
+                default:
+                    throw new CommandException($"'{target}' is not a list");
+            }
+        });
+
+        static List<KeyValuePair<int, Android.App.Notification>> Notifications() =>
+            Device.RunOnUiThread(() => Device.Notifications.OrderBy(p => p.Key).ToList());
+
+        static string List(IEnumerable<string> lines)
+        {
+            var numbered = lines.Select((s, i) => $"{i + 1}. {s}").ToList();
+            return numbered.Count == 0 ? "(none)" : string.Join(Environment.NewLine, numbered);
+        }
+
+        static int Number(string text) =>
+            int.TryParse(text, out var n) && n > 0 ? n : throw new CommandException($"'{text}' is not a number from 1");
+    }
+}
