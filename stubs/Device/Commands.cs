@@ -151,18 +151,10 @@ namespace Phone
             {
                 if (view.FocusableInTouchMode)
                     view.RequestFocus();
-                view.OnTouchEvent(Touch(MotionEventActions.Down));
-                view.OnTouchEvent(Touch(MotionEventActions.Up));
+                view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, 0));
+                view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 0, 0));
             };
         });
-
-        /// <summary>A finger's touch at the view's corner (the stand-in's MotionEvent has no Obtain to make one).</summary>
-        static MotionEvent Touch(MotionEventActions action)
-        {
-            var e = new MotionEvent();
-            typeof(MotionEvent).GetProperty(nameof(MotionEvent.Action)).SetValue(e, action);
-            return e;
-        }
 
         /// <summary>The view itself when it is a <typeparamref name="T"/>, else the first shown one inside it (an app's
         /// control wrapping its text box or list).</summary>
@@ -206,11 +198,11 @@ namespace Phone
             switch (view is AdapterView || view is RecyclerView ? view : Inner<AutoCompleteTextView>(view))
             {
                 case AutoCompleteTextView box when box.DropDownList is ListView list && list.GetChildAt(i) is View row:
-                    return () => list.PerformItemClick(row, i, list.Adapter?.GetItemId(i) ?? i);
+                    return () => TapRow(row, () => list.PerformItemClick(row, i, list.Adapter?.GetItemId(i) ?? i));
                 case Spinner spinner when i < spinner.Count:
                     return () => spinner.SetSelection(i);
                 case AdapterView list when list.GetChildAt(i) is View row:
-                    return () => list.PerformItemClick(row, i, list is AbsListView l && l.Adapter != null ? l.Adapter.GetItemId(i) : i);
+                    return () => TapRow(row, () => list.PerformItemClick(row, i, list is AbsListView l && l.Adapter != null ? l.Adapter.GetItemId(i) : i));
                 case RecyclerView list when list.GetChildAt(i) is View row:
                     return () => row.PerformClick();
                 case AutoCompleteTextView:
@@ -221,6 +213,24 @@ namespace Phone
                     throw new CommandException($"'{target}' is not a list");
             }
         });
+
+        /// <summary>A finger on a list row: a view inside the row that takes clicks gets the tap, else the list's item click.</summary>
+        static void TapRow(View row, Action itemClick)
+        {
+            if (ClickableIn(row) is View clickable)
+                clickable.PerformClick();
+            else
+                itemClick();
+        }
+
+        static View ClickableIn(View view)
+        {
+            if (view is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    if (ClickableIn(group.GetChildAt(i)) is View inner)
+                        return inner;
+            return view.HasOnClickListeners ? view : null;
+        }
 
         static List<KeyValuePair<int, Android.App.Notification>> Notifications() =>
             Device.RunOnUiThread(() => Device.Notifications.OrderBy(p => p.Key).ToList());

@@ -182,12 +182,16 @@ namespace Phone
                         ? Quote(number.DisplayedValues[number.Value - number.MinValue]) : number.Value.ToString());
                     break;
                 case FrameLayout frame when frame.GetType().Assembly == typeof(View).Assembly:
-                    for (int i = frame.ChildCount - 1; i >= 0; i--)
-                        if (HasContent(frame.GetChildAt(i)))
-                        {
-                            Node(frame.GetChildAt(i), depth);
-                            break;
-                        }
+                    // A later layout with content covers the earlier ones; a single view on top (a
+                    // progress spinner) covers nothing.
+                    var top = Enumerable.Range(0, frame.ChildCount).Select(frame.GetChildAt)
+                        .LastOrDefault(child => child is ViewGroup && HasContent(child));
+                    for (int i = 0; i < frame.ChildCount; i++)
+                    {
+                        var child = frame.GetChildAt(i);
+                        if (child == top || !(child is ViewGroup) && HasContent(child))
+                            Node(child, depth);
+                    }
                     break;
                 case ViewGroup group when group.GetType().Assembly == typeof(View).Assembly && !group.HasOnClickListeners:
                     Children(view, depth);

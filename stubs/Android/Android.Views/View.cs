@@ -126,6 +126,14 @@ namespace Android.Views
             return args.Handled;
         }
 
+        /// <summary>A touch reaches the Touch handlers first, and OnTouchEvent when none handled it.</summary>
+        public virtual bool DispatchTouchEvent(MotionEvent e)
+        {
+            var args = new TouchEventArgs(Touch != null, e);
+            Touch?.Invoke(this, args);
+            return args.Handled || OnTouchEvent(e);
+        }
+
         public virtual bool OnTouchEvent(MotionEvent e)
         {
             if (e.Action == MotionEventActions.Up && Enabled)

@@ -24,6 +24,9 @@ namespace Android.Views
         public float RawX { get; private set; }
         public float RawY { get; private set; }
         public float GetX() => RawX;
+
+        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
+            => new MotionEvent { Action = action, RawX = x, RawY = y };
     }
 
     public sealed class KeyEvent : Java.Lang.Object

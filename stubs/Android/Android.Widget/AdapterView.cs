@@ -250,10 +250,23 @@ namespace Android.Widget
             get => adapter;
             set
             {
+                adapter?.UnregisterDataSetObserver(observer);
                 adapter = value;
+                adapter?.RegisterDataSetObserver(observer ??= new PopupObserver(this));
                 if (DropDownList != null)
                     DropDownList.Adapter = value;
             }
+        }
+
+        PopupObserver observer;
+
+        /// <summary>As on Android, the drop-down follows the adapter: it opens when the matches change and
+        /// there are some (while the box has focus and enough text), and closes when there are none.</summary>
+        sealed class PopupObserver : Android.Database.DataSetObserver
+        {
+            readonly AutoCompleteTextView view;
+            public PopupObserver(AutoCompleteTextView view) => this.view = view;
+            public override void OnChanged() => Android.OS.Looper.MainLooper.Post(() => view.UpdateDropDownForFilter(view.adapter?.Count ?? 0));
         }
 
         public int Threshold { get; set; }
@@ -277,7 +290,9 @@ namespace Android.Widget
 
         protected virtual void PerformFiltering(ICharSequence text, int keyCode) => (adapter as IFilterable)?.Filter.InvokeFilter(text, this);
 
-        public virtual void OnFilterComplete(int count)
+        public virtual void OnFilterComplete(int count) => UpdateDropDownForFilter(count);
+
+        void UpdateDropDownForFilter(int count)
         {
             if (count > 0 && IsFocused && EnoughToFilter())
                 ShowDropDown();
