@@ -6,7 +6,6 @@ using JalvaVan.Models.RentalCar.TravellAssistant;
 using JalvaVan.Services;
 using MvvmCross;
 using MvvmCrossLib.DataBase;
-using SQLite;
 
 namespace JalvaVan.Tests.Data
 {
@@ -16,11 +15,6 @@ namespace JalvaVan.Tests.Data
     /// </summary>
     public static class TestDataBase
     {
-        private class FileSqLite : ISqLite
-        {
-            public SQLiteConnection GetConnection(string dbPath) => new SQLiteConnection(dbPath);
-        }
-
         private static readonly Lazy<string> Folder = new Lazy<string>(() =>
         {
             var folder = Path.Combine(Path.GetTempPath(), "jalvavan-tests-" + Guid.NewGuid().ToString("N"));
@@ -28,7 +22,7 @@ namespace JalvaVan.Tests.Data
             AppDomain.CurrentDomain.ProcessExit += (sender, args) => Directory.Delete(folder, true);
             Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", folder);
             if (!Mvx.IoCProvider.CanResolve<ISqLite>())
-                Mvx.IoCProvider.RegisterSingleton<ISqLite>(new FileSqLite());
+                Mvx.IoCProvider.RegisterSingleton<ISqLite>(new MvvmCrossLib.Droid.DataBase.SqLite());
             SQLiteDbConnection.SQLiteConfig("JalvaVan.db3", "");
             InitTables();
             return folder;
