@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using Android.StandIn;
+using JalvaVan.Helpers;
+using Phone;
+using Server = Servers.Server;
+using Xunit;
+
+namespace JalvaVan.Tests.OnDevice
+{
+    /// <summary>
+    /// A fresh install on the device stand-in with the remote APIs' stand-in (stubs/Servers) started on a
+    /// free loopback port and the device's network pointed at it, as the README's Start runs them.
+    /// </summary>
+    public sealed class DeviceSession : IDisposable
+    {
+        public readonly string Data = Path.Combine(Path.GetTempPath(), "jalvavan-device-" + Guid.NewGuid().ToString("N"));
+        public readonly Server Servers = Server.Start(0);
+        readonly string _network = Environment.GetEnvironmentVariable("DEVICE_NETWORK");
+        readonly string _documents = Environment.GetEnvironmentVariable("XDG_DOCUMENTS_DIR");
+
+        public DeviceSession() => Environment.SetEnvironmentVariable("DEVICE_NETWORK", Servers.Address);
+
+        /// <summary>Starts the app with the first-run wizard already finished, on its search form.</summary>
+        public void Start()
+        {
+            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Path.Combine(Data, "files"));
+            Settings.IsFinishedWizard = true;
+            Assert.True(Program.Boot(Data), "the app did not pass its splash screen\n" + Screen.Render());
+        }
+
+        /// <summary>Runs typed commands as a user types them; returns what the device printed.</summary>
+        public string Run(params string[] lines)
+        {
+            var output = new StringWriter();
+            var phone = new Commands(output);
+            foreach (var line in lines)
+                phone.Run(line);
+            return output.ToString();
+        }
+
+        public void Dispose()
+        {
+            Device.Reset();
+            Servers.Dispose();
+            Environment.SetEnvironmentVariable("DEVICE_NETWORK", _network);
+            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", _documents);
+            try { Directory.Delete(Data, true); } catch (IOException) { }
+        }
+    }
+}
