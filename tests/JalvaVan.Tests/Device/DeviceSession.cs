@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Android.StandIn;
 using JalvaVan.Helpers;
+using JalvaVan.Tests.Data;
 using Phone;
 using Server = Servers.Server;
 using Xunit;
@@ -21,10 +22,12 @@ namespace JalvaVan.Tests.OnDevice
 
         public DeviceSession() => Environment.SetEnvironmentVariable("DEVICE_NETWORK", Servers.Address);
 
-        /// <summary>Starts the app with the first-run wizard already finished, on its search form.</summary>
+        /// <summary>Starts the app with the first-run wizard already finished, on its search form. The app's
+        /// stores keep the database they open first for the whole process: the tests' one database.</summary>
         public void Start()
         {
-            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Path.Combine(Data, "files"));
+            TestDataBase.EnsureCreated();
+            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Directory.CreateDirectory(Path.Combine(Data, "files")).FullName);
             Settings.IsFinishedWizard = true;
             Assert.True(Program.Boot(Data), "the app did not pass its splash screen\n" + Screen.Render());
         }
