@@ -74,6 +74,16 @@ namespace Servers.Data
             "LX 317 ZRH LHR 1234567 07:20/10:45 01:35 0 160",
         };
 
+        /// <summary>The carriers' names, as the seed airlines name them.</summary>
+        public static readonly IReadOnlyDictionary<string, string> CarrierNames = new Dictionary<string, string>
+        {
+            ["AA"] = "American Airlines", ["AF"] = "Air France", ["AI"] = "Air India", ["AZ"] = "ITA Airways",
+            ["BA"] = "British Airways", ["DL"] = "Delta Air Lines", ["EK"] = "Emirates", ["IB"] = "Iberia",
+            ["KL"] = "KLM", ["LH"] = "Lufthansa", ["LX"] = "SWISS", ["PS"] = "Ukraine International Airlines",
+            ["SU"] = "Aeroflot", ["TK"] = "Turkish Airlines", ["U2"] = "easyJet", ["UA"] = "United Airlines",
+            ["6E"] = "IndiGo",
+        };
+
         static readonly List<ScheduledFlight> flights = Parse();
 
         public static IReadOnlyList<ScheduledFlight> Flights => flights;
@@ -142,6 +152,19 @@ namespace Servers.Data
                     }
             }
             return journeys.OrderBy(j => j.Fare).ThenBy(j => j.Departure).ToList();
+        }
+
+        /// <summary>What a provider offers for a one-way trip (<paramref name="back"/> null: each journey alone) or a
+        /// round trip (each outbound journey with each return journey leaving after it lands), cheapest first, at most
+        /// <paramref name="limit"/>. None when the timetable doesn't fly the route on those days.</summary>
+        public static List<Journey[]> Itineraries(string from, string to, DateTime departure, DateTime? back, bool nonStop, bool nonStopBack, int limit = 40)
+        {
+            var outbound = Find(from, to, departure, nonStop);
+            if (back == null)
+                return outbound.Take(limit).Select(j => new[] { j }).ToList();
+            var inbound = Find(to, from, back.Value, nonStopBack);
+            return outbound.SelectMany(o => inbound.Where(i => i.Departure > o.Arrival).Select(i => new[] { o, i }))
+                .OrderBy(t => t.Sum(j => j.Fare)).ThenBy(t => t[0].Departure).Take(limit).ToList();
         }
 
         /// <summary>What the passengers pay, in dollars, for one journey in a cabin: children pay three quarters
