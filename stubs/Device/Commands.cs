@@ -17,7 +17,7 @@ namespace Phone
 {
     public sealed class Commands
     {
-        public const string Help = "commands: screen, tap <id|text>, type <id> <text>, item <list id> <n>, back, notifications, open-notification <n>, browser, wait <seconds>, quit";
+        public const string Help = "commands: screen, tap <id|text>, type <id> <text>, item <list id> <n> [text], back, notifications, open-notification <n>, browser, wait <seconds>, quit";
 
         public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
 
@@ -61,7 +61,8 @@ namespace Phone
                         Post(Type(args[0], args.Length > 1 ? args[1] : ""));
                         break;
                     case "item":
-                        Post(Item(args[0], Number(args.Length > 1 ? args[1] : "")));
+                        var row = (args.Length > 1 ? args[1] : "").Split(' ', 2);
+                        Post(Item(args[0], Number(row[0]), row.Length > 1 ? row[1].Trim() : ""));
                         break;
                     case "back":
                         Post(Device.Back);
@@ -109,16 +110,17 @@ namespace Phone
         }
 
         /// <summary>The screen once the app is idle and it stays the same over the app's short real-time delays
-        /// (the drawer's and the suggestions' half a second); null when the app stays busy.</summary>
+        /// (the drawer's and the suggestions' half a second), or only comes back to a screen it showed since (a
+        /// repeating animation, such as a wait screen's "Searching..." dots, as a user sees it running); null when
+        /// the app stays busy.</summary>
         public static string Settle()
         {
-            string last = null;
+            var seen = new HashSet<string>();
             for (int i = 0; i < 20 && Device.WaitForIdle(Timeout); i++)
             {
                 var now = Screen.Render();
-                if (now == last)
+                if (!seen.Add(now))
                     return now;
-                last = now;
                 Thread.Sleep(600);
             }
             return null;
@@ -144,17 +146,19 @@ namespace Phone
             var entry = Find(target);
             if (entry.Item != null)
                 return () => entry.Menu.Menu.PerformIdentifierAction(entry.Item.ItemId, 0);
-            var view = entry.View;
-            if (!view.Enabled)
+            if (!entry.View.Enabled)
                 throw new CommandException($"'{target}' is disabled");
-            return () =>
-            {
-                if (view.FocusableInTouchMode)
-                    view.RequestFocus();
-                view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, 0));
-                view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 0, 0));
-            };
+            return Touch(entry.View);
         });
+
+        /// <summary>A finger down and up on the view.</summary>
+        static Action Touch(View view) => () =>
+        {
+            if (view.FocusableInTouchMode)
+                view.RequestFocus();
+            view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 0, 0));
+        };
 
         /// <summary>The view itself when it is a <typeparamref name="T"/>, else the first shown one inside it (an app's
         /// control wrapping its text box or list).</summary>
@@ -191,10 +195,16 @@ namespace Phone
             }
         });
 
-        static Action Item(string target, int n) => Device.RunOnUiThread<Action>(() =>
+        /// <summary>Taps row n of a list (or, given <paramref name="inner"/>, the view in that row showing that text or
+        /// named so, such as a row's own button), picks entry n of a spinner or suggestion n of a text box.</summary>
+        static Action Item(string target, int n, string inner) => Device.RunOnUiThread<Action>(() =>
         {
             int i = n - 1;
             var view = Find(target).View;
+            if (inner.Length > 0)
+                return (view is AdapterView || view is RecyclerView) && ((ViewGroup)view).GetChildAt(i) is View line
+                    ? Touch(InRow(line, inner) ?? throw new CommandException($"row {n} of '{target}' shows no '{inner}'"))
+                    : throw new CommandException($"'{target}' has no row {n}");
             switch (view is AdapterView || view is RecyclerView ? view : Inner<AutoCompleteTextView>(view))
             {
                 case AutoCompleteTextView box when box.DropDownList is ListView list && list.GetChildAt(i) is View row:
@@ -221,6 +231,20 @@ namespace Phone
                 clickable.PerformClick();
             else
                 itemClick();
+        }
+
+        static View InRow(View view, string text)
+        {
+            if (view.Visibility != ViewStates.Visible)
+                return null;
+            if (view is TextView label && string.Equals(label.Text.Trim(), text, StringComparison.OrdinalIgnoreCase)
+                || view.Id != 0 && ResourceTable.GetName(view.Id) == text)
+                return view;
+            if (view is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    if (InRow(group.GetChildAt(i), text) is View found)
+                        return found;
+            return null;
         }
 
         static View ClickableIn(View view)

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Text;
 using Android.App;
 using Android.Gms.Maps;
@@ -39,6 +40,10 @@ namespace Phone
         readonly List<Entry> entries = new List<Entry>();
         readonly Dictionary<View, Fragment> fragments = new Dictionary<View, Fragment>();
         int layer;
+
+        /// <summary>When each fragment was first on screen: a screen shown later covers the earlier ones.</summary>
+        static readonly ConditionalWeakTable<Fragment, object> shownAt = new ConditionalWeakTable<Fragment, object>();
+        static long shows;
 
         Screen()
         {
@@ -88,6 +93,7 @@ namespace Phone
             {
                 if (f.View != null)
                     fragments[f.View] = f;
+                shownAt.GetValue(f, _ => ++shows);
                 Collect(f.ChildFragmentManager);
             }
         }
@@ -182,10 +188,12 @@ namespace Phone
                         ? Quote(number.DisplayedValues[number.Value - number.MinValue]) : number.Value.ToString());
                     break;
                 case FrameLayout frame when frame.GetType().Assembly == typeof(View).Assembly:
-                    // A later layout with content covers the earlier ones; a single view on top (a
-                    // progress spinner) covers nothing.
+                    // The layout with the screen (fragment) shown last covers the others, else a later
+                    // layout with content the earlier ones; a single view on top (a progress spinner)
+                    // covers nothing.
                     var top = Enumerable.Range(0, frame.ChildCount).Select(frame.GetChildAt)
-                        .LastOrDefault(child => child is ViewGroup && HasContent(child));
+                        .Where(child => child is ViewGroup && HasContent(child)).Select((child, i) => (child, i))
+                        .OrderBy(c => Latest(c.child)).ThenBy(c => c.i).LastOrDefault().child;
                     for (int i = 0; i < frame.ChildCount; i++)
                     {
                         var child = frame.GetChildAt(i);
@@ -211,6 +219,16 @@ namespace Phone
                         Line(view, depth, "");
                     break;
             }
+        }
+
+        /// <summary>When the screen shown last within <paramref name="view"/> was first on screen; 0 when it shows none.</summary>
+        long Latest(View view)
+        {
+            long latest = fragments.TryGetValue(view, out var f) && shownAt.TryGetValue(f, out var at) ? (long)at : 0;
+            if (view is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    latest = Math.Max(latest, Latest(group.GetChildAt(i)));
+            return latest;
         }
 
         void Rows(ViewGroup list, int depth, string mark)
@@ -283,6 +301,22 @@ namespace Phone
             return true;
         }
 
+        /// <summary>This screen's views inside <paramref name="outer"/>.</summary>
+        Screen Within(View outer)
+        {
+            var inside = new Screen();
+            inside.entries.AddRange(entries.Where(e => e.View != null && e.View != outer && Inside(e.View, outer)));
+            return inside;
+        }
+
+        static bool Inside(View view, View outer)
+        {
+            for (var parent = view.Parent as View; parent != null; parent = parent.Parent as View)
+                if (parent == outer)
+                    return true;
+            return false;
+        }
+
         static bool IsDrawer(View view) => view.LayoutParameters is DrawerLayout.LayoutParams lp && lp.Gravity != 0;
 
         static string Name(View view) => view.Id > 0 || view.Id < -1 ? ResourceTable.GetName(view.Id) : null;
@@ -294,9 +328,13 @@ namespace Phone
         static string Flat(string s) => (s ?? "").Replace("\r", "").Replace("\n", "\\n");
 
         /// <summary>The view or menu item a command names: its id name, else its shown text or image, else its kind; the top
-        /// dialog takes every tap while it is open, an open drawer before the screen under it.</summary>
+        /// dialog takes every tap while it is open, an open drawer before the screen under it. "outer/inner" names a view
+        /// inside another one (e.g. "childrens/countUp" when several views share an id).</summary>
         public Entry Find(string target)
         {
+            int slash = target.IndexOf('/');
+            if (slash > 0 && Find(target.Substring(0, slash)) is Entry outer && outer.View != null)
+                return Within(outer.View).Find(target.Substring(slash + 1));
             var layers = entries.Select(e => e.Layer).Distinct().OrderByDescending(l => l).ToList();
             if (Device.Dialogs.Count > 0)
                 layers = layers.Take(1).ToList();

@@ -176,7 +176,28 @@ namespace Android.Widget
                 this.adapter.UnregisterDataSetObserver(observer);
             this.adapter = adapter;
             adapter?.RegisterDataSetObserver(observer ??= new Observer(this));
-            Refresh();
+            Adapter = adapter == null ? null : new Connector(this);
+        }
+
+        /// <summary>As on Android, the list's own adapter is the flat list of rows: each group, then its children
+        /// while it is open (the rows themselves are made by <see cref="Populate"/>).</summary>
+        sealed class Connector : BaseAdapter
+        {
+            readonly ExpandableListView list;
+            public Connector(ExpandableListView list) => this.list = list;
+            public override int Count
+            {
+                get
+                {
+                    int rows = 0;
+                    for (int g = 0; g < list.adapter.GroupCount; g++)
+                        rows += 1 + (list.expanded.Contains(g) ? list.adapter.GetChildrenCount(g) : 0);
+                    return rows;
+                }
+            }
+            public override Java.Lang.Object GetItem(int position) => null;
+            public override long GetItemId(int position) => position;
+            public override View GetView(int position, View convertView, ViewGroup parent) => null;
         }
 
         public bool IsGroupExpanded(int groupPosition) => expanded.Contains(groupPosition);

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
+using JalvaVan.Tests.Data;
 using Xunit.Abstractions;
 
 [assembly: TestCollectionOrderer("JalvaVan.Tests.OnDevice.DeviceLast", "JalvaVan.Tests")]
@@ -15,5 +16,19 @@ namespace JalvaVan.Tests.OnDevice
     {
         public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections) =>
             testCollections.OrderBy(c => c.DisplayName == "Device" ? 1 : 0);
+    }
+
+    /// <summary>
+    /// The app opens its database once per process (SQLiteDbConnection) and its stores keep that
+    /// connection, as on a phone: every app the device tests boot uses the run's one test
+    /// database, which lives until the run ends.
+    /// </summary>
+    [CollectionDefinition("Device")]
+    public class DeviceCollection : ICollectionFixture<DeviceCollection.DataBase>
+    {
+        public class DataBase
+        {
+            public DataBase() => TestDataBase.EnsureCreated();
+        }
     }
 }
