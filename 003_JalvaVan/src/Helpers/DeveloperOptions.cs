@@ -31,7 +31,10 @@ namespace JalvaVan.Helpers
 
         public static List<string> SABRE_SUPPORT_CURRENCIES = CURRENCIES;
         public static List<string> AVIASALES_SUPPORT_CURRENCIES = CURRENCIES;
-        public static List<string> GOIBIBO_SUPPORT_CURRENCIES = CURRENCIES;
+        /// <summary>
+        /// Goibibo fares come in rupees, and GoibiboService labels them with the current currency.
+        /// </summary>
+        public static List<string> GOIBIBO_SUPPORT_CURRENCIES = new List<string> { "INR" };
         public static List<string> SKYPICKER_SUPPORT_CURRENCIES = CURRENCIES;
         public static List<string> HOTWIRE_SUPPORT_CURRENCIES = CURRENCIES;
 

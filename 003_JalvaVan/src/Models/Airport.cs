@@ -30,5 +30,12 @@ namespace JalvaVan.Models
         /// </summary>
         [JsonProperty("foundByCode"), Ignore]
         public bool FoundByCode { get; set; }
+
+        /// <summary>
+        /// The same stored airport, so AirportStore's Union of code and name matches lists it once.
+        /// </summary>
+        public override bool Equals(object obj) => obj is Airport airport && airport.Id == Id;
+
+        public override int GetHashCode() => Id;
     }
 }

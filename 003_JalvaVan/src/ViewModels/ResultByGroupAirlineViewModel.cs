@@ -150,18 +150,18 @@ namespace JalvaVan.ViewModels
         #endregion
         #region Public methods
         /// <summary>
-        /// Runs on a background task, so property changes are raised off the calling thread and
-        /// failures are only logged.
+        /// The filters and the header are ready before the view reads them; the grouping runs on a
+        /// background task (DoGroupResults). Failures are only logged.
         /// </summary>
         public override void Prepare(SearchResultsWithQuery parameter)
         {
-            Task.Run(() =>
             {
                 try
                 {
                     MvvmCrossLib.Helper.Logs.Logs.LogInfo("ResultByGroupAirlineViewModel Prepare", true);
                     var _queryResult = parameter;
                     _query = (FlightQuery)_queryResult.Query;
+                    Title = PrepareTitle(_query);
                     // The cast requires the results to be a List of FlightSearchResult; any other
                     // collection type throws and is logged.
                     _allResults = (List<FlightSearchResult>)_queryResult.Results;
@@ -193,7 +193,7 @@ namespace JalvaVan.ViewModels
                 {
                     MvvmCrossLib.Helper.Logs.Logs.LogEx(ex, "ResultTableViewModel Prepare is failed", true);
                 }
-            });
+            }
         }
 
         /// <summary>

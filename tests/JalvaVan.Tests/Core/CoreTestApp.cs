@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading;
@@ -65,11 +66,16 @@ namespace JalvaVan.Tests.Core
     }
 
     /// <summary>
-    /// Records where a view model navigates, with the parameter.
+    /// Records where a view model navigates, with the parameter, and which view models close.
     /// </summary>
     public class RecordingNavigation : IMvxNavigationService
     {
-        public readonly List<(Type ViewModel, object Parameter)> Shown = new List<(Type, object)>();
+        private readonly List<(Type ViewModel, object Parameter)> _shown = new List<(Type, object)>();
+        private readonly List<IMvxViewModel> _closed = new List<IMvxViewModel>();
+
+        public List<(Type ViewModel, object Parameter)> Shown { get { lock (_shown) return _shown.ToList(); } }
+
+        public List<IMvxViewModel> Closed { get { lock (_closed) return _closed.ToList(); } }
 
         public Task<bool> Navigate<TViewModel>(IMvxBundle presentationBundle = null, CancellationToken cancellationToken = default) where TViewModel : IMvxViewModel
             => Record(typeof(TViewModel), null);
@@ -86,13 +92,19 @@ namespace JalvaVan.Tests.Core
         public Task<bool> Navigate(IMvxViewModel viewModel, IMvxBundle presentationBundle = null, CancellationToken cancellationToken = default)
             => Record(viewModel.GetType(), null);
 
-        public Task<bool> Close(IMvxViewModel viewModel, CancellationToken cancellationToken = default) => Task.FromResult(true);
+        public Task<bool> Close(IMvxViewModel viewModel, CancellationToken cancellationToken = default)
+        {
+            lock (_closed)
+                _closed.Add(viewModel);
+            return Task.FromResult(true);
+        }
 
         public Task<bool> Close<TResult>(IMvxViewModelResult<TResult> viewModel, TResult result, CancellationToken cancellationToken = default) => Task.FromResult(true);
 
         private Task<bool> Record(Type viewModel, object parameter)
         {
-            Shown.Add((viewModel, parameter));
+            lock (_shown)
+                _shown.Add((viewModel, parameter));
             return Task.FromResult(true);
         }
     }

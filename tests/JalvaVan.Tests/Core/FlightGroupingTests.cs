@@ -4,6 +4,7 @@ using System.Linq;
 using JalvaVan.Models;
 using JalvaVan.Models.Flight;
 using JalvaVan.Models.Flight.FlightResultFilter.GroupResult;
+using JalvaVan.Services.DataStore;
 using Xunit;
 
 namespace JalvaVan.Tests.Core
@@ -26,6 +27,23 @@ namespace JalvaVan.Tests.Core
 
             Assert.Equal(new[] { "Lufthansa", "British Airways" }, groups.Select(g => g.NameGroup));
             Assert.Equal(new[] { 100.0, 150.0 }, Prices(groups[0]));
+        }
+
+        [Fact]
+        public void ByCarrierNamesStoredResultsAfterTheirAirline()
+        {
+            var airlines = new AirlineStore();
+            var stored = new List<FlightSearchResult>
+            {
+                new FlightSearchResult { Price = 90, CarrierId = airlines.GetIdByCode("AF") },
+                new FlightSearchResult { Price = 95, CarrierId = airlines.GetIdByCode("BA") },
+                new FlightSearchResult { Price = 99, CarrierId = airlines.GetIdByCode("AF") },
+            };
+
+            var groups = new CarrierGroupFilter().GroupResults(stored);
+
+            Assert.Equal(new[] { "Air France", "British Airways" }, groups.Select(g => g.NameGroup));
+            Assert.Equal(new[] { 90.0, 99.0 }, Prices(groups[0]));
         }
 
         [Fact]

@@ -32,9 +32,8 @@ namespace JalvaVan.Services.BaseSearchService
             new List<CancellationTokenSource>();
 
         /// <summary>
-        /// Created once per instance and never replaced. After CancelSearch or StopSearch it stays
-        /// cancelled, so the outer task of any later StartSearch may never run, and the finish
-        /// condition at the end of the search never holds again.
+        /// The current search's own; CancelSearch and StopSearch cancel it, and the next
+        /// StartSearch starts with a new one.
         /// </summary>
         private CancellationTokenSource _cancellationToken = new CancellationTokenSource();
 
@@ -62,6 +61,7 @@ namespace JalvaVan.Services.BaseSearchService
         public void StartSearch(SearchQuery query)
         {
             _query = query;
+            var searchCancellation = _cancellationToken = new CancellationTokenSource();
             // Clearing these lists drops references to a previous search's tasks and tokens
             // without cancelling them. Call CancelSearch or StopSearch first if an earlier search
             // may still be running.
@@ -193,9 +193,9 @@ namespace JalvaVan.Services.BaseSearchService
                          // OnSearchFinish is raised here only for a search that was neither
                          // cancelled nor stopped. StopSearch raises it itself, so it is not raised
                          // twice.
-                         if (!_cancellationToken.IsCancellationRequested && !_stopSearch)
+                         if (!searchCancellation.IsCancellationRequested && !_stopSearch)
                              OnSearchFinish?.Invoke();
-                     }, _cancellationToken.Token);
+                     }, searchCancellation.Token);
         }
 
         /// <summary>

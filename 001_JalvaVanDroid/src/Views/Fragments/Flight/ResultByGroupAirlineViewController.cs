@@ -192,6 +192,11 @@ namespace JalvaVan.Droid.Views.Fragments.Flight
 		{
 			base.SubscribeEvents ();
 
+			// The view model groups the results on a background task, which may end after the list was
+			// built: the list takes each grouping as it comes, with its groups open.
+			ViewModel.PropertyChanged += OnViewModelPropertyChanged;
+			ShowGroups ();
+
 			// Only buttons already in the container get handlers, so this depends on the buttons
 			// being built first.
 			for(int i = 0; i < _buttonContainer.ChildCount; i++) 
@@ -208,6 +213,8 @@ namespace JalvaVan.Droid.Views.Fragments.Flight
 		{
 			base.UnSubscribeEvents ();
 
+			ViewModel.PropertyChanged -= OnViewModelPropertyChanged;
+
 			// This mirrors SubscribeEvents so that each handler added there is removed.
 			for(int i = 0; i < _buttonContainer.ChildCount; i++) 
 			{
@@ -217,6 +224,18 @@ namespace JalvaVan.Droid.Views.Fragments.Flight
 					button.Click -= OnClickGroupButton;
 				}
 			}
+		}
+
+		void OnViewModelPropertyChanged (object sender, System.ComponentModel.PropertyChangedEventArgs e)
+		{
+			if (e.PropertyName == nameof (ViewModel.GroupResults))
+				ShowGroups ();
+		}
+
+		void ShowGroups ()
+		{
+			_adapter?.NotifyDataSetChanged ();
+			ExpandAllGroup ();
 		}
 
 		void OnClickGroupButton (object sender, EventArgs e)

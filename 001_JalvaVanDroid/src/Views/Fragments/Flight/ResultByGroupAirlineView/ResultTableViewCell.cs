@@ -197,9 +197,10 @@ namespace JalvaVan.Droid.Views.Fragments.Flight.ResultByGroupAirlineView
             // ViewModel is dereferenced here before its null check below, so a null view model
             // throws on this line.
             DetailButton.Text = ViewModel.TextDetailButton;
-            // The position is stored on the detail button's Tag so the click handler can report
-            // which row was tapped.
+            // The position is stored on the detail and buy buttons' Tags so the click handlers can
+            // report which row was tapped.
             DetailButton.Tag = position;
+            BuyButton.Tag = position;
 
             if (ViewModel != null)
             {
@@ -233,8 +234,6 @@ namespace JalvaVan.Droid.Views.Fragments.Flight.ResultByGroupAirlineView
         {
             var button = sender as Button;
 
-            // The buy button's Tag is never set, so the unboxing cast depends on a value stored
-            // elsewhere.
             OnBuyButtonClick?.Invoke((int)button.Tag);
         }
 
