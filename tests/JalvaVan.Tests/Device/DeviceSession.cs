@@ -26,7 +26,6 @@ namespace JalvaVan.Tests.OnDevice
         /// stores keep the database they open first for the whole process: the tests' one database.</summary>
         public void Start()
         {
-            TestDataBase.EnsureCreated();
             Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Directory.CreateDirectory(Path.Combine(Data, "files")).FullName);
             Settings.IsFinishedWizard = true;
             Assert.True(Program.Boot(Data), "the app did not pass its splash screen\n" + Screen.Render());
