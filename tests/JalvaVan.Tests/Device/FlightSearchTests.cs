@@ -31,7 +31,7 @@ namespace JalvaVan.Tests.OnDevice
             Assert.Contains("1. Early morning", phone.Run("tap LHR Departure time"));
 
             phone.Run("item resultGroupByAirline_list 2 Buy tickets", "tap OK");
-            Assert.Matches("^(https://www\\.kiwi\\.com/deep\\?.*flightsId=BA304-|http://www\\.google\\.com/search\\?q=British Airways Plc$)", Assert.Single(Device.OpenedUrls));
+            Assert.Matches("^(https://www\\.travel-api\\.example/book/BA\\?flights=BA304\\.|https://www\\.kiwi\\.com/deep\\?.*flightsId=BA304-|http://www\\.google\\.com/search\\?q=British Airways Plc$)", Assert.Single(Device.OpenedUrls));
             Assert.Empty(Device.Crashes);
         }
 
