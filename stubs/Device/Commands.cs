@@ -144,6 +144,8 @@ namespace Phone
             var entry = Find(target);
             if (entry.Item != null)
                 return () => entry.Menu.Menu.PerformIdentifierAction(entry.Item.ItemId, 0);
+            if (entry.Marker != null)
+                return () => ((Android.Gms.Maps.MapView)entry.View).Map.TapMarker(entry.Marker);
             var view = entry.View;
             if (!view.Enabled)
                 throw new CommandException($"'{target}' is disabled");

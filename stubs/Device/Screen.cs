@@ -32,6 +32,7 @@ namespace Phone
             public View View;
             public IMenuItem Item;
             public NavigationView Menu;
+            public Android.Gms.Maps.Model.Marker Marker;
             public int Layer;
         }
 
@@ -170,9 +171,13 @@ namespace Phone
                     Line(view, depth, web.Url ?? "");
                     break;
                 case MapView map:
-                    Line(view, depth, $"({map.Map.Markers.Count} markers)");
+                    var camera = map.Map.CameraPosition;
+                    Line(view, depth, $"({map.Map.Markers.Count} markers" + (camera?.Target == null ? ")" : $", camera at {Position(camera.Target)} zoom {camera.Zoom:0.#})"));
                     foreach (var marker in map.Map.Markers)
-                        text.Append(' ', depth * 2 + 2).AppendLine("* " + Flat(marker.Title));
+                        Add(new Entry { Kind = "Marker", Text = marker.Title, View = map, Marker = marker }, depth + 1,
+                            $"{Quote(marker.Title)} at {Position(marker.Position)}" + (marker.Icon?.Bitmap?.Source is string icon ? $" ({icon})" : "") + (marker.IsInfoWindowShown ? " [info]" : ""));
+                    foreach (var circle in map.Map.Circles)
+                        text.Append(' ', depth * 2 + 2).AppendLine(FormattableString.Invariant($"Circle {circle.Radius:0} m around {Position(circle.Center)}"));
                     break;
                 case DatePicker date:
                     Line(view, depth, $"{date.Year:0000}-{date.Month + 1:00}-{date.DayOfMonth:00}");
@@ -290,6 +295,8 @@ namespace Phone
         static string Kind(Type type) => type.Name.Split('`')[0];
 
         static string Quote(string s) => "\"" + Flat(s) + "\"";
+
+        static string Position(Android.Gms.Maps.Model.LatLng point) => FormattableString.Invariant($"({point.Latitude:0.####}, {point.Longitude:0.####})");
 
         static string Flat(string s) => (s ?? "").Replace("\r", "").Replace("\n", "\\n");
 

@@ -95,7 +95,7 @@ namespace JalvaVan.Droid.Services
             // The country and state ids are looked up by the country code and the admin-area name.
             // The city id is resolved after the other fields are filled, because GetCityId
             // receives the populated city.
-            var countryCode = address.Locale.Country;
+            var countryCode = address.CountryCode;
             var adminArea = address.AdminArea;
             var idCountry = service.GetCountryIdByCode(countryCode);
             var idState = service.GetStateIdByName(adminArea);

@@ -1,5 +1,6 @@
 // Stand-in for Google Play services maps (Xamarin.GooglePlayServices.Maps): a map held as data (markers,
-// circles, camera), shown by SupportMapFragment in a MapView. Nothing is drawn.
+// circles, camera), shown by SupportMapFragment in a MapView. Nothing is drawn; a touch on the map view is a
+// tap on the map at the camera's target, and the device taps a marker with TapMarker.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -54,6 +55,19 @@ namespace Android.Gms.Maps
         public void SetOnMarkerClickListener(IOnMarkerClickListener listener) => markerClick = listener;
         public void SetOnMapClickListener(IOnMapClickListener listener) => mapClick = listener;
 
+        /// <summary>A finger on a marker (stand-in API for the device): the marker listener gets it, and when it
+        /// does not take the tap the map shows the marker's info window and moves the camera to it.</summary>
+        public void TapMarker(Marker marker)
+        {
+            if (markerClick != null && markerClick.OnMarkerClick(marker))
+                return;
+            marker.ShowInfoWindow();
+            CameraPosition = new CameraPosition.Builder().Target(marker.Position).Zoom(CameraPosition?.Zoom ?? 0).Build();
+        }
+
+        /// <summary>A finger on the map away from the markers (stand-in API for the device).</summary>
+        public void TapAt(LatLng point) => mapClick?.OnMapClick(point);
+
         public interface IOnMarkerClickListener : IJavaObject
         {
             bool OnMarkerClick(Marker marker);
@@ -82,6 +96,13 @@ namespace Android.Gms.Maps
         public MapView(Context context) : base(context) { }
 
         public GoogleMap Map { get; } = new GoogleMap();
+
+        public override bool OnTouchEvent(MotionEvent e)
+        {
+            if (e.Action == MotionEventActions.Up)
+                Map.TapAt(Map.CameraPosition?.Target ?? new LatLng(0, 0));
+            return true;
+        }
 
         public void GetMapAsync(IOnMapReadyCallback callback) => Looper.MainLooper.Post(() => callback.OnMapReady(Map));
     }
@@ -130,7 +151,8 @@ namespace Android.Gms.Maps.Model
     public sealed class BitmapDescriptor : Java.Lang.Object
     {
         internal BitmapDescriptor(Android.Graphics.Bitmap bitmap) => Bitmap = bitmap;
-        internal Android.Graphics.Bitmap Bitmap { get; }
+        /// <summary>The image (stand-in data for the device).</summary>
+        public Android.Graphics.Bitmap Bitmap { get; }
     }
 
     public static class BitmapDescriptorFactory
@@ -151,10 +173,12 @@ namespace Android.Gms.Maps.Model
 
     public sealed class Marker : Java.Lang.Object
     {
-        internal Marker(MarkerOptions options) => (Position, Title) = (options.Position, options.Title);
+        internal Marker(MarkerOptions options) => (Position, Title, Icon) = (options.Position, options.Title, options.Icon);
 
         public LatLng Position { get; set; }
         public string Title { get; set; }
+        /// <summary>The marker's image (stand-in data for the device).</summary>
+        public BitmapDescriptor Icon { get; }
         public Java.Lang.Object Tag { get; set; }
         public bool IsInfoWindowShown { get; private set; }
         public void ShowInfoWindow() => IsInfoWindowShown = true;

@@ -72,7 +72,9 @@ namespace AndroidX.Fragment.App
                             op.Removed.Add(old);
                             Remove(old, record.OnBackStack);
                         }
-                        Add(f, op);
+                        // As Android's: a fragment already in that container stays, and is not added again.
+                        if (!(added.Contains(f) && f.ContainerId == op.ContainerId))
+                            Add(f, op);
                         break;
                     case Command.Add:
                         Add(f, op);
