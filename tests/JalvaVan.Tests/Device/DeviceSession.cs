@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Reflection;
 using Android.StandIn;
 using JalvaVan.Helpers;
+using JalvaVan.Services.RequrestService;
 using JalvaVan.Tests.Data;
 using Phone;
 using Server = Servers.Server;
@@ -29,6 +31,9 @@ namespace JalvaVan.Tests.OnDevice
             TestDataBase.EnsureCreated();
             Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Directory.CreateDirectory(Path.Combine(Data, "files")).FullName);
             Settings.IsFinishedWizard = true;
+            // As in a new process, the backend's client is made again on the device's network (the core
+            // tests' one answers offline).
+            typeof(RequrestServerService).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Assert.True(Program.Boot(Data), "the app did not pass its splash screen\n" + Screen.Render());
         }
 

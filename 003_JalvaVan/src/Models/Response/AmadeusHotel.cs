@@ -5,6 +5,9 @@ namespace JalvaVan.Models.Response
 {
     public class AmadeusHotel
     {
+        [JsonProperty("hotelId")]
+        public int HotelId { get; set; }
+
         [JsonProperty("name")]
         public string Name { get; set; }
 

@@ -156,6 +156,7 @@ namespace JalvaVan.Services.HotelsSearchServices
                     {
                         result.Photo = item.Hotel.Media[0].Uri;
                     }
+                    result.HotelId = item.Hotel.HotelId;
                     result.HotelName = item.Hotel.Name;
                     // Totals are parsed with the invariant culture because the price arrives as a
                     // dot-decimal string, whatever the device locale.
@@ -207,7 +208,9 @@ namespace JalvaVan.Services.HotelsSearchServices
             result.Lon = item.Hotel.Longitude;
             // Only the first address line is kept.
             result.Address = item.Hotel.Address.Lines[0];
+            result.HotelId = item.Hotel.HotelId;
             result.HotelName = item.Hotel.Name;
+            result.IsFullInfo = true;
             if (item.Hotel.Rating != null)
             {
                 result.Rating = (int)double.Parse(item.Hotel.Rating, CultureInfo.InvariantCulture);

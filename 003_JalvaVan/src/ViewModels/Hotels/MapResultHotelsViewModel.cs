@@ -32,11 +32,11 @@ namespace JalvaVan.ViewModels.Hotels
         public MapItem MapPoint { get => Query.MapPoint; set => Query.MapPoint = value; }
 
         /// <summary>
-        /// Shows the lower distance bound only when the filter has been narrowed above the first
-        /// value of the range; DistanceRange must not be empty or First() throws.
+        /// Shows a distance bound only when the filter has been narrowed inside the range (a bound
+        /// of 0 is none); DistanceRange must not be empty or First() throws.
         /// </summary>
         public bool IsShowMinDistance => Filter.DistanceFrom > Filter.DistanceRange.First();
-        public bool IsShowMaxDistance => Filter.DistanceTo < Filter.DistanceRange.Last();
+        public bool IsShowMaxDistance => Filter.DistanceTo > 0 && Filter.DistanceTo < Filter.DistanceRange.Last();
 
         public double MinDistance => Filter.DistanceFrom;
         public double MaxDistance => Filter.DistanceTo;

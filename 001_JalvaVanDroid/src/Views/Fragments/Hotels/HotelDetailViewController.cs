@@ -183,6 +183,9 @@ namespace JalvaVan.Droid.Views.Fragments.Hotels
             // name must be used in UnSubscribeEvents, or the handler stays attached after the view
             // goes away.
             SafePartnerEventFirer.Instance.Subscribe("hotel_load_photo_finish", FinishLoadPhoto);
+            // Photos that finished loading before this view listened are shown now.
+            if (!ViewModel.IsLoadPhoto && ViewModel.Photos.Count > 0)
+                InitSlider(_sliderView);
             // Tapping the address row opens the full map through the view model rather than the
             // embedded map.
             _addressLayout.Click += OnAddressClick;

@@ -184,13 +184,13 @@ namespace JalvaVan.Droid.Views.Fragments.Hotels
             set.Bind(_ratingTitle).For("Text").To(viewModel => viewModel.RatingText);
             set.Apply();
 
-            // Each Setup call sets the range, then the selected values, then the labels.
-            // InitPriceFormat runs after these calls.
+            // Each Setup call sets the range, then the selected values, then the labels; the price
+            // labels need the price format first.
+            InitPriceFormat();
+
             SetupPriceSlider();
             SetupDistanceSlider();
             SetupRatingSlider();
-
-            InitPriceFormat();
 
 
         }

@@ -168,6 +168,8 @@ namespace JalvaVan.Droid.Views.Fragments.Hotels
         public void OnMapReady(GoogleMap googleMap)
         {
             _map = googleMap;
+            // Each call draws the whole map again (the view and OnResume both ask for it).
+            _map.Clear();
 
             City queryCity = ViewModel.QueryCity;
             // With no query city there is nothing to centre on, so no circles, hotel markers or
@@ -369,7 +371,7 @@ namespace JalvaVan.Droid.Views.Fragments.Hotels
             HotelSearchResult hotel = ViewModel.HotelsResults[index];
             _bottomSheetText.Text = hotel.HotelName;
             _bottomSheetImage.SetImageDrawable(Context.GetDrawable(Resource.Drawable.detail_icon_info));
-            _bottomSheetPrice.Text = "$" + hotel.Price;
+            _bottomSheetPrice.Text = hotel.PriceFormat;
             _bottomSheetRate.Text = hotel.Rating.ToString();
 
             switch (hotel.Stars)

@@ -5,7 +5,8 @@ using JalvaVan.Models.Map;
 namespace JalvaVan.Models.Hotels.HotelResultFilter
 {
     /// <summary>
-    /// Applies the limits of a filter, for the kinds named in the style, to a list of results.
+    /// Applies the limits of a filter, for the kinds named in the style, to a list of results; the
+    /// stars chosen are the fewest a hotel may have (the filter screen's "all" button is 1).
     /// DISTANCE_FROM_POINT measures from the filter's map point, rounded as the map screen does.
     /// </summary>
     public class HotelsResultList
@@ -32,7 +33,7 @@ namespace JalvaVan.Models.Hotels.HotelResultFilter
 
         private bool IsValid(HotelSearchResult result)
         {
-            if (_style.HasFlag(HotelFilterStyle.STAR) && _filter.Stars > 0 && result.Stars != _filter.Stars)
+            if (_style.HasFlag(HotelFilterStyle.STAR) && _filter.Stars > 0 && result.Stars < _filter.Stars)
                 return false;
             if (_style.HasFlag(HotelFilterStyle.PRICE) && !InRange(result.Price, _filter.PriceFrom, _filter.PriceTo))
                 return false;
