@@ -1,5 +1,6 @@
 // Part of the Android host stand-in (the phone's display): what the device shows, as text. It walks the
-// top activity's views, the open drawer and the dialogs, one line a view, and keeps what can be tapped.
+// top activity's views, the open drawer and the dialogs, one line a view (with the colors an app's own
+// background drawable paints), and keeps what can be tapped.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -258,7 +259,21 @@ namespace Phone
                 text.Append(' ').Append(state);
             if (entry.View != null && !entry.View.Enabled)
                 text.Append(" (disabled)");
-            text.AppendLine();
+            text.Append(Painted(entry.View)).AppendLine();
+        }
+
+        /// <summary>What a background drawable of the app's own paints (a theme's style), with the view's text color
+        /// after it, e.g. " {fill #ff2e7d32, text #ffffffff}"; empty for other views.</summary>
+        static string Painted(View view)
+        {
+            if (!(view?.Background is Android.Graphics.Drawables.Drawable drawable) || drawable.GetType().Assembly == typeof(View).Assembly)
+                return "";
+            var canvas = new Android.Graphics.Canvas();
+            drawable.Draw(canvas);
+            var painted = canvas.Painted.Distinct().ToList();
+            if (view is TextView label)
+                painted.Add("text " + new Android.Graphics.Color(label.CurrentTextColor));
+            return " {" + string.Join(", ", painted) + "}";
         }
 
         static string State(TextView view)

@@ -28,6 +28,7 @@ namespace Android.StandIn
         static readonly List<KeyValuePair<string, Bundle>> events = new List<KeyValuePair<string, Bundle>>();
         static int requests;
         static int hostBusy;
+        static int sleeping;
 
         /// <summary>The folder that holds all app data (files, cache, external, device.log).</summary>
         public static string DataDirectory { get; private set; } = Path.Combine(Path.GetTempPath(), "standin-device");
@@ -57,6 +58,7 @@ namespace Android.StandIn
         /// services, notifications, alarms and queued work are dropped (no callbacks run) and the records cleared.</summary>
         public static void Reset() => RunOnUiThread(() =>
         {
+            Generation++;
             foreach (var alarm in Alarms)
             {
                 AlarmManager.Instance.Cancel(alarm.Operation);
@@ -151,7 +153,30 @@ namespace Android.StandIn
 
         /// <summary>No thread-pool thread but the caller's and the host's (a test runner's, counted at Install) runs
         /// work, and none is queued.</summary>
-        static bool PoolIdle() => PoolBusy() <= hostBusy && ThreadPool.PendingWorkItemCount == 0;
+        static bool PoolIdle() => PoolBusy() - Volatile.Read(ref sleeping) <= hostBusy && ThreadPool.PendingWorkItemCount == 0;
+
+        /// <summary>Counts the installs the app's links (Bluetooth) belong to: Reset ends them.</summary>
+        internal static int Generation { get; private set; }
+
+        /// <summary>Blocks the calling thread until the device clock reaches <paramref name="due"/>, as hardware that
+        /// answers in its own time does (an oximeter's next frame), or for good once the links of
+        /// <paramref name="generation"/> have ended; a pool thread waiting here counts as idle.</summary>
+        internal static void SleepUntil(long due, int generation)
+        {
+            bool pool = Thread.CurrentThread.IsThreadPoolThread;
+            if (pool)
+                Interlocked.Increment(ref sleeping);
+            try
+            {
+                while (SystemClock.ElapsedRealtime() < due || generation != Generation)
+                    Thread.Sleep(10);
+            }
+            finally
+            {
+                if (pool)
+                    Interlocked.Decrement(ref sleeping);
+            }
+        }
 
         static int PoolBusy()
         {

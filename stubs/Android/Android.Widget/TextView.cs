@@ -71,8 +71,8 @@ namespace Android.Widget
         public int TotalPaddingRight => PaddingRight;
 
         public void SetTextSize(ComplexUnitType unit, float size) => TextSize = size;
-        public void SetTextColor(Color color) => TextColors = ColorStateList.ValueOf(color);
         public void SetTextColor(ColorStateList colors) => TextColors = colors;
+        public void SetTextColor(Color color) => TextColors = ColorStateList.ValueOf(color);
         public void SetTypeface(Typeface tf, TypefaceStyle style) => Typeface = Typeface.Create(tf, style);
         public void SetTypeface(Typeface tf) => Typeface = tf;
         public void SetSingleLine() { }
