@@ -33,7 +33,8 @@ namespace MvvmCrossLib.Droid
             Mvx.IoCProvider?.RegisterSingleton<MvvmCrossLib.Theme.IThemeManagerPlatform>(new MvvmCrossLib.Droid.Theme.ThemeManagerPlatform());
             // ThemeManager is shared code; it is registered after the platform theme service
             // above, in case it resolves that service when built.
-            Mvx.IoCProvider?.RegisterSingleton<MvvmCrossLib.Theme.IThemeManager>(new MvvmCrossLib.Theme.ThemeManager());
+            // ThemeManager is a single instance: a second load (BluetoothPlugin's base call) keeps it.
+            Mvx.IoCProvider?.RegisterSingleton<MvvmCrossLib.Theme.IThemeManager>(MvvmCross.Base.MvxSingleton<MvvmCrossLib.Theme.IThemeManager>.Instance ?? new MvvmCrossLib.Theme.ThemeManager());
 
 			Mvx.IoCProvider?.RegisterSingleton<MvvmCrossLib.Net.Cache.ICacheManager>(new MvvmCrossLib.Droid.Net.Cache.CacheManager());
 

@@ -32,12 +32,12 @@ namespace MvvmCrossLib.Service
             _token = token;
             _manager = new ConnectionManager(Mvx.IoCProvider?.Resolve<ITransportResource>()!, host, port);
 
-            // ConnectServer is async void and starts before the handlers are attached, so a
-            // connect that finishes very quickly could raise ChangeConnection with no handler yet.
-            ConnectServer();
+            // The handlers are attached before ConnectServer (async void) starts, so a connect that
+            // finishes at once still raises ChangeConnection to them.
             _manager.ConnectionDropped += ConnectionDropped;
             _manager.ReceivedData += ReceivedData;
             _manager.ChangeConnection += OnChangeConnection;
+            ConnectServer();
         }
 
         /// <summary>

@@ -7,6 +7,7 @@ namespace MvvmCrossLib.Service.Interface
     /// </summary>
     public interface IDeviceProcessing
     {
+        MvvmCrossLib.Model.BluetoothDevice CurrentDevice { get; set; }
         IBluetoothAdapter Adapter { get; set; }
         BluetoothService.ValueChangeDelegate ValueUpdate { get; set; }
         void OnConnectedDevice();

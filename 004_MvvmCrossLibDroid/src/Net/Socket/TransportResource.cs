@@ -83,9 +83,9 @@ namespace MvvmCrossLib.Droid.Net.Socket
             catch (Exception e)
             {
                 Logs.LogEx(e, $"TransportResource Droid DropConnection is failed");
+                // Raised only when the reconnect failed: the listeners then retry in their own way.
+                ConnectionError?.Invoke();
             }
-            // Raised after every reconnect attempt, including a successful one.
-            ConnectionError?.Invoke();
         }
 
         private void StartListening()
@@ -117,6 +117,12 @@ namespace MvvmCrossLib.Droid.Net.Socket
                 }
 
                 int bytesRead = _tcpClient.Client.EndReceive(ar);
+                // No bytes means the server closed the link: it is dropped, not listened to again.
+                if (bytesRead == 0)
+                {
+                    DropConnection();
+                    return;
+                }
                 if (bytesRead > 0)
                 {
                     var data = ar.AsyncState as byte[];
