@@ -64,7 +64,7 @@ namespace JalvaVan.Helpers
 
                     // The display format is built from user settings, so the output follows the
                     // chosen date and time style.
-                    string dateFormat = Settings.FullDateFormate + " yyyy " + Settings.TimeFormate;
+                    string dateFormat = Settings.ShortDateFormate + " yyyy " + Settings.TimeFormate;
 
                     if (!string.IsNullOrEmpty(jBuild["revisiondate"]?.ToString()))
                     {

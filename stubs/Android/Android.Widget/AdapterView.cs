@@ -55,6 +55,7 @@ namespace Android.Widget
             Looper.MainLooper.Post(() =>
             {
                 pending = false;
+                Settle();
                 RemoveAllViews();
                 if (RawAdapter != null)
                     Populate();
@@ -75,11 +76,13 @@ namespace Android.Widget
             public override void OnInvalidated() => view.Changed();
         }
 
-        internal virtual void Changed()
+        /// <summary>As on Android, a change of the data moves the selection at the next layout pass, not at once.</summary>
+        internal virtual void Changed() => Refresh();
+
+        internal virtual void Settle()
         {
             if (selected >= Count)
                 SetSelection(Count - 1);
-            Refresh();
         }
 
         public class ItemClickEventArgs : EventArgs
@@ -145,11 +148,11 @@ namespace Android.Widget
         public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected Spinner(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        internal override void Changed()
+        internal override void Settle()
         {
             if (SelectedItemPosition < 0 && Count > 0)
                 SetSelection(0);
-            base.Changed();
+            base.Settle();
         }
 
         internal override void Populate()

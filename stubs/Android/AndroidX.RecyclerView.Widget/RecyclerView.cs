@@ -17,7 +17,7 @@ namespace AndroidX.RecyclerView.Widget
         Adapter adapter;
         LayoutManager layout;
         readonly List<ViewHolder> holders = new List<ViewHolder>();
-        bool pending;
+        bool pending, stale;
 
         public RecyclerView(Context context) : this(context, null) { }
         public RecyclerView(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
@@ -51,8 +51,22 @@ namespace AndroidX.RecyclerView.Widget
             Looper.MainLooper.Post(() =>
             {
                 pending = false;
-                Rebuild();
+                if (IsAttachedToWindow)
+                    Rebuild();
+                else
+                    stale = true;
             });
+        }
+
+        /// <summary>As on Android, a recycler out of the window lays out its rows once it is back in one.</summary>
+        protected override void OnAttachedToWindow()
+        {
+            base.OnAttachedToWindow();
+            if (stale)
+            {
+                stale = false;
+                Rebuild();
+            }
         }
 
         void Rebuild()

@@ -165,9 +165,11 @@ namespace JalvaVan.ViewModels.Settings
 
         private string ExampleFromFormat(string item)
         {
-            // Every sample renders the same fixed date, so two formats that produce the same text
-            // map to the first of them.
-            return DeveloperOptions.EXAMPLE_DATE_FORMAT.ToString(item, GetCurrentCultureInfo());
+            // Formats with separators use the invariant culture so "/" stays literal, as on the
+            // short date list; otherwise two formats could render the same sample.
+            var culture = item.Contains("/") || item.Contains(".") || item.Contains("-")
+                ? System.Globalization.CultureInfo.InvariantCulture : GetCurrentCultureInfo();
+            return DeveloperOptions.EXAMPLE_DATE_FORMAT.ToString(item, culture);
         }
 
         private void SaveFormat(string format)

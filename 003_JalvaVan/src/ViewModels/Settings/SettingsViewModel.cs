@@ -252,6 +252,7 @@ namespace JalvaVan.ViewModels.Settings
                 else if (deviceTimeFormet == "hh:mm tt") IsSetTwentyFourHoursTime = false;
                 CurrentTimeFormate = deviceTimeFormet;
                 Helpers.Settings.TimeFormate = CurrentTimeFormate;
+                Helpers.Settings.IsFirstStartApplication = false;
             }
             else
             {

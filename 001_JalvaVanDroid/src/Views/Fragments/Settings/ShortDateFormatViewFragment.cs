@@ -11,7 +11,7 @@ using Android.Widget;
 
 namespace JalvaVan.Droid.Views.Fragments.Settings
 {
-    [MvxFragmentPresentation(typeof(StartViewModel), Resource.Id.content_frame, AddToBackStack = true)]
+    [MvxFragmentPresentation(typeof(StartViewModel), Resource.Id.main_content, AddToBackStack = true)]
     public class ShortDateFormatViewFragment : BaseFragment<ShortDateFormatViewModel>
     {
         protected override int FragmentId => Resource.Layout.shortDateFormatView; private TextView _shortDateFormatLabel;
