@@ -152,7 +152,9 @@ namespace Phone
                 if (view.FocusableInTouchMode)
                     view.RequestFocus();
                 view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, 0));
-                view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 0, 0));
+                // A view that the press took off the screen (a dismissed dialog's) gets no more touches.
+                if (view.IsAttachedToWindow)
+                    view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 0, 0));
             };
         });
 

@@ -82,6 +82,15 @@ namespace Android.Widget
         public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 
+        /// <summary>As on Android, a touch on spannable text also goes to its link movement method.</summary>
+        public override bool OnTouchEvent(MotionEvent e)
+        {
+            bool handled = base.OnTouchEvent(e);
+            if (MovementMethod is LinkMovementMethod movement && text is ISpannable spannable)
+                handled |= movement.OnTouchEvent(this, spannable, e);
+            return handled;
+        }
+
         public interface IOnEditorActionListener : IJavaObject
         {
             bool OnEditorAction(TextView v, [GeneratedEnum] ImeAction actionId, KeyEvent e);

@@ -3,6 +3,7 @@ using JalvaVan.Extensions;
 using JalvaVan.Helpers;
 using JalvaVan.Models;
 using JalvaVan.ViewModels;
+using JalvaVan.ViewModels.Settings.CurrencySettings;
 using Microsoft.Extensions.Logging.Abstractions;
 using Xunit;
 
@@ -29,6 +30,28 @@ namespace JalvaVan.Tests.Core
             finally
             {
                 (Settings.PriceFormat, Settings.PriceFormatDecimalSeparator, Settings.PriceFormatGroupSeparator) = saved;
+            }
+        }
+
+        [Theory]
+        [InlineData("none", "", "$1234.56")]
+        [InlineData("space", " ", "$1 234.56")]
+        public void GroupSymbolsOfThePriceFormatScreenStandForTheSeparatorsTheyName(string label, string separator, string preview)
+        {
+            var saved = (Settings.IsFinishedWizard, Settings.CurrentCurrency, Settings.PriceFormat, Settings.PriceFormatDecimalSeparator, Settings.PriceFormatGroupSeparator);
+            (Settings.IsFinishedWizard, Settings.CurrentCurrency, Settings.PriceFormat, Settings.PriceFormatDecimalSeparator) = (true, "USD", "{0}#,##0.00", ".");
+            try
+            {
+                new CurrencyFormatViewModel(NullLoggerFactory.Instance, new RecordingNavigation()).GroupSymbol = label;
+                Assert.Equal(separator, Settings.PriceFormatGroupSeparator);
+
+                var reopened = new CurrencyFormatViewModel(NullLoggerFactory.Instance, new RecordingNavigation());
+                Assert.Equal(label, reopened.GroupSymbol);
+                Assert.Equal(preview, reopened.CurrencyFormat);
+            }
+            finally
+            {
+                (Settings.IsFinishedWizard, Settings.CurrentCurrency, Settings.PriceFormat, Settings.PriceFormatDecimalSeparator, Settings.PriceFormatGroupSeparator) = saved;
             }
         }
 

@@ -24,7 +24,7 @@ namespace JalvaVan.Tests.OnDevice
         /// <summary>Starts the app with the first-run wizard already finished, on its search form.</summary>
         public void Start()
         {
-            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Path.Combine(Data, "files"));
+            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Directory.CreateDirectory(Path.Combine(Data, "files")).FullName);
             Settings.IsFinishedWizard = true;
             Assert.True(Program.Boot(Data), "the app did not pass its splash screen\n" + Screen.Render());
         }

@@ -1,0 +1,67 @@
+using System.Reflection;
+using Android.StandIn;
+using JalvaVan.Helpers;
+using Phone;
+using Xunit;
+
+namespace JalvaVan.Tests.OnDevice
+{
+    /// <summary>
+    /// Issue 16: each choice on the settings screen shows where it takes effect and is kept after a
+    /// restart: language, currency (with its search), price format, date formats, 24-hour time and
+    /// the About dialog.
+    /// </summary>
+    [Collection("Device")]
+    public class SettingsTests
+    {
+        [Fact]
+        public void EachSettingTakesEffectAndIsKeptAfterARestart()
+        {
+            using var phone = new DeviceSession();
+            phone.Start();
+            phone.Run("tap navigation", "tap menu_settings", "tap current_language_layout", "item language_recycler 2");
+            var russian = phone.Run("back", "tap navigation");
+            Assert.Contains("[textTitle_id] TextView \"Настройки\"", russian);
+            Assert.Contains("[current_language_value] TextView \"русский (Россия)\"", russian);
+            Assert.Contains("[menu_flight] MenuItem \"Поиск авиабилетов\"", russian);
+
+            phone.Run("back", "tap current_currency_layout");
+            Assert.Contains("MvxRecyclerView (0 rows)", phone.Run("type EditText zzz"));
+            Assert.Contains("36. ZAR - South African Rand", phone.Run("type EditText "));
+            var british = phone.Run("type EditText british");
+            Assert.Contains("1. GBP - British Pound", british);
+            Assert.Contains("(1 rows)", british);
+            phone.Run("item currency_recycler 1", "back", "tap currency_format_layout",
+                "item symbol_position 4", "item decimal_symbol 2", "item digrit_group_symbol 3", "back",
+                "tap full_date_format_layout", "item optionListView 3", "back",
+                "tap short_date_format_layout", "item optionListView 4", "back");
+            var chosen = phone.Run("tap hour_format_switch");
+            Assert.Contains("[current_currency_example_value_label] TextView \"GBP\"", chosen);
+            Assert.Contains("[currency_format_example_label] TextView \"1 234,56 £\"", chosen);
+            Assert.Contains("[full_date_format_value_label] TextView \"31/12/2017\"", chosen);
+            Assert.Contains("[short_date_format_value_label] TextView \"31 дек.\"", chosen);
+            Assert.Contains("[hour_format_switch] Switch \"\" [ ]", chosen);
+
+            var about = phone.Run("tap toolbar_id", "tap toolbar_id", "tap toolbar_id", "tap toolbar_id", "tap toolbar_id");
+            Assert.Contains("Version: 1.0.0 (10000)", about);
+            Assert.Matches(@"Revision date: \d\d \S+ 2026 \d\d:\d\d [AP]M\\n", about);
+            Assert.Contains("DB Version:1.0.0", about);
+            Assert.Matches(@"phone number: [0-9a-f]+\\n", about);
+            Assert.Empty(Device.Crashes);
+
+            // A new process starts with the texts' culture unset; the app sets it from the settings.
+            typeof(App).Assembly.GetType("JalvaVan.Resources.Language.AppResource")
+                .GetProperty("Culture", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            Assert.True(Program.Boot(phone.Data), "the app did not start again\n" + Screen.Render());
+            var form = phone.Run("screen");
+            Assert.Contains("[textTitle_id] TextView \"РЕЙСЫ\"", form);
+            Assert.Matches(@"\[departureDate\] DateTextField ""\d\d/\d\d/\d{4}""", form);
+            var kept = phone.Run("tap navigation", "tap menu_settings");
+            Assert.Contains("[currency_format_example_label] TextView \"1 234,56 £\"", kept);
+            Assert.Contains("[short_date_format_value_label] TextView \"31 дек.\"", kept);
+            Assert.Contains("[hour_format_switch] Switch \"\" [ ]", kept);
+            Assert.Equal("hh:mm tt", Settings.TimeFormate);
+            Assert.Empty(Device.Crashes);
+        }
+    }
+}
