@@ -1,6 +1,7 @@
 using System.Reflection;
 using Android.StandIn;
 using JalvaVan.Helpers;
+using JalvaVan.Tests.Data;
 using Phone;
 using Xunit;
 
@@ -17,6 +18,7 @@ namespace JalvaVan.Tests.OnDevice
         public void WizardKeepsEachChoiceAndFinishOpensTheFormWithThemAfterARestart()
         {
             using var phone = new DeviceSession();
+            TestDataBase.EnsureCreated();
             Assert.True(Program.Boot(phone.Data), "the app did not pass its splash screen\n" + Screen.Render());
 
             var pages = phone.Run(
