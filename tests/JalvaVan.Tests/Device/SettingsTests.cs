@@ -1,6 +1,10 @@
 using System.Reflection;
 using Android.StandIn;
 using JalvaVan.Helpers;
+using JalvaVan.ViewModels;
+using Microsoft.Extensions.Logging;
+using MvvmCross;
+using MvvmCross.Navigation;
 using Phone;
 using Xunit;
 
@@ -8,12 +12,44 @@ namespace JalvaVan.Tests.OnDevice
 {
     /// <summary>
     /// Issue 16: each choice on the settings screen shows where it takes effect and is kept after a
-    /// restart: language, currency (with its search), price format, date formats, 24-hour time and
-    /// the About dialog.
+    /// restart: language, currency (with its search), price format, date formats, 24-hour time, the
+    /// About dialog, and the browser with its confirm dialog on the next opened link.
     /// </summary>
     [Collection("Device")]
     public class SettingsTests
     {
+        /// <summary>The screens with links (results, hotels, cars) open them through this base.</summary>
+        private class LinkOpener : BaseOpenBrowserViewModel<object>
+        {
+            public LinkOpener() : base(Mvx.IoCProvider.Resolve<ILoggerFactory>(), Mvx.IoCProvider.Resolve<IMvxNavigationService>()) { }
+
+            public void Open(string url) => Device.RunOnUiThread(() => OpenResultInBrowser(url));
+        }
+
+        [Fact]
+        public void BrowserSettingsDecideHowTheNextLinkOpens()
+        {
+            using var phone = new DeviceSession();
+            phone.Start();
+            new LinkOpener().Open("https://book.example/1");
+            var settings = phone.Run("tap messageTextViewWithLink");
+            Assert.Contains("(SettingsViewController)", settings);
+            Assert.Contains("(FlightQueryViewController)", phone.Run("back"));
+
+            new LinkOpener().Open("https://book.example/2");
+            Assert.Contains("1. https://book.example/2", phone.Run("tap checkBox", "tap OK", "browser"));
+            new LinkOpener().Open("https://book.example/3");
+            Assert.Contains("2. https://book.example/3", phone.Run("browser"));
+
+            var inApp = phone.Run("tap navigation", "tap menu_settings", "tap open_my_browser_switch");
+            Assert.Contains("[show_dialog_browser_switch] Switch \"\" [x]", inApp);
+            phone.Run("back");
+            new LinkOpener().Open("https://book.example/4");
+            var web = phone.Run("tap OK");
+            Assert.Contains("[webView1] WebView https://book.example/4", web);
+            Assert.Empty(Device.Crashes);
+        }
+
         [Fact]
         public void EachSettingTakesEffectAndIsKeptAfterARestart()
         {
