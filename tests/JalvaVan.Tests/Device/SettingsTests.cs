@@ -60,6 +60,7 @@ namespace JalvaVan.Tests.OnDevice
             Assert.Contains("[textTitle_id] TextView \"Настройки\"", russian);
             Assert.Contains("[current_language_value] TextView \"русский (Россия)\"", russian);
             Assert.Contains("[menu_flight] MenuItem \"Поиск авиабилетов\"", russian);
+            Assert.Contains("[titleMenu] TextView \"Меню\"", russian);
 
             phone.Run("back", "tap current_currency_layout");
             Assert.Contains("MvxRecyclerView (0 rows)", phone.Run("type EditText zzz"));

@@ -192,6 +192,8 @@ namespace JalvaVan.Droid.Views.Fragments
 
 		private void OnRefreshMenu(object sender, EventArgs e)
 		{
+			// The view model refreshes its bound texts (the menu's title) when the language changed.
+			ViewModel.ShowMenu();
 			SetTitleMenuItem();
 		}
 
