@@ -1,6 +1,7 @@
 using System.Reflection;
 using Android.StandIn;
 using JalvaVan.Helpers;
+using JalvaVan.Services.DataStore;
 using JalvaVan.ViewModels;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
@@ -64,7 +65,7 @@ namespace JalvaVan.Tests.OnDevice
 
             phone.Run("back", "tap current_currency_layout");
             Assert.Contains("MvxRecyclerView (0 rows)", phone.Run("type EditText zzz"));
-            Assert.Contains("36. ZAR - South African Rand", phone.Run("type EditText "));
+            Assert.Contains($"MvxRecyclerView ({new CurrencyStore().GetCurrencies().Count} rows)", phone.Run("type EditText "));
             var british = phone.Run("type EditText british");
             Assert.Contains("1. GBP - British Pound", british);
             Assert.Contains("(1 rows)", british);
