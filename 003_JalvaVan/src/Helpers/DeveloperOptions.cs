@@ -20,7 +20,7 @@ namespace JalvaVan.Helpers
         public static bool isShowRentalCarPlugin = true;
 
         /// <summary>
-        /// Every currency of the currency table, so each enabled provider runs for any of them.
+        /// Every currency of the currency table: the providers given this list run for any of them.
         /// </summary>
         private static readonly List<string> CURRENCIES = new List<string>
         {
@@ -29,7 +29,10 @@ namespace JalvaVan.Helpers
             "HUF", "BRL", "ARS", "MXN", "COP", "PEN", "ZAR", "EGP", "KES", "MAD", "KZT", "BYN"
         };
 
-        public static List<string> SABRE_SUPPORT_CURRENCIES = CURRENCIES;
+        /// <summary>
+        /// SabreService names no currency in its request, and Sabre answers its fares in dollars.
+        /// </summary>
+        public static List<string> SABRE_SUPPORT_CURRENCIES = new List<string> { "USD" };
         public static List<string> AVIASALES_SUPPORT_CURRENCIES = CURRENCIES;
         /// <summary>
         /// Goibibo fares come in rupees, and GoibiboService labels them with the current currency.

@@ -1,11 +1,11 @@
+using System.Linq;
 using System.Reflection;
 using Android.StandIn;
 using JalvaVan.Helpers;
+using JalvaVan.Models;
+using JalvaVan.Models.BaseSearchObject;
 using JalvaVan.Services.DataStore;
-using JalvaVan.ViewModels;
-using Microsoft.Extensions.Logging;
-using MvvmCross;
-using MvvmCross.Navigation;
+using MvvmCrossLib.DataBase;
 using Phone;
 using Xunit;
 
@@ -19,35 +19,25 @@ namespace JalvaVan.Tests.OnDevice
     [Collection("Device")]
     public class SettingsTests
     {
-        /// <summary>The screens with links (results, hotels, cars) open them through this base.</summary>
-        private class LinkOpener : BaseOpenBrowserViewModel<object>
-        {
-            public LinkOpener() : base(Mvx.IoCProvider.Resolve<ILoggerFactory>(), Mvx.IoCProvider.Resolve<IMvxNavigationService>()) { }
-
-            public void Open(string url) => Device.RunOnUiThread(() => OpenResultInBrowser(url));
-        }
-
         [Fact]
-        public void BrowserSettingsDecideHowTheNextLinkOpens()
+        public void BrowserSettingsDecideHowTheNextBookingLinkOpens()
         {
             using var phone = new DeviceSession();
             phone.Start();
-            new LinkOpener().Open("https://book.example/1");
-            var settings = phone.Run("tap messageTextViewWithLink");
+            phone.Run("type airportFrom LHR", "type airportTo CDG", "tap searchButton", "item resultGroupByAirline_list 2 Buy tickets");
+            var settings = phone.Run("tap messageTextViewWithLink", "tap open_my_browser_switch");
             Assert.Contains("(SettingsViewController)", settings);
-            Assert.Contains("(FlightQueryViewController)", phone.Run("back"));
+            Assert.Contains("[open_my_browser_switch] Switch \"\" [ ]", settings);
+            Assert.Contains("(ResultByGroupAirlineViewController)", phone.Run("back"));
 
-            new LinkOpener().Open("https://book.example/2");
-            Assert.Contains("1. https://book.example/2", phone.Run("tap checkBox", "tap OK", "browser"));
-            new LinkOpener().Open("https://book.example/3");
-            Assert.Contains("2. https://book.example/3", phone.Run("browser"));
-
-            var inApp = phone.Run("tap navigation", "tap menu_settings", "tap open_my_browser_switch");
-            Assert.Contains("[show_dialog_browser_switch] Switch \"\" [x]", inApp);
-            phone.Run("back");
-            new LinkOpener().Open("https://book.example/4");
-            var web = phone.Run("tap OK");
-            Assert.Contains("[webView1] WebView https://book.example/4", web);
+            var inApp = phone.Run("item resultGroupByAirline_list 2 Buy tickets");
+            Assert.Contains("[messageTextViewWithLink] TextViewWithLink \"View in the app\"", inApp);
+            var web = phone.Run("tap checkBox", "tap OK");
+            Assert.Matches(@"\[webView1\] WebView https?://", web);
+            var again = phone.Run("back", "item resultGroupByAirline_list 2 Buy tickets");
+            Assert.DoesNotContain("dialog", again);
+            Assert.Contains("(WebViewContloller)", again);
+            Assert.Empty(Device.OpenedUrls);
             Assert.Empty(Device.Crashes);
         }
 
@@ -94,7 +84,14 @@ namespace JalvaVan.Tests.OnDevice
             var form = phone.Run("screen");
             Assert.Contains("[textTitle_id] TextView \"РЕЙСЫ\"", form);
             Assert.Matches(@"\[departureDate\] DateTextField ""\d\d/\d\d/\d{4}""", form);
-            var kept = phone.Run("tap navigation", "tap menu_settings");
+            int stored = SQLiteDbConnection.Connection.ExecuteScalar<int>("SELECT ifnull(max(id), 0) FROM flightSearchResult");
+            var results = phone.Run("type airportFrom LHR", "type airportTo CDG", "tap searchButton");
+            Assert.Matches(@"2\. \d+,\d\d £ \| \d\d:\d\d [AP]M \| \d\d [а-я]+\. \| LHR", results);
+            var providers = SQLiteDbConnection.Connection.Query<FlightSearchResult>("SELECT * FROM flightSearchResult WHERE id > ?", stored)
+                .Select(r => (r.ServiceName, r.CurrencyCode)).Distinct().ToList();
+            Assert.Contains((TypeServise.Skypicker, "GBP"), providers);
+            Assert.DoesNotContain(providers, p => p.ServiceName == TypeServise.Sabre || p.ServiceName == TypeServise.Goibibo);
+            var kept = phone.Run("back", "tap navigation", "tap menu_settings");
             Assert.Contains("[currency_format_example_label] TextView \"1 234,56 £\"", kept);
             Assert.Contains("[short_date_format_value_label] TextView \"31 дек.\"", kept);
             Assert.Contains("[hour_format_switch] Switch \"\" [ ]", kept);
