@@ -30,5 +30,12 @@ namespace JalvaVan.Models
         /// </summary>
         [JsonProperty("foundByCode"), Ignore]
         public bool FoundByCode { get; set; }
+
+        /// <summary>
+        /// The same stored airport, as the searches joining code and name matches count it.
+        /// </summary>
+        public override bool Equals(object obj) => obj is Airport other && other.Id == Id;
+
+        public override int GetHashCode() => Id;
     }
 }

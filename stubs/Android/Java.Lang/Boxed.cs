@@ -29,7 +29,8 @@ namespace Java.Lang
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public abstract class Number : Object
+    /// <summary>A boxed number; like Mono.Android's, it converts to .NET's numbers as an IConvertible.</summary>
+    public abstract class Number : Object, IConvertible
     {
         public abstract double DoubleValue();
         public virtual int IntValue() => (int)DoubleValue();
@@ -37,6 +38,25 @@ namespace Java.Lang
         public override bool Equals(object obj) => obj is Number n && n.GetType() == GetType() && n.DoubleValue() == DoubleValue();
         public override int GetHashCode() => DoubleValue().GetHashCode();
         public override string ToString() => DoubleValue().ToString(CultureInfo.InvariantCulture);
+
+        IConvertible Value => this is Integer ? IntValue() : this is Long ? LongValue() : (IConvertible)DoubleValue();
+        TypeCode IConvertible.GetTypeCode() => Value.GetTypeCode();
+        bool IConvertible.ToBoolean(IFormatProvider provider) => Value.ToBoolean(provider);
+        byte IConvertible.ToByte(IFormatProvider provider) => Value.ToByte(provider);
+        char IConvertible.ToChar(IFormatProvider provider) => Value.ToChar(provider);
+        DateTime IConvertible.ToDateTime(IFormatProvider provider) => Value.ToDateTime(provider);
+        decimal IConvertible.ToDecimal(IFormatProvider provider) => Value.ToDecimal(provider);
+        double IConvertible.ToDouble(IFormatProvider provider) => Value.ToDouble(provider);
+        short IConvertible.ToInt16(IFormatProvider provider) => Value.ToInt16(provider);
+        int IConvertible.ToInt32(IFormatProvider provider) => Value.ToInt32(provider);
+        long IConvertible.ToInt64(IFormatProvider provider) => Value.ToInt64(provider);
+        sbyte IConvertible.ToSByte(IFormatProvider provider) => Value.ToSByte(provider);
+        float IConvertible.ToSingle(IFormatProvider provider) => Value.ToSingle(provider);
+        string IConvertible.ToString(IFormatProvider provider) => Value.ToString(provider);
+        object IConvertible.ToType(System.Type conversionType, IFormatProvider provider) => Value.ToType(conversionType, provider);
+        ushort IConvertible.ToUInt16(IFormatProvider provider) => Value.ToUInt16(provider);
+        uint IConvertible.ToUInt32(IFormatProvider provider) => Value.ToUInt32(provider);
+        ulong IConvertible.ToUInt64(IFormatProvider provider) => Value.ToUInt64(provider);
     }
 
     public sealed class Integer : Number

@@ -36,6 +36,7 @@ namespace JalvaVan.Tests.Data
             var byCode = store.FilterAirports("jfk", 10).First();
             Assert.True(byCode.FoundByCode);
             Assert.Equal("JFK: New York John F. Kennedy, NY, US", store.FormatAirport(byCode.Code, byCode.Name));
+            Assert.Equal("SYD", Assert.Single(store.FilterAirports("syd", 10)).Code);
         }
 
         [Fact]

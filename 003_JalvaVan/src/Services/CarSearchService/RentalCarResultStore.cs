@@ -61,7 +61,7 @@ namespace JalvaVan.Services.CarSearchService
                                         if ((System.DateTime.Now - updated).Ticks > 2500000) //250 ms, 1000000 = 0.1s 
                                         {
                                             updated = System.DateTime.Now;
-                                            TorleRioEventFirer.Instance.RaiseEvent("saveResult", GetResultCountByQueryId(queryId));
+                                            SafePartnerEventFirer.Instance.RaiseEvent("saveResult", GetResultCountByQueryId(queryId));
                                         }
                                     }
                                 }
@@ -71,6 +71,7 @@ namespace JalvaVan.Services.CarSearchService
                                 UpdateServicePriority(result, dbResult);
                             }
                         }
+                        SafePartnerEventFirer.Instance.RaiseEvent("saveResult", GetResultCountByQueryId(queryId));
                     });
                 }
                 catch (System.Exception ex)

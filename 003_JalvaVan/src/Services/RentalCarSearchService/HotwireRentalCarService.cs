@@ -95,9 +95,7 @@ namespace JalvaVan.Services.RentalCarSearchService
             try
             {
                 var json = await GetAsync<string>(url);
-                // String.Replace returns a new string, and the result is not assigned, so the json
-                // is deserialized unchanged.
-                json.Replace("[]", "null");
+                json = json.Replace("[]", "null");
                 return await DeserializeObjectAsync<HotwireRentalCarResponse>(json);            
             }
             catch (Exception ex)

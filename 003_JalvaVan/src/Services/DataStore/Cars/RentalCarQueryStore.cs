@@ -101,12 +101,9 @@ namespace JalvaVan.Services.DataStore.Cars
             return list.First();
         }
 
-        /// <summary>
-        /// Counts query rows with this id, not results, so the answer is only ever 0 or 1.
-        /// </summary>
         public int GetResultCountByQueryId(int queryId)
         {
-            string query = "SELECT count(*) FROM rentalCarQuery WHERE id = ?";
+            string query = "SELECT count(*) FROM rentalCarResult WHERE QueryId = ?";
             return _dbConnection.ExecuteScalar<int>(query, queryId);
         }
 
