@@ -78,7 +78,7 @@ namespace JalvaVan.Droid.Controls
         /// </summary>
         public override bool RequestFocus(FocusSearchDirection direction, Android.Graphics.Rect previouslyFocusedRect)
         {
-            var view = FocusSearch(FocusSearchDirection.Down);
+            var view = FocusSearch(FocusSearchDirection.Forward);
 
             var imm = (InputMethodManager)view.Context.GetSystemService(Context.InputMethodService);
 
@@ -102,7 +102,7 @@ namespace JalvaVan.Droid.Controls
         public override bool OnTouchEvent(MotionEvent evt)
         {
             // The keyboard is hidden on every touch event, not only on release.
-            var view = FocusSearch(FocusSearchDirection.Down);
+            var view = FocusSearch(FocusSearchDirection.Forward);
             var imm = (InputMethodManager)view.Context.GetSystemService(Context.InputMethodService);
 
             imm.HideSoftInputFromWindow(view.WindowToken, HideSoftInputFlags.None);

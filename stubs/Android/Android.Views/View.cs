@@ -172,6 +172,11 @@ namespace Android.Views
             for (int i = start + (back ? -1 : 1); i >= 0 && i < all.Count; i += back ? -1 : 1)
                 if (all[i].FocusableInTouchMode && all[i].IsShown)
                     return all[i];
+            // As Android's FocusFinder, Forward and Backward go round to the first (last) focusable view.
+            if (direction == FocusSearchDirection.Forward || direction == FocusSearchDirection.Backward)
+                for (int i = back ? all.Count - 1 : 0; i != start && i >= 0 && i < all.Count; i += back ? -1 : 1)
+                    if (all[i].FocusableInTouchMode && all[i].IsShown)
+                        return all[i];
             return null;
         }
 

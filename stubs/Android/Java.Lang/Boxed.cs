@@ -29,7 +29,8 @@ namespace Java.Lang
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    /// <summary>A boxed number; like Mono.Android's, it converts to .NET's numbers as an IConvertible.</summary>
+    /// <summary>As in Mono.Android, a boxed number converts (IConvertible) as the .NET value it holds, so a view's
+    /// Tag passes to a command taking that value.</summary>
     public abstract class Number : Object, IConvertible
     {
         public abstract double DoubleValue();
@@ -39,7 +40,9 @@ namespace Java.Lang
         public override int GetHashCode() => DoubleValue().GetHashCode();
         public override string ToString() => DoubleValue().ToString(CultureInfo.InvariantCulture);
 
-        IConvertible Value => this is Integer ? IntValue() : this is Long ? LongValue() : (IConvertible)DoubleValue();
+        /// <summary>The .NET value held.</summary>
+        protected virtual IConvertible Value => DoubleValue();
+
         TypeCode IConvertible.GetTypeCode() => Value.GetTypeCode();
         bool IConvertible.ToBoolean(IFormatProvider provider) => Value.ToBoolean(provider);
         byte IConvertible.ToByte(IFormatProvider provider) => Value.ToByte(provider);
@@ -53,7 +56,7 @@ namespace Java.Lang
         sbyte IConvertible.ToSByte(IFormatProvider provider) => Value.ToSByte(provider);
         float IConvertible.ToSingle(IFormatProvider provider) => Value.ToSingle(provider);
         string IConvertible.ToString(IFormatProvider provider) => Value.ToString(provider);
-        object IConvertible.ToType(System.Type conversionType, IFormatProvider provider) => Value.ToType(conversionType, provider);
+        object IConvertible.ToType(Type conversionType, IFormatProvider provider) => Value.ToType(conversionType, provider);
         ushort IConvertible.ToUInt16(IFormatProvider provider) => Value.ToUInt16(provider);
         uint IConvertible.ToUInt32(IFormatProvider provider) => Value.ToUInt32(provider);
         ulong IConvertible.ToUInt64(IFormatProvider provider) => Value.ToUInt64(provider);
@@ -68,6 +71,7 @@ namespace Java.Lang
         public override int IntValue() => value;
         public override long LongValue() => value;
         public override string ToString() => value.ToString(CultureInfo.InvariantCulture);
+        protected override IConvertible Value => value;
         public static explicit operator int(Integer value) => value.value;
     }
 
@@ -79,6 +83,7 @@ namespace Java.Lang
         public override int IntValue() => (int)value;
         public override long LongValue() => value;
         public override string ToString() => value.ToString(CultureInfo.InvariantCulture);
+        protected override IConvertible Value => value;
         public static explicit operator long(Long value) => value.value;
     }
 

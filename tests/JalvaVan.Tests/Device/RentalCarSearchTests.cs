@@ -10,8 +10,9 @@ using Xunit;
 namespace JalvaVan.Tests.OnDevice
 {
     /// <summary>
-    /// Issue 14: the rental car search from the form: the wait screen's count follows the stored
-    /// cars, the results show them, a car-type button keeps that type, a car opens its offer.
+    /// Issue 14: the rental car search from the form (airport and return time): the wait screen's
+    /// count follows the stored cars, the results show them, a car-type button keeps that type, a
+    /// car opens its offer.
     /// </summary>
     [Collection("Device")]
     public class RentalCarSearchTests
@@ -27,7 +28,7 @@ namespace JalvaVan.Tests.OnDevice
             string shown;
             try
             {
-                shown = session.Run("tap tab_rental_car", "type carAutoCompleteControl LHR", "tap buttonSearch");
+                shown = session.Run("tap tab_rental_car", "type carAutoCompleteControl LHR", "tap returnTime", "type hours 18", "tap Ok", "tap buttonSearch");
             }
             finally
             {
@@ -37,6 +38,7 @@ namespace JalvaVan.Tests.OnDevice
             var manager = new ManagerRentalCarService();
             var query = (RentalCarQuery)manager.GetLastQuery();
             Assert.Equal("LHR", query.Location);
+            Assert.Equal(TimeSpan.FromHours(18), query.ReturnDate.TimeOfDay);
             var cars = manager.GetResultsByQueryId(query.Id).Cast<RentalCarResult>().ToList();
             Assert.NotEmpty(cars);
             Assert.Equal(cars.Count, counts.Last());
