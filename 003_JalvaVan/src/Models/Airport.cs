@@ -32,9 +32,9 @@ namespace JalvaVan.Models
         public bool FoundByCode { get; set; }
 
         /// <summary>
-        /// The same stored airport, as the searches joining code and name matches count it.
+        /// The same stored airport, so AirportStore's Union of code and name matches lists it once.
         /// </summary>
-        public override bool Equals(object obj) => obj is Airport other && other.Id == Id;
+        public override bool Equals(object obj) => obj is Airport airport && airport.Id == Id;
 
         public override int GetHashCode() => Id;
     }
