@@ -45,7 +45,7 @@ namespace Android.StandIn
         {
             if (App != null)
                 Reset();
-            hostBusy = PoolBusy();
+            hostBusy = PoolBusy() - Volatile.Read(ref sleeping);
             App = app;
             DataDirectory = Path.GetFullPath(dataDirectory);
             foreach (var dir in new[] { "files", "cache", "external" })
