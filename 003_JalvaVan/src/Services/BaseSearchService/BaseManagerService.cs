@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using MvvmCross.Binding.Extensions;
+using MvvmCrossLib.DataBase;
 using MvvmCrossLib.Helper.Logs;
 using MvvmCrossLib.Payments.Kiwi.Model;
 using JalvaVan.Helpers;
@@ -38,6 +39,13 @@ namespace JalvaVan.Services.BaseSearchService
         private CancellationTokenSource _cancellationToken = new CancellationTokenSource();
 
         private bool _stopSearch;
+
+        /// <summary>
+        /// The stores share one connection, which gives an inserted row's id as the last one inserted on
+        /// it: a query saved on the UI thread and providers' rows stored at once take each other's ids.
+        /// Writes that read back ids take the connection's lock.
+        /// </summary>
+        private static readonly object SaveLock = SQLiteDbConnection.Connection;
 
         public Action OnSearchFinish;
 
@@ -138,9 +146,12 @@ namespace JalvaVan.Services.BaseSearchService
                                                              // for statistics.
                                                              if (!cancellationToken.IsCancellationRequested)
                                                              {
-                                                                 UpdatePriority(results, service.Priority);
-                                                                 _dbResultStory.AddResults(results, query.Id);
-                                                                 searchService.ProcessingAfterSearch(results);
+                                                                 lock (SaveLock)
+                                                                 {
+                                                                     UpdatePriority(results, service.Priority);
+                                                                     _dbResultStory.AddResults(results, query.Id);
+                                                                     searchService.ProcessingAfterSearch(results);
+                                                                 }
                                                              }
                                                          }
 
@@ -224,7 +235,8 @@ namespace JalvaVan.Services.BaseSearchService
         {
             try
             {
-                _dbQueryStory.SaveQuery(query);
+                lock (SaveLock)
+                    _dbQueryStory.SaveQuery(query);
                 Console.WriteLine(query);
             }
             catch (Exception e)

@@ -258,27 +258,31 @@ namespace JalvaVan.Services.DataStore.Hotels
         /// </summary>
         public void UpdateResultInfo(HotelSearchResult result, HotelResultInfo resInfo)
         {
-            HotelResultInfo resultInfoByHotelId = GetResultInfoByHotelId(resInfo.HotelId);
-            resInfo.PhotoListJson = JsonConvert.SerializeObject(resInfo.Photos);
-            resInfo.ShortFacilitiesListJson = JsonConvert.SerializeObject(resInfo.ShortFacilities);
-            if (resultInfoByHotelId != null)
+            // Inserts read their id back from the shared connection: see BaseManagerService.
+            lock (_dbConnection)
             {
-                resultInfoByHotelId.IsFullInfo = true;
-                resultInfoByHotelId.CopyInfo(resInfo);
-                _dbConnection.Update(resultInfoByHotelId);
-                // Point at the stored row so that result.InfoId below gets its Id, not the unsaved
-                // one.
-                resInfo = resultInfoByHotelId;
+                HotelResultInfo resultInfoByHotelId = GetResultInfoByHotelId(resInfo.HotelId);
+                resInfo.PhotoListJson = JsonConvert.SerializeObject(resInfo.Photos);
+                resInfo.ShortFacilitiesListJson = JsonConvert.SerializeObject(resInfo.ShortFacilities);
+                if (resultInfoByHotelId != null)
+                {
+                    resultInfoByHotelId.IsFullInfo = true;
+                    resultInfoByHotelId.CopyInfo(resInfo);
+                    _dbConnection.Update(resultInfoByHotelId);
+                    // Point at the stored row so that result.InfoId below gets its Id, not the unsaved
+                    // one.
+                    resInfo = resultInfoByHotelId;
+                }
+                else
+                {
+                    _dbConnection.Insert(resInfo);
+                }
+                result.Info = resInfo;
+                // After Insert, resInfo.Id holds the new key, so this line must come after the insert.
+                result.InfoId = resInfo.Id;
+                result.IsDetail = true;
+                _dbConnection.Update(result);
             }
-            else
-            {
-                _dbConnection.Insert(resInfo);
-            }
-            result.Info = resInfo;
-            // After Insert, resInfo.Id holds the new key, so this line must come after the insert.
-            result.InfoId = resInfo.Id;
-            result.IsDetail = true;
-            _dbConnection.Update(result);
         }
 
         private HotelResultInfo GetResultInfoByHotelId(int hotelId)
@@ -299,28 +303,32 @@ namespace JalvaVan.Services.DataStore.Hotels
         /// </summary>
         public void UpdateResultDistance(HotelSearchResult result, HotelResultInfo resInfo)
         {
-            HotelResultInfo resultInfoByHotelId = GetResultInfoByHotelId(result.HotelId);
-            if (resultInfoByHotelId != null)
+            // Inserts read their id back from the shared connection: see BaseManagerService.
+            lock (_dbConnection)
             {
-                string query = "UPDATE hotelResultInfo SET distance=?, rating=? WHERE id=?";
-                _dbConnection.Execute(query, new object[]
+                HotelResultInfo resultInfoByHotelId = GetResultInfoByHotelId(result.HotelId);
+                if (resultInfoByHotelId != null)
                 {
-                    resInfo.Distance,
-                    resInfo.Rating,
-                    resultInfoByHotelId.Id
-                });
-                resultInfoByHotelId.Distance = resInfo.Distance;
-                resultInfoByHotelId.Rating = resInfo.Rating;
-                result.InfoId = resultInfoByHotelId.Id;
-                result.Info = resultInfoByHotelId;
+                    string query = "UPDATE hotelResultInfo SET distance=?, rating=? WHERE id=?";
+                    _dbConnection.Execute(query, new object[]
+                    {
+                        resInfo.Distance,
+                        resInfo.Rating,
+                        resultInfoByHotelId.Id
+                    });
+                    resultInfoByHotelId.Distance = resInfo.Distance;
+                    resultInfoByHotelId.Rating = resInfo.Rating;
+                    result.InfoId = resultInfoByHotelId.Id;
+                    result.Info = resultInfoByHotelId;
+                }
+                else
+                {
+                    _dbConnection.Insert(resInfo);
+                    result.InfoId = resInfo.Id;
+                    result.Info = resInfo;
+                }
+                _dbConnection.Update(result);
             }
-            else
-            {
-                _dbConnection.Insert(resInfo);
-                result.InfoId = resInfo.Id;
-                result.Info = resInfo;
-            }
-            _dbConnection.Update(result);
         }
     }
 }
