@@ -15,6 +15,8 @@ namespace Servers
         {
             ["getDistanceHotels"] = GetDistanceHotels,
             ["getHotel"] = GetHotel,
+            ["createSearchTask"] = CreateSearchTask,
+            ["changeTaskState"] = ChangeTaskState,
         };
 
         [Host("tasks-backend.example")]
