@@ -17,7 +17,7 @@ namespace Phone
 {
     public sealed class Commands
     {
-        public const string Help = "commands: screen, tap <id|text>, type <id> <text>, item <list id> <n> [text], back, notifications, open-notification <n>, browser, wait <seconds>, quit";
+        public const string Help = "commands: screen, tap <id|text>, type <id> <text>, item <list id> <n> [text], back, notifications, open-notification <n> [action], browser, wait <seconds>, quit";
 
         public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
 
@@ -68,14 +68,22 @@ namespace Phone
                         Post(Device.Back);
                         break;
                     case "notifications":
-                        output.WriteLine(List(Notifications().Select(n => $"{n.Value} (id {n.Key})")));
+                        output.WriteLine(List(Notifications().Select(n => $"{n.Value} (id {n.Key})" + string.Concat(n.Value.Actions.Select(a => $" [{a.Title}]")))));
                         return true;
                     case "open-notification":
                         var posted = Notifications();
-                        int index = Number(arg);
+                        int index = Number(args[0]);
                         if (index > posted.Count)
                             throw new CommandException($"there are {posted.Count} notifications");
-                        Post(() => Device.OpenNotification(posted[index - 1].Key));
+                        if (args.Length > 1)
+                        {
+                            // An action's button sends its own intent; the notification stays until the app cancels it.
+                            var action = posted[index - 1].Value.Actions.FirstOrDefault(a => string.Equals(a.Title, args[1].Trim(), StringComparison.OrdinalIgnoreCase))
+                                ?? throw new CommandException($"notification {index} has no action '{args[1].Trim()}'");
+                            Post(action.ActionIntent.Send);
+                        }
+                        else
+                            Post(() => Device.OpenNotification(posted[index - 1].Key));
                         break;
                     case "browser":
                         output.WriteLine(List(Device.OpenedUrls));

@@ -283,6 +283,8 @@ namespace Phone
                     return;
                 if (v is TextView t && t.Text.Length > 0)
                     texts.Add(Flat(t.Text) + (v is CompoundButton c ? (c.Checked ? " [x]" : " [ ]") : ""));
+                else if (v is CompoundButton unlabelled)
+                    texts.Add(unlabelled.Checked ? "[x]" : "[ ]");
                 if (v is ViewGroup g)
                     for (int i = 0; i < g.ChildCount; i++)
                         Walk(g.GetChildAt(i));

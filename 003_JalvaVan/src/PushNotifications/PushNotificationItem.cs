@@ -13,6 +13,6 @@ namespace JalvaVan.PushNotifications
         public int Delay { get; set; }
         public bool IsRepeat { get; set; }
         public string RequestID { get; set; }
-        public Dictionary<string, string> Buttons { get; set; }
+        public Dictionary<string, string> Buttons { get; set; } = new Dictionary<string, string>();
     }
 }

@@ -70,8 +70,8 @@ namespace JalvaVan.ViewModels
         }
 
         /// <summary>
-        /// The bundle deletes the task whose QueryId matches, but only when both keys parse and
-        /// isDelete is true.
+        /// The bundle deletes the task whose Id matches (a reminder's id, flight{taskId}searchProgress,
+        /// carries the task id, handed on as queryId), but only when both keys parse and isDelete is true.
         /// </summary>
         protected override void InitFromBundle(IMvxBundle parameters)
         {
@@ -91,7 +91,7 @@ namespace JalvaVan.ViewModels
                             // be found.
                             Tasks = new MvxObservableCollection<RepeatedTask>(_taskStore.GetAllTasks());
                         }
-                        DeleteTask(-1, queryId);
+                        DeleteTask(queryId);
                     }
                 }
                 catch (Exception ex)

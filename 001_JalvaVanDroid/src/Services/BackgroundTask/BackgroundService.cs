@@ -14,6 +14,9 @@ namespace JalvaVan.Droid.Services.BackgroundTask
     {
         public static readonly string CANCEL_NOTIFICATION_AND_FINISH_SERVICE = "CANCEL_NOTIFICATION_AND_FINISH_SERVICE";
 
+        // Search notifications take their task's or query's id; the service's own takes one they can't.
+        private const int NOTIFICATION_ID = -1;
+
         public override IBinder OnBind(Intent intent)
         {
             return null;
@@ -64,8 +67,8 @@ namespace JalvaVan.Droid.Services.BackgroundTask
         private void CancelNotification()
         {
             var notificationManager = (NotificationManager)GetSystemService(NotificationService);
-            // Id 1 must match the id passed to StartForeground in ShowNotification.
-            notificationManager.Cancel(1);
+            // The id must match the one passed to StartForeground in ShowNotification.
+            notificationManager.Cancel(NOTIFICATION_ID);
         }
 
         private void ShowNotification()
@@ -89,7 +92,7 @@ namespace JalvaVan.Droid.Services.BackgroundTask
                     .SetSmallIcon(Resource.Drawable.icon_small)
                     .Build();
 
-                StartForeground(1, notification);
+                StartForeground(NOTIFICATION_ID, notification);
             }
         }
     }

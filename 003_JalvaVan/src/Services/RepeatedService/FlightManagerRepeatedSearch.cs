@@ -290,7 +290,8 @@ namespace JalvaVan.Services.RepeatedService
 		{
 			var query = _managerFlightService.Query as FlightQuery;
 			task.Query = new FlightRepeatedQuery(query);
-			var resultsByQuery = _flightResultStore.GetResultsByQueryId(query.Id);
+			// Only prices within the task's limit count as found.
+			var resultsByQuery = _flightResultStore.GetResultsByQueryId(query.Id)?.Cast<SearchResult>().Where(r => r.Price <= task.Query.GetSettings().LimitPrice);
 
 			// With no results there is no best price; only the reminder notification may be sent.
 			if ((resultsByQuery == null) || (resultsByQuery.Count() == 0))

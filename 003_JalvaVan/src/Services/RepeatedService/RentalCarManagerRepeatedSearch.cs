@@ -223,9 +223,9 @@ namespace JalvaVan.Services.RepeatedService
         {
             RentalCarQuery query = _managerRentalCarService.Query as RentalCarQuery;
             task.Query = new TravelAssistantRentalCarQuery(query);
-            // With no results only the progress notification can be sent, and BestResult keeps its
-            // previous value.
-            var results = _rentalCarResultStore.GetResultsByQueryId(query.Id);
+            // With no results within the task's limit only the progress notification can be sent, and
+            // BestResult keeps its previous value.
+            var results = _rentalCarResultStore.GetResultsByQueryId(query.Id)?.Cast<SearchResult>().Where(r => r.Price <= task.Query.GetSettings().LimitPrice);
             if ((results == null) || (results.Count() == 0))
             {
                 ShowNotificationTaskRunning(task, new TravelAssistantRentalCarQuery(query));

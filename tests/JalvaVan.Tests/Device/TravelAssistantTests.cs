@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.StandIn;
+using JalvaVan.Models;
+using JalvaVan.Models.Flight.RepeatedSearch;
+using JalvaVan.Models.RepeatedTask;
+using JalvaVan.PushNotifications;
+using JalvaVan.Services.DataStore;
+using JalvaVan.Services.RepeatedService;
+using MvvmCross;
+using MvvmCrossLib.DataBase;
+using Newtonsoft.Json;
+using Servers;
+using Xunit;
+
+namespace JalvaVan.Tests.OnDevice
+{
+    /// <summary>
+    /// Issue 15: the travel assistant. A task made on the assistant's form is registered with the tasks
+    /// backend; when its start comes, the app's repeating alarm wakes the background service, whose search
+    /// keeps the best price within the task's limit and posts the "found price" notification, which opens the
+    /// results. The device's `wait` moves the device's clock, which the alarm follows; the app compares a
+    /// task's start with the wall clock, so the tests set the stored start to now, as time passing would.
+    /// </summary>
+    [Collection("Device")]
+    public class TravelAssistantTests
+    {
+        private static readonly RepeatedTaskStore Store = new RepeatedTaskStore();
+
+        [Fact]
+        public void AFlightTaskFoundInTheBackgroundOpensItsResultsFromTheNotification()
+        {
+            using var phone = new DeviceSession();
+            phone.Start();
+            Assert.Contains("Search on my behalf", phone.Run("type airportFrom LHR", "type airportTo CDG", "tap noticePriceButton", "tap button_choose"));
+            Assert.Contains("Invalid price format.", phone.Run("tap Accept"));
+            Assert.Contains("Request accepted", phone.Run("tap OK", "type edit_price 500", "tap button_choose"));
+            Assert.Contains("(FlightQueryViewController)", phone.Run("tap OK"));
+            var task = Store.GetAllTasks().Last();
+            try
+            {
+                Assert.Equal("enable", Backend(task).State);
+                RunInTheBackground(phone, task);
+
+                var posted = phone.Run("notifications");
+                Assert.Contains("View the best price", posted);
+                var results = phone.Run("open-notification " + Index(posted, "View the best price"));
+                Assert.Contains("(ResultByGroupAirlineViewController)", results);
+                Assert.Matches("\\[textTitle_id\\] TextView \"LHR <?-> CDG\"", results);
+                Assert.Contains("1. Air France", results);
+                var found = Store.GetTaskById(task.Id);
+                Assert.True(found.IsFoundResult);
+                Assert.InRange(JsonConvert.DeserializeObject<FlightSearchResult>(found.BestResult).Price, 1, 500);
+                Assert.Empty(Device.Crashes);
+            }
+            finally
+            {
+                Store.DeleteTaskById(task.Id);
+            }
+        }
+
+        [Fact]
+        public void TheListSwitchesATaskOffAndOnOpensItsResultsAndDeletesItAfterAsking()
+        {
+            using var phone = new DeviceSession();
+            phone.Start();
+            var task = Create(500, false);
+            try
+            {
+                RunInTheBackground(phone, task);
+                Assert.Contains("View the best price", phone.Run("notifications"));
+                int row = Store.GetAllTasks().FindIndex(t => t.Id == task.Id) + 1;
+                Assert.Contains($"{row}. LHR - CDG | [x] |", phone.Run("tap navigation", "tap menu_assistant"));
+
+                Assert.Contains($"{row}. LHR - CDG | [ ] |", phone.Run($"item resultRecycler {row} switch_task_off"));
+                Assert.False(Store.GetTaskById(task.Id).Enable);
+                Assert.Equal("disable", Backend(task).State);
+                Assert.Contains("(none)", phone.Run("notifications"));
+                phone.Run($"item resultRecycler {row} switch_task_off");
+                Assert.True(Store.GetTaskById(task.Id).Enable);
+                Assert.Equal("enable", Backend(task).State);
+
+                Assert.Contains("[textTitle_id] TextView \"LHR -> CDG\"", phone.Run($"item resultRecycler {row} Last results"));
+                Assert.Contains("Do you really want to delete it?", phone.Run("back", $"item resultRecycler {row} delete_button"));
+                phone.Run("tap Cancel");
+                Assert.NotNull(Store.GetTaskById(task.Id));
+                phone.Run($"item resultRecycler {row} delete_button");
+                Assert.DoesNotContain("LHR - CDG", phone.Run("tap OK"));
+                Assert.Null(Store.GetTaskById(task.Id));
+                Assert.DoesNotContain(TasksBackend.SearchTasks.Values, t => t.TaskId == task.Id);
+                Assert.Empty(Device.Crashes);
+            }
+            finally
+            {
+                Store.DeleteTaskById(task.Id);
+            }
+        }
+
+        [Fact]
+        public void WithNoPriceWithinTheLimitTheReminderIsPostedUnderItsTaskAndItsCancelDeletesThatTask()
+        {
+            using var phone = new DeviceSession();
+            phone.Start();
+            // Queries are numbered ahead of tasks, so the other task's query has the next task's id: a Cancel
+            // that took the reminder's task id for a query id would pick the other task.
+            int nextTask = SQLiteDbConnection.Connection.ExecuteScalar<int>("SELECT ifnull(max(seq), 0) + 1 FROM sqlite_sequence WHERE name = ?", "RepeatedTask");
+            var pad = new FlightQuery { FlightTrips = new List<FlightQueryTrip> { new FlightQueryTrip { OriginAirportCode = "LHR", DestinationAirportCode = "CDG", Date = DateTime.Today } } };
+            do
+            {
+                pad.Id = 0;
+                new FlightQueryStore().SaveQuery(pad);
+            }
+            while (pad.Id < nextTask);
+            var other = Create(500, false);
+            var task = Create(1, true);
+            try
+            {
+                RunInTheBackground(phone, task);
+                var posted = phone.Run("notifications");
+                Assert.DoesNotContain("View the best price", posted);
+                Assert.Contains($"Resume the search: Go back to Travel assistant and create a request to resume the flight search (id {task.Id}) [Cancel] [OK]", posted);
+
+                Assert.Contains("(HistoryRepeatedSearchViewController)", phone.Run($"open-notification {Index(posted, "Resume the search")} Cancel"));
+                Assert.Null(Store.GetTaskById(task.Id));
+                Assert.NotNull(Store.GetTaskById(other.Id));
+                Assert.DoesNotContain("Resume the search", phone.Run("notifications"));
+
+                // The background service's own notification, dropped once a search notification is posted,
+                // leaves a search notification whose id is 1 in place.
+                Device.RunOnUiThread(() => Mvx.IoCProvider.Resolve<IPushNotification>().Create(new PushNotificationItem { Title = "Resume the search", Message = "", RequestID = "flight1searchProgress" }));
+                Assert.Contains("(id 1)", phone.Run("notifications"));
+                Assert.Empty(Device.Crashes);
+            }
+            finally
+            {
+                Store.DeleteTaskById(task.Id);
+                Store.DeleteTaskById(other.Id);
+            }
+        }
+
+        /// <summary>A one-way LHR - CDG task a week ahead made by the app's manager, as the form makes it.</summary>
+        private static RepeatedTask Create(double limitPrice, bool remind)
+        {
+            var query = new FlightRepeatedQuery(new FlightQuery
+            {
+                FlightTrips = new List<FlightQueryTrip> { new FlightQueryTrip { OriginAirportCode = "LHR", DestinationAirportCode = "CDG", Date = DateTime.Today.AddDays(7) } }
+            })
+            {
+                // A reminder twice a day, the last a day ago: one is due.
+                Settings = new FlightRepeatedQuerySettings { LimitPrice = limitPrice, CurrencyCode = "USD", IsRemindTwice = remind, StartRemindTwice = DateTime.Now.AddDays(-1) }
+            };
+            Assert.True(Device.RunOnUiThread(() => new FlightManagerRepeatedSearch().CreateTaskFromQuery(query)));
+            return Store.GetAllTasks().Single(t => t.QueryId == query.Id);
+        }
+
+        /// <summary>The task's start comes (on the wall clock), then the device's clock reaches the alarm.</summary>
+        private static void RunInTheBackground(DeviceSession phone, RepeatedTask task)
+        {
+            task.StartDateTime = DateTime.Now.AddMinutes(-1);
+            Store.UpdateStartDateTimeTask(task);
+            phone.Run("wait " + Device.Alarms.Single().IntervalMillis / 1000);
+        }
+
+        private static TasksBackend.SearchTask Backend(RepeatedTask task) =>
+            TasksBackend.SearchTasks.Values.Single(t => t.TaskId == task.Id);
+
+        /// <summary>The number of the listed notification with that title.</summary>
+        private static int Index(string listing, string title) =>
+            int.Parse(listing.Split('\n').Single(l => l.Contains(". " + title + ":")).Split('.')[0].Trim());
+    }
+}
