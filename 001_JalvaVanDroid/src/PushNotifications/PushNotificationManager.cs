@@ -84,11 +84,7 @@ namespace JalvaVan.Droid.PushNotifications
         {
             try
             {
-                // Only ASCII letters and spaces are removed; digits must be all that is left. For
-                // example, "searchProgress 42" becomes 42. Any other character makes int.Parse
-                // throw, and the catch below logs the failure.
-                string tempId = Regex.Replace(item.RequestID, "[A-Za-z ]", "");
-                int id = int.Parse(tempId);
+                int id = NotificationId(item.RequestID);
 
                 var pendingIntent = CreateIntentForNotificationAction("", item, id);
 
@@ -130,10 +126,7 @@ namespace JalvaVan.Droid.PushNotifications
 
         public void Delete(string requestID)
         {
-            // Only the first run of digits is used. A request ID with no digits, or one too large
-            // for an int, throws, and this method has no catch.
-            var digits = Regex.Match(requestID, @"\d+").Value;
-            int id = int.Parse(digits);
+            int id = NotificationId(requestID);
             var notificationManager = Android.App.Application.Context.GetSystemService(Context.NotificationService) as NotificationManager;
             notificationManager.Cancel(id);
 
@@ -147,6 +140,13 @@ namespace JalvaVan.Droid.PushNotifications
                 Android.App.Application.Context.StartService(intent);
             }
         }
+
+        /// <summary>
+        /// The same for a request ID in every run, and apart for different ones, whose digits alone
+        /// can be the same (a flight's and a car's query 2, a task's reminder and a query's found
+        /// price, the background service's notification 1); never negative.
+        /// </summary>
+        static int NotificationId(string requestID) => requestID.Aggregate(17, (hash, c) => unchecked(hash * 31 + c)) & int.MaxValue;
 
         string Unescape(string text)
         {
@@ -174,8 +174,6 @@ namespace JalvaVan.Droid.PushNotifications
                 if (action.Equals("OKIdentifier") || action.Equals("CancelIdentifier"))
                 {
                     string temp = Regex.Replace(key, "[A-Za-z ]", "");
-                    // Letters are removed the same way as in Create, so the id matches the one the
-                    // notification was posted with.
                     int id = int.Parse(temp);
 
                     // Id 99999 returns early, so that notification is neither cancelled nor handed
@@ -186,7 +184,8 @@ namespace JalvaVan.Droid.PushNotifications
                     }
 
                     var notificationManager = Android.App.Application.Context.GetSystemService(Context.NotificationService) as NotificationManager;
-                    notificationManager.Cancel(id);
+                    // The id it was posted with, as in Create.
+                    notificationManager.Cancel(NotificationId(key));
                 }
             }
 

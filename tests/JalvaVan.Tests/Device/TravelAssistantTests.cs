@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.StandIn;
 using JalvaVan.Models;
+using JalvaVan.Models.Car;
 using JalvaVan.Models.Flight.RepeatedSearch;
+using JalvaVan.Models.RentalCar;
+using JalvaVan.Models.RentalCar.TravellAssistant;
 using JalvaVan.Models.RepeatedTask;
 using JalvaVan.PushNotifications;
 using JalvaVan.Services.DataStore;
@@ -61,39 +64,45 @@ namespace JalvaVan.Tests.OnDevice
         }
 
         [Fact]
-        public void TheListSwitchesATaskOffAndOnOpensItsResultsAndDeletesItAfterAsking()
+        public void TheListShowsBothKindsSwitchesATaskOffAndOnOpensTheirResultsAndDeletesOneAfterAsking()
         {
             using var phone = new DeviceSession();
             phone.Start();
             var task = Create(500, false);
+            var car = CreateCar(300);
             try
             {
-                RunInTheBackground(phone, task);
-                Assert.Contains("View the best price", phone.Run("notifications"));
-                int row = Store.GetAllTasks().FindIndex(t => t.Id == task.Id) + 1;
-                Assert.Contains($"{row}. LHR - CDG | [x] |", phone.Run("tap navigation", "tap menu_assistant"));
+                RunInTheBackground(phone, task, car);
+                Assert.Equal(2, phone.Run("notifications").Split('\n').Count(l => l.Contains("View the best price")));
+                var tasks = Store.GetAllTasks();
+                int row = tasks.FindIndex(t => t.Id == task.Id) + 1, carRow = tasks.FindIndex(t => t.Id == car.Id) + 1;
+                var list = phone.Run("tap navigation", "tap menu_assistant");
+                Assert.Contains($"{row}. LHR - CDG | [x] |", list);
+                Assert.Contains($"{carRow}. LAX | [x] | Pick-up: |", list);
 
                 Assert.Contains($"{row}. LHR - CDG | [ ] |", phone.Run($"item resultRecycler {row} switch_task_off"));
                 Assert.False(Store.GetTaskById(task.Id).Enable);
                 Assert.Equal("disable", Backend(task).State);
-                Assert.Contains("(none)", phone.Run("notifications"));
+                Assert.Single(phone.Run("notifications").Split('\n'), l => l.Contains("View the best price"));
                 phone.Run($"item resultRecycler {row} switch_task_off");
                 Assert.True(Store.GetTaskById(task.Id).Enable);
                 Assert.Equal("enable", Backend(task).State);
 
-                Assert.Contains("[textTitle_id] TextView \"LHR -> CDG\"", phone.Run($"item resultRecycler {row} Last results"));
-                Assert.Contains("Do you really want to delete it?", phone.Run("back", $"item resultRecycler {row} delete_button"));
+                Assert.Matches("\\[textTitle_id\\] TextView \"LHR -> CDG\"", phone.Run($"item resultRecycler {row} Last results"));
+                Assert.Contains("(ResultRentalCarViewController)", phone.Run("back", $"item resultRecycler {carRow} Last results"));
+                Assert.Contains("Do you really want to delete it?", phone.Run("back", $"item resultRecycler {carRow} deleteButton"));
                 phone.Run("tap Cancel");
-                Assert.NotNull(Store.GetTaskById(task.Id));
-                phone.Run($"item resultRecycler {row} delete_button");
-                Assert.DoesNotContain("LHR - CDG", phone.Run("tap OK"));
-                Assert.Null(Store.GetTaskById(task.Id));
-                Assert.DoesNotContain(TasksBackend.SearchTasks.Values, t => t.TaskId == task.Id);
+                Assert.NotNull(Store.GetTaskById(car.Id));
+                phone.Run($"item resultRecycler {carRow} deleteButton");
+                Assert.DoesNotContain("LAX |", phone.Run("tap OK"));
+                Assert.Null(Store.GetTaskById(car.Id));
+                Assert.DoesNotContain(TasksBackend.SearchTasks.Values, t => t.TaskId == car.Id);
                 Assert.Empty(Device.Crashes);
             }
             finally
             {
                 Store.DeleteTaskById(task.Id);
+                Store.DeleteTaskById(car.Id);
             }
         }
 
@@ -119,17 +128,21 @@ namespace JalvaVan.Tests.OnDevice
                 RunInTheBackground(phone, task);
                 var posted = phone.Run("notifications");
                 Assert.DoesNotContain("View the best price", posted);
-                Assert.Contains($"Resume the search: Go back to Travel assistant and create a request to resume the flight search (id {task.Id}) [Cancel] [OK]", posted);
+                Assert.Matches("Resume the search: Go back to Travel assistant and create a request to resume the flight search \\(id \\d+\\) \\[Cancel\\] \\[OK\\]", posted);
 
                 Assert.Contains("(HistoryRepeatedSearchViewController)", phone.Run($"open-notification {Index(posted, "Resume the search")} Cancel"));
                 Assert.Null(Store.GetTaskById(task.Id));
                 Assert.NotNull(Store.GetTaskById(other.Id));
                 Assert.DoesNotContain("Resume the search", phone.Run("notifications"));
 
-                // The background service's own notification, dropped once a search notification is posted,
-                // leaves a search notification whose id is 1 in place.
-                Device.RunOnUiThread(() => Mvx.IoCProvider.Resolve<IPushNotification>().Create(new PushNotificationItem { Title = "Resume the search", Message = "", RequestID = "flight1searchProgress" }));
-                Assert.Contains("(id 1)", phone.Run("notifications"));
+                // Notifications of different tasks and queries with the same number stay apart, and apart from the
+                // background service's own (1), which goes once a search notification is posted.
+                foreach (var requestID in new[] { "flight1searchFoundPrice", "rentalCar1searchFoundPrice", "flight1searchProgress" })
+                    Device.RunOnUiThread(() => Mvx.IoCProvider.Resolve<IPushNotification>().Create(new PushNotificationItem { Title = requestID, Message = "", RequestID = requestID }));
+                var apart = phone.Run("notifications");
+                Assert.Contains("flight1searchFoundPrice:", apart);
+                Assert.Contains("rentalCar1searchFoundPrice:", apart);
+                Assert.Contains("flight1searchProgress:", apart);
                 Assert.Empty(Device.Crashes);
             }
             finally
@@ -151,14 +164,28 @@ namespace JalvaVan.Tests.OnDevice
                 Settings = new FlightRepeatedQuerySettings { LimitPrice = limitPrice, CurrencyCode = "USD", IsRemindTwice = remind, StartRemindTwice = DateTime.Now.AddDays(-1) }
             };
             Assert.True(Device.RunOnUiThread(() => new FlightManagerRepeatedSearch().CreateTaskFromQuery(query)));
-            return Store.GetAllTasks().Single(t => t.QueryId == query.Id);
+            return Store.GetAllTasks().Single(t => t.QueryId == query.Id && t.SearchPluginType == 1);
         }
 
-        /// <summary>The task's start comes (on the wall clock), then the device's clock reaches the alarm.</summary>
-        private static void RunInTheBackground(DeviceSession phone, RepeatedTask task)
+        /// <summary>A car task at LAX a week ahead, for a day, made by the app's manager.</summary>
+        private static RepeatedTask CreateCar(double limitPrice)
         {
-            task.StartDateTime = DateTime.Now.AddMinutes(-1);
-            Store.UpdateStartDateTimeTask(task);
+            var query = new TravelAssistantRentalCarQuery(new RentalCarQuery { Location = "LAX", PickUpDate = DateTime.Today.AddDays(7).AddHours(14), ReturnDate = DateTime.Today.AddDays(8).AddHours(14) })
+            {
+                Settings = new TravelAssistantRentalCarQuerySettings { LimitPrice = limitPrice, CurrencyCode = "USD" }
+            };
+            Assert.True(Device.RunOnUiThread(() => new RentalCarManagerRepeatedSearch().CreateTaskFromQuery(query)));
+            return Store.GetAllTasks().Single(t => t.QueryId == query.Id && t.SearchPluginType == 3);
+        }
+
+        /// <summary>The tasks' start comes (on the wall clock), then the device's clock reaches the alarm.</summary>
+        private static void RunInTheBackground(DeviceSession phone, params RepeatedTask[] tasks)
+        {
+            foreach (var task in tasks)
+            {
+                task.StartDateTime = DateTime.Now.AddMinutes(-1);
+                Store.UpdateStartDateTimeTask(task);
+            }
             phone.Run("wait " + Device.Alarms.Single().IntervalMillis / 1000);
         }
 

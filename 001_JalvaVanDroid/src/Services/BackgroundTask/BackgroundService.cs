@@ -14,9 +14,6 @@ namespace JalvaVan.Droid.Services.BackgroundTask
     {
         public static readonly string CANCEL_NOTIFICATION_AND_FINISH_SERVICE = "CANCEL_NOTIFICATION_AND_FINISH_SERVICE";
 
-        // Search notifications take their task's or query's id; the service's own takes one they can't.
-        private const int NOTIFICATION_ID = -1;
-
         public override IBinder OnBind(Intent intent)
         {
             return null;
@@ -67,8 +64,8 @@ namespace JalvaVan.Droid.Services.BackgroundTask
         private void CancelNotification()
         {
             var notificationManager = (NotificationManager)GetSystemService(NotificationService);
-            // The id must match the one passed to StartForeground in ShowNotification.
-            notificationManager.Cancel(NOTIFICATION_ID);
+            // Id 1 must match the id passed to StartForeground in ShowNotification.
+            notificationManager.Cancel(1);
         }
 
         private void ShowNotification()
@@ -92,7 +89,7 @@ namespace JalvaVan.Droid.Services.BackgroundTask
                     .SetSmallIcon(Resource.Drawable.icon_small)
                     .Build();
 
-                StartForeground(NOTIFICATION_ID, notification);
+                StartForeground(1, notification);
             }
         }
     }
