@@ -33,7 +33,7 @@ namespace Servers
             var task = SearchTasks.AddOrUpdate((form["phoneId"], taskId),
                 key => New(form, taskId, period, "enable"),
                 (key, old) => New(form, taskId, period, old.State));
-            return Success(context, task);
+            return Success(context, new { taskId, state = task.State });
         }
 
         /// <summary>phoneId, taskId, timeZone, mode: enable, disable or delete.</summary>
