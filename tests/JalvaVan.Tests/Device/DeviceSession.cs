@@ -36,6 +36,15 @@ namespace JalvaVan.Tests.OnDevice
             Assert.True(Program.Boot(Data), "the app did not pass its splash screen\n" + Screen.Render());
         }
 
+        /// <summary>Starts the app again on the same data, as a new process: the texts' culture unset, the app sets
+        /// it from the settings.</summary>
+        public void Restart()
+        {
+            typeof(App).Assembly.GetType("JalvaVan.Resources.Language.AppResource")
+                .GetProperty("Culture", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            Assert.True(Program.Boot(Data), "the app did not start again\n" + Screen.Render());
+        }
+
         /// <summary>Runs typed commands as a user types them; returns what the device printed.</summary>
         public string Run(params string[] lines)
         {

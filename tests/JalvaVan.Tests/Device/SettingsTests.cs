@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using Android.StandIn;
 using JalvaVan.Helpers;
 using JalvaVan.Models;
@@ -77,10 +76,7 @@ namespace JalvaVan.Tests.OnDevice
             Assert.Matches(@"phone number: [0-9a-f]+\\n", about);
             Assert.Empty(Device.Crashes);
 
-            // A new process starts with the texts' culture unset; the app sets it from the settings.
-            typeof(App).Assembly.GetType("JalvaVan.Resources.Language.AppResource")
-                .GetProperty("Culture", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            Assert.True(Program.Boot(phone.Data), "the app did not start again\n" + Screen.Render());
+            phone.Restart();
             var form = phone.Run("screen");
             Assert.Contains("[textTitle_id] TextView \"РЕЙСЫ\"", form);
             Assert.Matches(@"\[departureDate\] DateTextField ""\d\d/\d\d/\d{4}""", form);

@@ -1,4 +1,3 @@
-using System.Reflection;
 using Android.StandIn;
 using JalvaVan.Helpers;
 using JalvaVan.Tests.Data;
@@ -42,10 +41,7 @@ namespace JalvaVan.Tests.OnDevice
 
             Assert.Empty(Device.Crashes);
 
-            // A new process starts with the texts' culture unset; the app sets it from the settings.
-            typeof(App).Assembly.GetType("JalvaVan.Resources.Language.AppResource")
-                .GetProperty("Culture", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            Assert.True(Program.Boot(phone.Data), "the app did not start again\n" + Screen.Render());
+            phone.Restart();
             var restarted = phone.Run("tap navigation");
             Assert.DoesNotContain("Wizard", restarted);
             Assert.Contains("[textTitle_id] TextView \"РЕЙСЫ\"", restarted);
