@@ -17,7 +17,7 @@ namespace Phone
 {
     public sealed class Commands
     {
-        public const string Help = "commands: screen, tap <id|text>, type <id> <text>, item <list id> <n> [text], back, notifications, open-notification <n> [action], browser, wait <seconds>, quit";
+        public const string Help = "commands: screen, tap <id|text>, type <id> <text>, item <list id> <n> [text], drag <id> <from> <to>, back, notifications, open-notification <n> [action], browser, wait <seconds>, quit";
 
         public static readonly TimeSpan Timeout = TimeSpan.FromSeconds(30);
 
@@ -63,6 +63,12 @@ namespace Phone
                     case "item":
                         var row = (args.Length > 1 ? args[1] : "").Split(' ', 2);
                         Post(Item(args[0], Number(row[0]), row.Length > 1 ? row[1].Trim() : ""));
+                        break;
+                    case "drag":
+                        var at = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                        if (at.Length != 3)
+                            throw new CommandException("drag takes <id> <from> <to>");
+                        Post(Drag(at[0], Fraction(at[1]), Fraction(at[2])));
                         break;
                     case "back":
                         Post(Device.Back);
@@ -172,6 +178,22 @@ namespace Phone
                 view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 0, 0));
         };
 
+        /// <summary>A finger down at <paramref name="from"/> of the view's width, moved to <paramref name="to"/> and up there.</summary>
+        static Action Drag(string target, float from, float to) => Device.RunOnUiThread<Action>(() =>
+        {
+            var view = Find(target).View;
+            if (view == null || view.Width <= 0)
+                throw new CommandException($"'{target}' has no width to drag along");
+            if (!view.Enabled)
+                throw new CommandException($"'{target}' is disabled");
+            return () =>
+            {
+                view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, from * view.Width, 0, 0));
+                view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Move, to * view.Width, 0, 0));
+                view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, to * view.Width, 0, 0));
+            };
+        });
+
         /// <summary>The view itself when it is a <typeparamref name="T"/>, else the first shown one inside it (an app's
         /// control wrapping its text box or list).</summary>
         static View Inner<T>(View view) where T : View
@@ -276,6 +298,9 @@ namespace Phone
             var numbered = lines.Select((s, i) => $"{i + 1}. {s}").ToList();
             return numbered.Count == 0 ? "(none)" : string.Join(Environment.NewLine, numbered);
         }
+
+        static float Fraction(string text) =>
+            float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var f) && f >= 0 && f <= 1 ? f : throw new CommandException($"'{text}' is not a fraction from 0 to 1");
 
         static int Number(string text) =>
             int.TryParse(text, out var n) && n > 0 ? n : throw new CommandException($"'{text}' is not a number from 1");

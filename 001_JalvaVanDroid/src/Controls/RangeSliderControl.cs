@@ -19,6 +19,7 @@ namespace JalvaVan.Droid.Controls
         private float _maxValue;
         private float _selectedMinValue;
         private float _selectedMaxValue;
+        private bool _isUpperThumbPressed;
 
         public RangeSliderControl(Context context) : base(context)
         {
@@ -56,6 +57,31 @@ namespace JalvaVan.Droid.Controls
             _selectedMaxValue = Math.Clamp(value, Math.Min(_selectedMinValue, _maxValue), _maxValue);
             if (notify)
                 UpperValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Down picks the thumb nearer the finger; move and up set that thumb's value from the
+        /// finger's x over the view's width.
+        /// </summary>
+        public override bool OnTouchEvent(MotionEvent e)
+        {
+            if (Width <= 0)
+                return false;
+            float value = _minValue + Math.Clamp(e.GetX() / Width, 0f, 1f) * (_maxValue - _minValue);
+            if (e.Action == MotionEventActions.Down)
+            {
+                _isUpperThumbPressed = value > _selectedMaxValue
+                    || Math.Abs(value - _selectedMaxValue) < Math.Abs(value - _selectedMinValue);
+                return true;
+            }
+            if (e.Action == MotionEventActions.Move || e.Action == MotionEventActions.Up)
+            {
+                if (_isUpperThumbPressed)
+                    SetSelectedMaxValue(value, true);
+                else
+                    SetSelectedMinValue(value, true);
+            }
+            return true;
         }
     }
 }

@@ -79,7 +79,8 @@ namespace Android.Views
         /// <summary>Shown: visible itself and in every parent.</summary>
         public bool IsShown => Visibility == ViewStates.Visible && (Parent == null || Parent is View p && p.IsShown);
 
-        public int Width => 0;
+        /// <summary>Nothing is laid out: a match_parent view spans the display, as on the phone; any other has no width.</summary>
+        public int Width => LayoutParameters?.Width == ViewGroup.LayoutParams.MatchParent ? WindowManager.Instance.DefaultDisplay.Width : 0;
         public int Height => 0;
         public int Right => 0;
         public int MeasuredWidth => 0;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using Android.StandIn;
 using Android.Widget;
@@ -55,6 +56,27 @@ namespace JalvaVan.Tests.OnDevice
             session.Run($"item resultList {row + 1}", "tap Button1");
 
             Assert.StartsWith($"https://search.hotellook.com/hotels?hotelId={notStored.Id}&", Device.OpenedUrls.Last());
+            Assert.Empty(Device.Crashes);
+        }
+
+        /// <summary>Issue 20: a finger drags the price slider's upper thumb to a third; Done leaves fewer hotels,
+        /// each at or under the price its label shows.</summary>
+        [Fact]
+        public void DraggingThePriceSliderLeavesTheHotelsWithinItsLabel()
+        {
+            using var session = new DeviceSession();
+            session.Start();
+            session.Run("tap navigation", "tap menu_hotel", "type cityAutoCompleteTextView Par", "item cityAutoCompleteTextView 1", "tap search_button");
+            int all = Fragment<ResultHotelsViewController>().ViewModel.HotelsResults.Count;
+
+            session.Run("tap FILTERS", "drag PriceSliderView 1 0.33");
+            var label = Fragment<HotelsFiltersViewController>().View.FindViewById<TextView>(Resource.Id.PriceToLabel).Text;
+            double upTo = double.Parse(label.TrimStart('$'), NumberStyles.Number, CultureInfo.InvariantCulture);
+            session.Run("tap Done");
+
+            var shown = Fragment<ResultHotelsViewController>().ViewModel.HotelsResults.ToList();
+            Assert.InRange(shown.Count, 1, all - 1);
+            Assert.All(shown, r => Assert.True(r.Price <= upTo, $"{r.HotelName} at {r.Price} is over {label}"));
             Assert.Empty(Device.Crashes);
         }
 
