@@ -1,6 +1,7 @@
 // Part of the remote APIs' stand-in: the travel API at test.api.amadeus.com. POST /v1/security/oauth2/token
-// gives a bearer token for client credentials; GET /v2/shopping/hotel-offers, with a token, answers the
-// shared hotel list's hotels of a city with one offer each, priced in the asked currency with the shared rates.
+// gives a bearer token for client credentials; with a token, GET /v1/shopping/flight-offers answers the shared
+// timetable's itineraries for the route, dates, passengers and class asked, and GET /v2/shopping/hotel-offers
+// the shared hotel list's hotels of a city with one offer each, both priced in the asked currency with the shared rates.
 using System;
 using System.Collections.Concurrent;
 using System.Globalization;
@@ -23,6 +24,8 @@ namespace Servers
             {
                 case "/v1/security/oauth2/token" when HttpMethods.IsPost(request.Method):
                     return Token(context);
+                case "/v1/shopping/flight-offers" when HttpMethods.IsGet(request.Method):
+                    return FlightOffers(context);
                 case "/v2/shopping/hotel-offers" when HttpMethods.IsGet(request.Method):
                     return HotelOffers(context);
                 default:
@@ -43,13 +46,67 @@ namespace Servers
             await Reply.Json(context, new { type = "amadeusOAuth2Token", access_token = token, token_type = "Bearer", expires_in = 1799 });
         }
 
+        static bool Authorized(HttpRequest request)
+        {
+            var authorization = request.Headers.Authorization.ToString();
+            return authorization.StartsWith("Bearer ") && tokens.ContainsKey(authorization.Substring(7));
+        }
+
+        /// <summary>The itineraries from <c>origin</c> to <c>destination</c> on <c>departureDate</c> (and back on
+        /// <c>returnDate</c>), cheapest first, at most <c>max</c>, each one offer priced for the adults, seniors (an
+        /// adult's fare) and children in <c>travelClass</c>; an empty list when the timetable doesn't fly them.</summary>
+        static Task FlightOffers(HttpContext context)
+        {
+            if (!Authorized(context.Request))
+                return Reply.Json(context, new { errors = new[] { new { status = 401, title = "Invalid access token" } } }, 401);
+            var query = context.Request.Query;
+            if (!DateTime.TryParseExact(query["departureDate"], "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var departure))
+                return Reply.Json(context, new { errors = new[] { new { status = 400, title = "INVALID FORMAT", detail = "departureDate" } } }, 400);
+            DateTime? back = DateTime.TryParseExact(query["returnDate"], "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var r) ? r : null;
+            string currency = Rates.Knows(query["currency"]) ? query["currency"].ToString().ToUpperInvariant() : "USD";
+            int adults = Reply.Number(query["adults"], 1) + Reply.Number(query["seniors"], 0), children = Reply.Number(query["children"], 0);
+
+            var itineraries = Timetable.Itineraries(query["origin"], query["destination"], departure, back, false, false, Math.Max(1, Reply.Number(query["max"], 50)));
+            return Reply.Json(context, new
+            {
+                data = itineraries.Select((trip, i) => new
+                {
+                    type = "flight-offer",
+                    id = (i + 1).ToString(CultureInfo.InvariantCulture),
+                    offerItems = new[]
+                    {
+                        new
+                        {
+                            services = trip.Select(journey => new { segments = journey.Legs.Select(leg => new { flightSegment = Segment(leg) }) }),
+                            price = new
+                            {
+                                currency,
+                                total = Rates.FromDollars(trip.Sum(j => Timetable.Price(j, adults, children, query["travelClass"])), currency).ToString("0.00", CultureInfo.InvariantCulture),
+                            },
+                        },
+                    },
+                }),
+                dictionaries = new { carriers = itineraries.SelectMany(t => t).SelectMany(j => j.Legs).Select(l => l.Flight.Carrier).Distinct().ToDictionary(c => c, c => Timetable.CarrierNames[c]) },
+            });
+        }
+
+        /// <summary>A flight with its times (the timetable keeps one clock for every airport, so at UTC) and its
+        /// duration as days, hours and minutes.</summary>
+        static object Segment(Leg leg) => new
+        {
+            departure = new { iataCode = leg.Flight.From, at = leg.Departure.ToString("yyyy-MM-ddTHH:mm:ss+00:00", CultureInfo.InvariantCulture) },
+            arrival = new { iataCode = leg.Flight.To, at = leg.Arrival.ToString("yyyy-MM-ddTHH:mm:ss+00:00", CultureInfo.InvariantCulture) },
+            carrierCode = leg.Flight.Carrier,
+            number = leg.Flight.Number,
+            duration = $"{leg.Flight.Duration.Days}DT{leg.Flight.Duration.Hours}H{leg.Flight.Duration.Minutes}M",
+        };
+
         /// <summary>Each hotel of <c>cityCode</c> with its distance from the centre in km and the price of the stay
         /// (checkInDate to checkOutDate, <c>adults</c> guests in <c>roomQuantity</c> rooms), cheapest first.</summary>
         static Task HotelOffers(HttpContext context)
         {
             var request = context.Request;
-            var authorization = request.Headers.Authorization.ToString();
-            if (!authorization.StartsWith("Bearer ") || !tokens.ContainsKey(authorization.Substring(7)))
+            if (!Authorized(request))
                 return Reply.Json(context, new { errors = new[] { new { status = 401, title = "Invalid access token" } } }, 401);
             var query = request.Query;
             int nights = Hotels.Nights(query["checkInDate"], query["checkOutDate"]);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.StandIn;
 using JalvaVan.Models;
+using JalvaVan.Models.BaseSearchObject;
 using JalvaVan.Models.Car;
 using JalvaVan.Models.Flight.RepeatedSearch;
 using JalvaVan.Models.RentalCar;
@@ -52,6 +53,10 @@ namespace JalvaVan.Tests.OnDevice
                 Assert.Contains("(ResultByGroupAirlineViewController)", results);
                 Assert.Matches("\\[textTitle_id\\] TextView \"LHR <?-> CDG\"", results);
                 Assert.Contains("1. Air France", results);
+                Assert.Contains(new FlightResultStore().GetResultsByQueryId(task.QueryId).Cast<FlightSearchResult>(), r => r.ServiceName == TypeServise.Amadeus);
+                // The group's first offer, Amadeus's, has no booking link of its own: Buy searches for the carrier.
+                phone.Run("item resultGroupByAirline_list 2 Buy tickets", "tap OK");
+                Assert.StartsWith("http://www.google.com/search?q=", Device.OpenedUrls.Last());
                 var found = Store.GetTaskById(task.Id);
                 Assert.True(found.IsFoundResult);
                 Assert.InRange(JsonConvert.DeserializeObject<FlightSearchResult>(found.BestResult).Price, 1, 500);

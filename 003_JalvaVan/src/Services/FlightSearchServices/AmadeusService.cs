@@ -309,7 +309,7 @@ namespace JalvaVan.Services.FlightSearchServices
 
         public Task<string> GetUrlTicket(SearchResult result)
         {
-            return null;
+            return Task.FromResult("");
         }
 
         public void ProcessingAfterSearch(IEnumerable results)
