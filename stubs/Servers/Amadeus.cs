@@ -24,6 +24,8 @@ namespace Servers
             {
                 case "/v1/security/oauth2/token" when HttpMethods.IsPost(request.Method):
                     return Token(context);
+                case "/v1/shopping/flight-offers" or "/v2/shopping/hotel-offers" when HttpMethods.IsGet(request.Method) && !Authorized(request):
+                    return Reply.Json(context, new { errors = new[] { new { status = 401, title = "Invalid access token" } } }, 401);
                 case "/v1/shopping/flight-offers" when HttpMethods.IsGet(request.Method):
                     return FlightOffers(context);
                 case "/v2/shopping/hotel-offers" when HttpMethods.IsGet(request.Method):
@@ -57,8 +59,6 @@ namespace Servers
         /// adult's fare) and children in <c>travelClass</c>; an empty list when the timetable doesn't fly them.</summary>
         static Task FlightOffers(HttpContext context)
         {
-            if (!Authorized(context.Request))
-                return Reply.Json(context, new { errors = new[] { new { status = 401, title = "Invalid access token" } } }, 401);
             var query = context.Request.Query;
             if (!DateTime.TryParseExact(query["departureDate"], "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var departure))
                 return Reply.Json(context, new { errors = new[] { new { status = 400, title = "INVALID FORMAT", detail = "departureDate" } } }, 400);
@@ -106,8 +106,6 @@ namespace Servers
         static Task HotelOffers(HttpContext context)
         {
             var request = context.Request;
-            if (!Authorized(request))
-                return Reply.Json(context, new { errors = new[] { new { status = 401, title = "Invalid access token" } } }, 401);
             var query = request.Query;
             int nights = Hotels.Nights(query["checkInDate"], query["checkOutDate"]);
             if (nights < 1)
