@@ -82,7 +82,7 @@ namespace JalvaVan.Tests.OnDevice
                 var tasks = Store.GetAllTasks();
                 int row = tasks.FindIndex(t => t.Id == task.Id) + 1, carRow = tasks.FindIndex(t => t.Id == car.Id) + 1;
                 var list = phone.Run("tap navigation", "tap menu_assistant");
-                Assert.Contains($"{row}. LHR - CDG | [x] |", list);
+                Assert.Contains($"{row}. LHR - CDG | [x] | Departure flight |", list);
                 Assert.Contains($"{carRow}. LAX | [x] | Pick-up: |", list);
 
                 Assert.Contains($"{row}. LHR - CDG | [ ] |", phone.Run($"item resultRecycler {row} switch_task_off"));
@@ -162,7 +162,7 @@ namespace JalvaVan.Tests.OnDevice
         {
             var query = new FlightRepeatedQuery(new FlightQuery
             {
-                FlightTrips = new List<FlightQueryTrip> { new FlightQueryTrip { OriginAirportCode = "LHR", DestinationAirportCode = "CDG", Date = DateTime.Today.AddDays(7) } }
+                FlightTrips = new List<FlightQueryTrip> { new FlightQueryTrip { OriginAirportCode = "LHR", DestinationAirportCode = "CDG", Date = DateTime.Today.AddDays(7), Name = "RepeatedViewDepartureFlight" } }
             })
             {
                 // A reminder twice a day, the last a day ago: one is due.
