@@ -63,7 +63,7 @@ namespace Servers
             if (!DateTime.TryParseExact(query["departureDate"], "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var departure))
                 return Reply.Json(context, new { errors = new[] { new { status = 400, title = "INVALID FORMAT", detail = "departureDate" } } }, 400);
             DateTime? back = DateTime.TryParseExact(query["returnDate"], "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var r) ? r : null;
-            string currency = Rates.Knows(query["currency"]) ? query["currency"].ToString().ToUpperInvariant() : "USD";
+            string currency = Rates.Asked(query["currency"]);
             int adults = Reply.Number(query["adults"], 1) + Reply.Number(query["seniors"], 0), children = Reply.Number(query["children"], 0);
 
             var itineraries = Timetable.Itineraries(query["origin"], query["destination"], departure, back, false, false, Math.Max(1, Reply.Number(query["max"], 50)));
@@ -110,7 +110,7 @@ namespace Servers
             int nights = Hotels.Nights(query["checkInDate"], query["checkOutDate"]);
             if (nights < 1)
                 return Reply.Json(context, new { errors = new[] { new { status = 400, title = "INVALID DATE" } } }, 400);
-            string currency = Rates.Knows(query["currency"]) ? query["currency"].ToString().ToUpperInvariant() : "USD";
+            string currency = Rates.Asked(query["currency"]);
             int guests = Reply.Number(query["adults"], 1), rooms = Reply.Number(query["roomQuantity"], 1);
             var data = Hotels.In(query["cityCode"])
                 .Select(h => (hotel: h, price: Rates.FromDollars(Hotels.Price(h, nights, guests, rooms), currency)))

@@ -1,6 +1,6 @@
 // Part of the remote APIs' stand-in: the hotel search engine's price cache (engine.hotellook.com, GET
-// /api/v2/cache.json) answered from the shared hotel list, priced in dollars with the shared rates, and its
-// photo host (photo.hotellook.com), which answers every photo with the placeholder image.
+// /api/v2/cache.json) answered from the shared hotel list, priced in the asked currency with the shared
+// rates (its photo host is served by Images).
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Http;
@@ -32,8 +32,5 @@ namespace Servers
                 .Select(x => new { hotelId = x.hotel.Id, hotelName = x.hotel.Name, locationId = x.hotel.City.LocationId, stars = x.hotel.Stars, priceFrom = x.price });
             return Reply.Json(context, hotels);
         }
-
-        [Host("photo.hotellook.com")]
-        public static Task Photo(HttpContext context) => Images.Serve(context);
     }
 }

@@ -1,5 +1,5 @@
-// Part of the remote APIs' stand-in: the rental car provider's search (GET /v1/search/car) and its car
-// images' host. A search answers each car type of each agency at the pick-up airport, priced by the type's
+// Part of the remote APIs' stand-in: the rental car provider's search (GET /v1/search/car; its car images'
+// host is served by Images). A search answers each car type of each agency at the pick-up airport, priced by the type's
 // daily rate, the agency's factor and the days charged (each 24 hours begun), in the asked currency with
 // the shared rates. Like the provider's own answers, an empty value is written as [] and an airport with
 // no cars gets an empty answer.
@@ -48,7 +48,7 @@ namespace Servers
             var query = context.Request.Query;
             if (!At(query["startdate"], query["pickuptime"], out var pickUp) || !At(query["enddate"], query["dropofftime"], out var dropOff))
                 return Reply.Json(context, new { Errors = new[] { new { ErrorMessage = "startdate, enddate, pickuptime and dropofftime are needed" } } }, 400);
-            string currency = Rates.Knows(query["currency"]) ? query["currency"].ToString().ToUpperInvariant() : "USD";
+            string currency = Rates.Asked(query["currency"]);
             int days = Math.Max(1, (int)Math.Ceiling((dropOff - pickUp).TotalHours / 24));
             string airport = query["dest"].ToString().ToUpperInvariant();
 
@@ -84,10 +84,6 @@ namespace Servers
                 Result = results,
             });
         }
-
-        /// <summary>The car types' pictures.</summary>
-        [Host("ak-secure.hotwirestatic.com")]
-        public static Task CarImages(HttpContext context) => Images.Serve(context);
 
         /// <summary>A date (MM/dd/yyyy) at a time of day (HH:mm), as the search takes them.</summary>
         static bool At(string date, string time, out DateTime at) =>

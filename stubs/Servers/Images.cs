@@ -1,5 +1,5 @@
-// Part of the remote APIs' stand-in: the image hosts. Any path answers HEAD and GET with one small
-// placeholder PNG, as the app's cache manager downloads it.
+// Part of the remote APIs' stand-in: the image hosts (the assets', the car images' and the hotel photos'). Any
+// path answers HEAD and GET with one small placeholder PNG, as the app's cache manager downloads it.
 using System;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Http;
@@ -13,6 +13,8 @@ namespace Servers
             "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAAAAAA6fptVAAAACklEQVR4nGNoAAAAggCBd81ytgAAAABJRU5ErkJggg==");
 
         [Host("dev.assets.example")]
+        [Host("ak-secure.hotwirestatic.com")]
+        [Host("photo.hotellook.com")]
         public static Task Serve(HttpContext context)
         {
             if (!HttpMethods.IsGet(context.Request.Method) && !HttpMethods.IsHead(context.Request.Method))

@@ -28,7 +28,7 @@ namespace Servers
                 : Days(query["return_from"], query["return_to"])?.Select(d => (DateTime?)d).ToArray();
             if (returns == null)
                 return Reply.Json(context, new { error = "return_from and return_to take dd/mm/yyyy" }, 422);
-            string currency = Rates.Knows(query["curr"]) ? query["curr"].ToString().ToUpperInvariant() : "USD";
+            string currency = Rates.Asked(query["curr"]);
             int adults = Math.Max(1, Reply.Number(query["adults"], 1));
             bool nonStop = query["max_stopovers"] == "0";
 

@@ -20,6 +20,9 @@ namespace Servers.Data
         /// <summary>Whether <paramref name="currency"/> is priced here.</summary>
         public static bool Knows(string currency) => currency != null && PerDollar.ContainsKey(currency);
 
+        /// <summary>The asked currency (upper case) when it is priced here, else dollars.</summary>
+        public static string Asked(string currency) => Knows(currency) ? currency.ToUpperInvariant() : "USD";
+
         /// <summary>A dollar amount in <paramref name="currency"/> (dollars when unknown), to two places.</summary>
         public static decimal FromDollars(decimal dollars, string currency) =>
             Math.Round(dollars * (Knows(currency) ? PerDollar[currency] : 1m), 2);
