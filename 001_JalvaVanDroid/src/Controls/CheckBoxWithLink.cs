@@ -98,7 +98,7 @@ namespace JalvaVan.Droid.Controls
 
 		private void OnClickLink(string link)
 		{
-			if (_onTextClick)
+			if (_onTextClick && _items.Count > 0)
 			{
 				SetupPicker(_context);
 			}
@@ -136,7 +136,6 @@ namespace JalvaVan.Droid.Controls
 		{
 			_picker = new NumberPicker(context);
 			_picker.MinValue = 0;
-			// With an empty Source, MaxValue becomes -1.
 			_picker.MaxValue = _items.Count - 1;
 			_picker.SetDisplayedValues(_items.ToArray());
 			// If SelectedLink is not in Source, IndexOf returns -1.
