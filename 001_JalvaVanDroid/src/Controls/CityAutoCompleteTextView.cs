@@ -256,21 +256,24 @@ namespace JalvaVan.Droid.Controls
                 _loadingIndicator.Visibility = ViewStates.Visible;
             }
 
-            // Only a source that has already been cancelled gets cancelled again, so an earlier
-            // pending search is not stopped here and runs to its end.
-            if (_cancellationTokenSource != null && !isTokenDisposed)
+            // An earlier pending search is cancelled here, so only the newest search goes on.
+            if (_cancellationTokenSource != null)
             {
-                if (_cancellationTokenSource.IsCancellationRequested)
+                try
                 {
                     _cancellationTokenSource.Cancel();
                 }
+                catch (ObjectDisposedException)
+                {
+                }
             }
             _cancellationTokenSource = new System.Threading.CancellationTokenSource();
+            var tokenSource = _cancellationTokenSource;
             isTokenDisposed = false;
 
             // The search runs off the UI thread; the delay and lookup happen in
             // ExecutePerformFiltering.
-            Task.Run(() => { ExecutePerformFiltering(text, keyCode, _cancellationTokenSource); });
+            Task.Run(() => { ExecutePerformFiltering(text, keyCode, tokenSource); });
         }
 
         public async void ExecutePerformFiltering(Java.Lang.ICharSequence msg, int keyCode,
@@ -293,8 +296,14 @@ namespace JalvaVan.Droid.Controls
             }
 
             // Waits _autoCompleteDelay (500 ms by default) so each keystroke does not search right
-            // away; cancelling during the wait ends the await with an exception.
-            await Task.Delay(_autoCompleteDelay, cancellationToken.Token);
+            // away; cancelling during the wait ends the wait early.
+            try
+            {
+                await Task.Delay(_autoCompleteDelay, cancellationToken.Token);
+            }
+            catch (OperationCanceledException)
+            {
+            }
             // New search is made.
             if (cancellationToken.Token.IsCancellationRequested)
             {
