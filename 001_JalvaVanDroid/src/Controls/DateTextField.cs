@@ -157,7 +157,7 @@ namespace JalvaVan.Droid.Controls
             if ((int)Build.VERSION.SdkInt >= 23 && Foreground != null)
             {
                 ColorDrawable cdLine = Foreground as ColorDrawable;
-                lineDefaultColor = cdLine.Color;
+                lineDefaultColor = cdLine != null ? cdLine.Color : Android.Graphics.Color.White;
             }
             else
             {
@@ -190,7 +190,7 @@ namespace JalvaVan.Droid.Controls
                 // With empty text, the hint is drawn in its place using the hint colour.
                 oldColor = Paint.Color;
                 Paint.Color = new Color(HintTextColors.DefaultColor);
-                canvas.DrawText(Hint, 0, Hint.Length, pL, yOffset - _lineSpacing, Paint);
+                canvas.DrawText(Hint ?? string.Empty, 0, Hint?.Length ?? 0, pL, yOffset - _lineSpacing, Paint);
                 Paint.Color = oldColor;
             }
         }
