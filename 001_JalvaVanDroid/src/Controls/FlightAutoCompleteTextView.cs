@@ -212,6 +212,8 @@ namespace JalvaVan.Droid.Controls
         {
             if (text.ToString().Length < LIMIT_TEXT)
             {
+                FlightHandler.RemoveMessages(MESSAGE_TEXT_CHANGED);
+                HideLoadingIndicator();
                 return;
             }
 
@@ -249,7 +251,7 @@ namespace JalvaVan.Droid.Controls
             var hashCode = airportList == null ? 0 : values.GetHashCode();
 
             // A single match fills in the airport and moves focus to the next field straight away.
-            if (airportList.Count == 1)
+            if (airportList != null && airportList.Count == 1)
             {
                 SetAirport(airportList[0]);
                 NextFocus(); 
@@ -271,11 +273,11 @@ namespace JalvaVan.Droid.Controls
             // Focus moves to the next view below; the keyboard stays open only when that view is
             // an edit field.
             var view = this.FocusSearch(FocusSearchDirection.Down);
-            view.RequestFocus();
+            view?.RequestFocus();
 
             if (!(view is EditText))
             {
-                HideKeyboard(view);
+                HideKeyboard(view ?? this);
             }   
         }
 
