@@ -69,7 +69,7 @@ namespace JalvaVan.Droid.Helpers
         {
             if (!string.IsNullOrEmpty(currencyCode))
             {
-                return CultureInfo.GetCultures(CultureTypes.SpecificCultures).Where(x => new RegionInfo(x.LCID).ISOCurrencySymbol == currencyCode);
+                return CultureInfo.GetCultures(CultureTypes.SpecificCultures).Where(x => new RegionInfo(x.Name).ISOCurrencySymbol == currencyCode);
             }
             else
             {
