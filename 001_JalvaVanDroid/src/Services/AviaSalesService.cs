@@ -220,7 +220,7 @@ namespace JalvaVan.Droid.Services
             }
             else if (flightQuery.CabinClass == FlightClassType.FIRST)
             {
-                tripClass = "W";
+                tripClass = "F";
             }
 
             return tripClass;
@@ -394,7 +394,7 @@ namespace JalvaVan.Droid.Services
 
                             buyParams.SearchId = AviasalesSDK.Instance.SearchData.SearchId;
                             buyParams.OrderUrl = term.Url.ToString();
-                            buyParams.GateKey = proposal.FiltredNativePrices.Keys.First();
+                            buyParams.GateKey = proposal.NativePrices.Keys.First();
                             // Serialised so GetUrlTicketAsync can later rebuild BuyParamsObject
                             // from NativeData.
                             flightSearchResult.NativeData = JsonConvert.SerializeObject(buyParams);
@@ -422,9 +422,9 @@ namespace JalvaVan.Droid.Services
             }
             catch (Exception e)
             {
-                // Throws if the task was already completed, for example by another chunk that
-                // failed first.
-                _taskCompletionSource.SetResult(null);
+                // Does nothing if the task was already completed, for example by another chunk
+                // that failed first.
+                _taskCompletionSource.TrySetResult(null);
                 MvvmCrossLib.Helper.Logs.Logs.LogEx(e, "AviaSalesService GetResults is failed");
             }
 

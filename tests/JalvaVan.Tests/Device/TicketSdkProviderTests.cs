@@ -75,6 +75,30 @@ namespace JalvaVan.Tests.OnDevice
             Assert.Equal("", Answer(service.GetUrlTicket(unknown)));
         }
 
+        [Fact]
+        public void SearchesAndBooksAFirstClassTicketInFirstClass()
+        {
+            using var session = new DeviceSession();
+            session.Start();
+            var service = Mvx.IoCProvider.Resolve<IAviaSalesService>();
+            var query = Query(("LHR", "CDG", 14));
+            query.CabinClass = FlightClassType.FIRST;
+            var store = new FlightQueryStore();
+            store.SaveQuery(query);
+            try
+            {
+                var result = Answer(service.StartSearch(query, new CancellationTokenSource())).Cast<FlightSearchResult>().First();
+                result.QueryId = query.Id;
+
+                Assert.EndsWith("&class=F", Answer(service.GetUrlTicket(result)));
+            }
+            finally
+            {
+                // The flight form opens with the last query; later tests search economy.
+                store.DeleteQueryById(query.Id);
+            }
+        }
+
         private static FlightQuery Query(params (string From, string To, int InDays)[] trips) => new FlightQuery
         {
             FlightType = trips.Length > 1 ? FlightQueryType.ROUNDTRIP : FlightQueryType.ONEWAY,
