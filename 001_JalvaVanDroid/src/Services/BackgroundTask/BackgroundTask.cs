@@ -18,7 +18,14 @@ namespace JalvaVan.Droid.Services.BackgroundTask
         {
             Logs.LogInfo("Start BackgroundTask", true);
 
-            var isComplete = await action.Invoke(param);
+            try
+            {
+                var isComplete = await action.Invoke(param);
+            }
+            catch (Exception ex)
+            {
+                Logs.LogEx(ex, "BackgroundTask StartTask is failed");
+            }
 
         }
     }
