@@ -176,6 +176,8 @@ namespace AndroidX.Fragment.App
                 Manager.BeginTransaction().Remove(this).CommitAllowingStateLoss();
         }
 
+        public void DismissAllowingStateLoss() => Dismiss();
+
         internal override void CreateView()
         {
             if (!ShowsDialog)

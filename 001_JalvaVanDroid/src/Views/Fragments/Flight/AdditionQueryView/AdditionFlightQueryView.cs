@@ -38,6 +38,23 @@ namespace JalvaVan.Droid.Views.Fragments.Flight.AdditionQueryView
             _flightViewModel = viewModel;
         }
 
+        /// <summary>
+        /// Used by the system when it recreates the fragment; such an instance closes itself.
+        /// </summary>
+        public AdditionFlightQueryView()
+        {
+        }
+
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            if (_flightViewModel == null)
+            {
+                ShowsDialog = false;
+                DismissAllowingStateLoss();
+            }
+        }
+
         public override Dialog OnCreateDialog(Bundle savedInstanceState)
         {
             LayoutInflater lf = LayoutInflater.From(_context);
