@@ -136,6 +136,7 @@ namespace JalvaVan.Droid.Views.Fragments.Flight.ResultByGroupAirlineView
             // Holds the new result so the buy-support check on the next attach uses the current
             // result, not the one from construction.
             this._result = result;
+            this._position = position;
 
             SetResultInCell(result, position);
         }
@@ -163,14 +164,17 @@ namespace JalvaVan.Droid.Views.Fragments.Flight.ResultByGroupAirlineView
                 // replaces it; a file that fails to decode falls back to the airline name.
                 airlineIconImage.SetImageURI(Android.Net.Uri.Parse(urlAirline));
 
-                // If the cell is rebound to another result before this finishes, this late
-                // callback can still write the old airline's image or name into the reused views.
+                // If the cell is rebound to another result before this finishes, the late
+                // callback is ignored so the reused views keep the current airline.
                 Task.Run(async () =>
                 {
                     var pathIcon = await Mvx.IoCProvider.Resolve<MvvmCrossLib.Net.Cache.ICacheManager>()
                                             .GetPathFileFromUrl(urlAirline, "");
                     (_context as Activity).RunOnUiThread(() =>
                     {
+                        if (!ReferenceEquals(_result, result))
+                            return;
+
                         var imagePath = new File(pathIcon);
                         Bitmap bitmap = BitmapFactory.DecodeFile(imagePath.AbsolutePath);
 
@@ -210,6 +214,8 @@ namespace JalvaVan.Droid.Views.Fragments.Flight.ResultByGroupAirlineView
 
                 if (!ViewModel.IsSupportBuyTicket(result))
                     button.Visibility = ViewStates.Gone;
+                else
+                    button.Visibility = ViewStates.Visible;
 
                 SetResultInTrip(result);
             }
@@ -241,7 +247,7 @@ namespace JalvaVan.Droid.Views.Fragments.Flight.ResultByGroupAirlineView
 
         private void OnCellViewClick(object sender, EventArgs e)
         {
-            // Whole-cell clicks report _position, which UpdateCell does not change, unlike the
+            // Whole-cell clicks report _position, which UpdateCell keeps current, like the
             // detail button's Tag.
             OnViewClick?.Invoke(_position);
         }
