@@ -56,8 +56,8 @@ namespace JalvaVan.Droid.Views.Fragments.Flight
             _progressBar.Indeterminate = true;
             _progressBar.Visibility = ViewStates.Visible;
 
-            // The handler is added on every view creation and never removed here, so recreating
-            // the view adds another handler to the same view model.
+            // The handler is added on every view creation and removed in OnDestroyView, so the
+            // view model holds at most one handler from this fragment.
             ViewModel.OnShowResultView += OnShowResultView;
 
             return view;
@@ -68,6 +68,8 @@ namespace JalvaVan.Droid.Views.Fragments.Flight
             // Stopping the timer keeps later ticks from writing to a label whose view is gone; the
             // Elapsed handler stays attached.
             _timer?.Stop();
+
+            ViewModel.OnShowResultView -= OnShowResultView;
 
             base.OnDestroyView();
         }
