@@ -22,6 +22,8 @@ namespace JalvaVan.Tests.OnDevice
             using var phone = new DeviceSession();
             phone.Start();
             int stored = LastStored();
+            foreach (var form in new[] { phone.Run("screen"), phone.Run("tap roundTripCheck"), phone.Run("tap roundTripCheck") })
+                Assert.Equal(form.Contains("Round trip\" [x]"), form.Contains("[returnDate]"));
 
             var results = phone.Run("type airportFrom LHR", "type airportTo CDG", "tap searchButton");
             Assert.Matches("\\[textTitle_id\\] TextView \"LHR <?-> CDG\"", results);

@@ -177,6 +177,10 @@ namespace JalvaVan.Droid.Views.Fragments
             _autoCompleteTextControlTo.PropertyChangedAction += OnPropertyChangedActionTo;
             _autoCompleteTextControlFrom.TextChangedAction += OnTextChangedActionFrom;
             _autoCompleteTextControlTo.TextChangedAction += OnTextChangedActionTo;
+            _roundTripCheck.CheckedChange += OnRoundTripClick;
+            // The box may have changed while no handler was attached, so the return date follows
+            // its current state first.
+            SetRoundTripDate(_roundTripCheck.Checked);
         }
 
         private void UnsetEventHandlers()
@@ -187,6 +191,7 @@ namespace JalvaVan.Droid.Views.Fragments
             _autoCompleteTextControlTo.PropertyChangedAction -= OnPropertyChangedActionTo;
             _autoCompleteTextControlFrom.TextChangedAction -= OnTextChangedActionFrom;
             _autoCompleteTextControlTo.TextChangedAction -= OnTextChangedActionTo;
+            _roundTripCheck.CheckedChange -= OnRoundTripClick;
 
 
         }
