@@ -42,9 +42,22 @@ namespace JalvaVan.Droid.Views.Fragments.Hotels.AdditionQueryView
             _context = context;
             _hotelViewModel = viewModel;
         }
+
+        /// <summary>
+        /// Used by the system when it recreates the fragment; such an instance closes itself.
+        /// </summary>
+        public AdditionHotelQueryView()
+        {
+        }
         
         public override Dialog OnCreateDialog(Bundle savedInstanceState)
         {
+            if (_hotelViewModel == null)
+            {
+                DismissAllowingStateLoss();
+                return base.OnCreateDialog(savedInstanceState);
+            }
+
             LayoutInflater inflater = LayoutInflater.From(_context);
             // Inflated with no parent, so the dialog content has no layout parameters from a
             // container.
