@@ -124,12 +124,15 @@ namespace JalvaVan.Droid.Views.Fragments.Hotels.ResultView.TableViewCell
         /// </summary>
         private void SetHotelImage(HotelSearchResult result)
         {
+            _result = result;
             System.Threading.Tasks.Task.Run(async () =>
             {
                 string path = await Mvx.IoCProvider.Resolve<ICacheManager>().GetPathFileFromUrl(result.Photo, result.HotelId.ToString() ?? "");
                 var activity = _context as Android.App.Activity;
                 activity.RunOnUiThread(() =>
                 {
+                    if (_result != result)
+                        return;
                     var localFile = new Java.IO.File(path);
                     var myBitmap = BitmapFactory.DecodeFile(localFile.AbsolutePath);
                     _hotelImage.SetImageBitmap(myBitmap);
