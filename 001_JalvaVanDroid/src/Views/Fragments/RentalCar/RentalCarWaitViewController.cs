@@ -37,7 +37,7 @@ namespace JalvaVan.Droid.Views.Fragments.RentalCar
             _progressBar.Indeterminate = true;
             _progressBar.Visibility = ViewStates.Visible;
 
-            // This handler is attached here and never removed in the code shown.
+            // This handler is attached here and removed again in OnDestroyView.
             ViewModel.OnShowResultView += OnShowResultView;
 
             return view;
@@ -48,6 +48,7 @@ namespace JalvaVan.Droid.Views.Fragments.RentalCar
             // Stops the timer before the views go away, so no later tick touches a label that has
             // been released.
             _timer.Stop();
+            ViewModel.OnShowResultView -= OnShowResultView;
             base.OnDestroyView();
         }
 
