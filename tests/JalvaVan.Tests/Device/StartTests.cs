@@ -24,7 +24,8 @@ namespace JalvaVan.Tests.OnDevice
             Assert.True(Program.Boot(_data), "the app did not pass its splash screen\n" + Screen.Render());
             var wizard = Commands.Settle();
             Assert.Contains("(WizardViewFragment)", wizard);
-            Assert.Contains("[gotItButton] Button", wizard);
+            Assert.Contains("[gotItButton] Button \"Next\"", wizard);
+            Assert.Contains("[skipButton] Button \"skip\"", wizard);
 
             Settings.IsFinishedWizard = true;
             Assert.True(Program.Boot(_data), "the app did not pass its splash screen\n" + Screen.Render());

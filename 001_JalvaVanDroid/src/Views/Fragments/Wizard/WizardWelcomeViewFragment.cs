@@ -63,15 +63,15 @@ namespace JalvaVan.Droid.Views.Fragments.Wizard
             bindings.Apply();
 
             // Button captions come from the view model's TextSkip and TextContinueToNextPageButton
-            // through the Title binding.
+            // through the Text binding.
             this.AddBindings(new Dictionary<object, string>
             {
-                {_skipButton, "Title TextSkip"}
+                {_skipButton, "Text TextSkip"}
             });
 
             this.AddBindings(new Dictionary<object, string>
             {
-                {_gotItButton, "Title TextContinueToNextPageButton"}
+                {_gotItButton, "Text TextContinueToNextPageButton"}
             });
         }
     }

@@ -78,7 +78,6 @@ namespace MvvmCross.Platforms.Android.Binding
                     return () => v.TextChanged -= handler;
                 },
                 t is EditText ? MvxBindingMode.TwoWay : MvxBindingMode.OneWay));
-            RegisterFactory(typeof(TextView), "Title", t => new MvxConventionTargetBinding<TextView, string>((TextView)t, (v, value) => v.Text = value));
             RegisterFactory(typeof(CompoundButton), "Checked", t => new MvxConventionTargetBinding<CompoundButton, bool>((CompoundButton)t,
                 (v, value) =>
                 {
