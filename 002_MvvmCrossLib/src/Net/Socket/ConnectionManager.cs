@@ -55,9 +55,8 @@ namespace MvvmCrossLib.Net.Socket
 
         private void OnChangeConnection(bool connected)
         {
-            // Sets IsConnected to true even when the transport reports false; only the event
-            // argument carries the real state.
-            IsConnected = true;
+            // Mirrors the connection state reported by the transport.
+            IsConnected = connected;
             IsConnecting = false;
             ChangeConnection?.Invoke(connected);
         }
@@ -108,13 +107,19 @@ namespace MvvmCrossLib.Net.Socket
 
         public async Task DisconnectAsync()
         {
-            // No try/finally here, so if the transport throws the semaphore is never released and
-            // every later connect, disconnect or logout waits forever.
+            // The semaphore is released in finally, so a throwing transport does not block
+            // later connect, disconnect or logout calls.
             await _semaphoreSlim.WaitAsync();
-            await _transport.DisconnectAsync();
-            IsConnected = false;
-            IsConnecting = false;
-            _semaphoreSlim.Release();
+            try
+            {
+                await _transport.DisconnectAsync();
+                IsConnected = false;
+                IsConnecting = false;
+            }
+            finally
+            {
+                _semaphoreSlim.Release();
+            }
         }
 
         public void Dispose()
@@ -129,10 +134,16 @@ namespace MvvmCrossLib.Net.Socket
         public async Task Logout()
         {
             await _semaphoreSlim.WaitAsync();
-            await _transport.Logout();
-            IsConnected = false;
-            IsConnecting = false;
-            _semaphoreSlim.Release();
+            try
+            {
+                await _transport.Logout();
+                IsConnected = false;
+                IsConnecting = false;
+            }
+            finally
+            {
+                _semaphoreSlim.Release();
+            }
         }
 
         public event Action ConnectionDropped = () => { };
