@@ -68,14 +68,16 @@ namespace MvvmCrossLib.Payments.Kiwi.Model
         public string Currency { get; set; }
 
         /// <summary>
-        /// Copies only the token, affiliate and currency; BNum stays 0 and PNum stays 1 whatever
-        /// the ticket's bag and passenger lists hold.
+        /// Copies the token, affiliate and currency; BNum takes the ticket's bag count and PNum
+        /// its passenger count, staying 1 when the ticket has no passenger list.
         /// </summary>
         public static CheckFlightItem FromTicketData(PaymentTicketData ticketData)
         {
             return new CheckFlightItem
             {
                 BookingToken = ticketData.BookingToken,
+                BNum = (int)ticketData.Bags,
+                PNum = ticketData.Passengers?.Count ?? 1,
                 Affily = ticketData.Affily,
                 Currency = ticketData.Currency
             };
