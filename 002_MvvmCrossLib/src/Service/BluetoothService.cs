@@ -319,9 +319,10 @@ namespace MvvmCrossLib.Service
             if (valueChangeDelegate != null)
                 OnValueChangeAction -= valueChangeDelegate;
 
-            // Cancels and drops the shared token source, which also stops a running scan and any
-            // other device's update stream using the same token.
-            CleanupCancellationToken();
+            // The shared token source is cancelled and dropped only when no other update stream
+            // or running scan still uses it.
+            if (OnValueChangeAction == null && !IsRefreshing)
+                CleanupCancellationToken();
             _extAdapter.StopUpdateValue(innerDeviceId, valueChangeDelegate);
         }
 
