@@ -118,7 +118,7 @@ namespace MvvmCrossLib.Service
             {
                 try
                 {
-                    if (_cancellationToken.IsCancellationRequested == false)
+                    while (_cancellationToken.IsCancellationRequested == false)
                     {
                         CountTryConnect++;
                         
@@ -132,7 +132,15 @@ namespace MvvmCrossLib.Service
                             await Task.Delay(60000);
                         }
 
-                        ConnectServer();
+                        try
+                        {
+                            await _manager.ConnectAsync();
+                            break;
+                        }
+                        catch (Exception)
+                        {
+                            // A failed attempt is tried again by the loop.
+                        }
                     }
                 }
                 catch (Exception e)
