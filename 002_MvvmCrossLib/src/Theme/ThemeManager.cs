@@ -72,9 +72,10 @@ namespace MvvmCrossLib.Theme
             catch (Exception ex)
             {
                 Helper.Logs.Logs.LogEx(ex, "ThemeManager SetThemeFromBundle is failed", false);
+                isSuccess = false;
             }
 
-            // Always true, even when loading failed; failures show only in the log.
+            // False when loading failed; failure details show in the log.
             return isSuccess;
 
 
