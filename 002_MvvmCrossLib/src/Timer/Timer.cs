@@ -43,10 +43,17 @@ namespace MvvmCrossLib.Timer
                         {
                             // The callback runs on the pool and is awaited, so runs never overlap
                             // and the period counts from the end of each run.
-                            await Task.Run(() =>
+                            try
                             {
-                                tuple.Item1(tuple.Item2);
-                            });
+                                await Task.Run(() =>
+                                {
+                                    tuple.Item1(tuple.Item2);
+                                });
+                            }
+                            catch (Exception runEx)
+                            {
+                                Helper.Logs.Logs.LogEx(runEx, "Timer callback is failed", false);
+                            }
 
                             if (_millisecondsPeriod < 0)
                             {
