@@ -35,6 +35,7 @@ namespace JalvaVan.Models.BaseSearchObject
             set
             {
                 _resultList = value;
+                _results = value;
             }
         }
     }
