@@ -77,7 +77,7 @@ namespace JalvaVan.Services.DataStore
                 dbListCurrency = _dbConnection.Query<CurrencyConverterData>(query, currencyTo, currencyFrom);
                 if (dbListCurrency != null && dbListCurrency.Count > 0)
                 {
-                    currency = dbListCurrency.First().Value;
+                    currency = 1 / dbListCurrency.First().Value;
                 }
             }
 
