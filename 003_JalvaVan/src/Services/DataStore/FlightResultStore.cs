@@ -210,12 +210,13 @@ namespace JalvaVan.Services.DataStore
         }
 
         /// <summary>
-        /// queryId is not used here: every stored result is returned. The second OrderBy replaces
+        /// Only results stored for queryId are returned. The second OrderBy replaces
         /// the first rather than adding a tiebreak.
         /// </summary>
         public List<FlightSearchResult> GetResults(int queryId)
         {
             var results = _dbConnection.Table<FlightSearchResult>()
+                .Where(res => res.QueryId == queryId)
                 .OrderBy(res => res.Price)
                 .OrderBy(res => res.DepartureDateTime)
                 .ToList();
