@@ -91,8 +91,8 @@ namespace JalvaVan.Services.HotelsSearchServices
         {
             StringBuilder urlFields = new StringBuilder();
             urlFields.Append("cityCode=" + query.City.Code);
-            urlFields.Append("&checkInDate=" + query.DateCheckIn.ToString(FORMAT_DATE));
-            urlFields.Append("&checkOutDate=" + query.DateCheckOut.ToString(FORMAT_DATE));
+            urlFields.Append("&checkInDate=" + query.DateCheckIn.ToString(FORMAT_DATE, CultureInfo.InvariantCulture));
+            urlFields.Append("&checkOutDate=" + query.DateCheckOut.ToString(FORMAT_DATE, CultureInfo.InvariantCulture));
             urlFields.Append($"&roomQuantity={query.Rooms}");
             // Children and seniors are sent as adults here, so a query of 2 adults, 1 senior and 1
             // child gives adults=4.
