@@ -147,7 +147,7 @@ namespace JalvaVan.Services.HotelsSearchServices
                     "&language=" + Settings.Language +
                     "&checkIn=" + query.DateCheckIn.ToString("yyyy-MM-dd") +
                     "&checkOut=" + query.DateCheckOut.ToString("yyyy-MM-dd") +
-                    $"&adults={query.AdultsCount}";
+                    $"&adults={query.AdultsCount + query.SeniorsCount}";
 
             // children is added only when above zero, so a link without children carries no
             // children parameter.
