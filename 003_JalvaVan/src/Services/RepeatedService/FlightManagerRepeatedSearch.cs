@@ -207,10 +207,12 @@ namespace JalvaVan.Services.RepeatedService
 
 			_managerFlightService.StartSearch(new FlightRepeatedQuery(query));
 
-			// This handler is added on every run and is never removed, so handlers from earlier
-			// runs stay attached to the same service.
-			_managerFlightService.OnSearchFinish += () =>
+			// This handler is added on every run and removes itself when it fires, so handlers
+			// from earlier runs do not stay attached to the same service.
+			Action onSearchFinish = null;
+			onSearchFinish = () =>
 			{
+				_managerFlightService.OnSearchFinish -= onSearchFinish;
 				task.Started = false;
 				_repeatedTaskStore.UpdateStartedTask(task);
 				OnSearchFinish(task);
@@ -219,6 +221,7 @@ namespace JalvaVan.Services.RepeatedService
 
 				CheckerRepeatedSearch.Instance.StartCheck();
 			};
+			_managerFlightService.OnSearchFinish += onSearchFinish;
 		}
 
 		private FlightQuery CreateCloneQuery(FlightQuery query)
@@ -272,8 +275,8 @@ namespace JalvaVan.Services.RepeatedService
 		private void SetStartDateTimeTask(RepeatedTask task)
 		{
 			// Example: with a period of 3600 s and a quiet range of 10:00 PM to 7:00 AM, a run due
-			// at 11:30 PM moves forward an hour at a time until 7:30 AM. A period of zero or less
-			// would never leave the range.
+			// at 11:30 PM moves forward an hour at a time until 7:30 AM. A whole-day period keeps
+			// the time of day, so such a run moves to the end of the range instead.
 			var rangePush = DeveloperOptions.RANGE_TIME_PUSH_NOTIFICATION_SEARCH;
 			DateTime startTime = DateTime.Now.AddSeconds(task.AlarmPeriodSecond);
 			// Both ends are parsed as 12-hour clock times such as "9:00 PM".
@@ -281,6 +284,12 @@ namespace JalvaVan.Services.RepeatedService
 			DateTime outTime = DateTimeHelper.DateTimeFromString(rangePush.EndTime, "h:mm tt");
 			while (DateTimeHelper.IsInTimeRange(startTime.ToString(), inTime, outTime))
 			{
+				if (task.AlarmPeriodSecond % 86400 == 0)
+				{
+					var endOfRange = startTime.Date.Add(outTime.TimeOfDay);
+					startTime = endOfRange > startTime ? endOfRange : endOfRange.AddDays(1);
+					break;
+				}
 				startTime = startTime.AddSeconds(task.AlarmPeriodSecond);
 			}
 			task.StartDateTime = startTime;
