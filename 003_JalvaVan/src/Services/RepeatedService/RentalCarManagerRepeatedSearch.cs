@@ -151,12 +151,12 @@ namespace JalvaVan.Services.RepeatedService
             // The next run is scheduled before this search finishes, so a failed or hanging search
             // still leaves a future run registered.
             SetupNextStartTask(task);
-            _managerRentalCarService.StartSearch(new TravelAssistantRentalCarQuery(query));
-            // The handler is attached after StartSearch and is added on every run to the same
-            // service instance; a search that finishes synchronously would fire before it is
-            // attached.
-            _managerRentalCarService.OnSearchFinish += () =>
+            // The handler is attached before StartSearch, so a search that finishes at once still
+            // reaches it, and it removes itself when it runs, so each run is handled once.
+            Action onFinish = null;
+            onFinish = () =>
             {
+                _managerRentalCarService.OnSearchFinish -= onFinish;
                 task.Started = false;
                 _repeatedTaskStore.UpdateStartedTask(task);
                 OnSearchFinish(task);
@@ -165,6 +165,8 @@ namespace JalvaVan.Services.RepeatedService
                 ChangeRepeatedQueryAndResult(task);
                 CheckerRepeatedSearch.Instance.StartCheck();
             };
+            _managerRentalCarService.OnSearchFinish += onFinish;
+            _managerRentalCarService.StartSearch(new TravelAssistantRentalCarQuery(query));
         }
 
         private RentalCarQuery CreateCloneQuery(RentalCarQuery query)
