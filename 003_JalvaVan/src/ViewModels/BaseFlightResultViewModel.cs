@@ -98,6 +98,8 @@ namespace JalvaVan.ViewModels
         public virtual void BuyTicket(int indexResult)
         {
             var result = GetResultByIndex(indexResult);
+            if (result == null)
+                return;
             BuyTicketViaBrowser(result);
         }
 
