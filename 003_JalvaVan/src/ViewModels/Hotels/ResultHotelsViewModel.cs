@@ -117,7 +117,10 @@ namespace JalvaVan.ViewModels.Hotels
             var distanceRange = GetDistanceHotelsFromPoint();
             // Only when the nearest or farthest distance has changed are the chosen bounds reset
             // to zero; an unchanged range keeps the user's selection.
-            if(Math.Abs(distanceRange.First() - Filter.DistanceRange.First()) > Double.Epsilon || Math.Abs(distanceRange.Last() - Filter.DistanceRange.Last()) > Double.Epsilon)
+            var rangeChanged = !distanceRange.Any() || !Filter.DistanceRange.Any()
+                ? distanceRange.Any() != Filter.DistanceRange.Any()
+                : Math.Abs(distanceRange.First() - Filter.DistanceRange.First()) > Double.Epsilon || Math.Abs(distanceRange.Last() - Filter.DistanceRange.Last()) > Double.Epsilon;
+            if(rangeChanged)
             {
                 Filter.DistanceRange = distanceRange;
                 Filter.DistanceFrom = 0;
@@ -236,8 +239,7 @@ namespace JalvaVan.ViewModels.Hotels
         }
 
         /// <summary>
-        /// Distinct distances in ascending order. ChangeDistanceFilter reads First and Last, which
-        /// throw on an empty result set.
+        /// Distinct distances in ascending order; empty when there are no results.
         /// </summary>
         protected virtual List<double> GetDistanceHotelsFromPoint()
         {
