@@ -92,6 +92,16 @@ namespace JalvaVan.Tests.Core
             AssertSearch(vm, edit, error, vm.SearchCommand, typeof(RentalCarWaitViewModel));
         }
 
+        [Fact]
+        public void CarAssistantTakesAPriceThatIsNoNumberForAWrongPrice()
+        {
+            Helpers.Settings.IsShowAgreementRepeatedSearch = true;
+            var vm = new RentalCarAsistantQueryViewModel(NullLoggerFactory.Instance, _navigation) { LocationAirport = "Paris", LimitPrice = "abc" };
+            vm.StartCommand.Execute(null);
+
+            Assert.Equal(vm.TextPriceMustBeGreater, CoreTestApp.Alerts.Single().Message);
+        }
+
         private void AssertSearch<T>(T vm, Action<T> edit, Func<T, string> error, ICommand search, Type waitScreen)
         {
             edit(vm);

@@ -197,7 +197,7 @@ namespace JalvaVan.ViewModels.RentalCar
                 {
                     return TextEnterPriceError;
                 }
-                else if (double.Parse(LimitPrice, CultureInfo.InvariantCulture) <= 0 )
+                else if (!double.TryParse(LimitPrice, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var price) || price <= 0 )
                 {
                     return TextPriceMustBeGreater;
                 }
