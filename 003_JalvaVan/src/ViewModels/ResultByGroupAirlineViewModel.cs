@@ -411,7 +411,7 @@ namespace JalvaVan.ViewModels
         {
             Close();
             // Searches started from a saved repeated task return the user to the task list.
-            if (_query.QueryType == SearchQueryType.REPEATED_QUERY)
+            if (_query?.QueryType == SearchQueryType.REPEATED_QUERY)
             {
                 ShowViewModel<HistoryRepeatedSearchViewModel>();
             }
