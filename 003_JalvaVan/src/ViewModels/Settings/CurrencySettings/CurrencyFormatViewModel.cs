@@ -132,7 +132,7 @@ namespace JalvaVan.ViewModels.Settings.CurrencySettings
 
         private string GetValueFromFormat(string curencySymbol, string priceFormat)
         {
-            string currentFormat = string.Format(priceFormat, curencySymbol);
+            string currentFormat = string.Format(priceFormat, Regex.Replace(curencySymbol ?? "", ".", @"\$0", RegexOptions.Singleline));
             var customProvider = new System.Globalization.NumberFormatInfo();
             customProvider.NumberDecimalSeparator = DecimalSymbol;
             customProvider.NumberGroupSeparator = CurrentGroupSymbol;
