@@ -248,7 +248,7 @@ namespace JalvaVan.ViewModels.Settings
                 // device format the 24-hour flag is left untouched, but that format is still
                 // stored as TimeFormate.
                 if (deviceTimeFormet == "HH:mm")
-                    IsSetTwentyFourHoursTime = Helpers.Settings.IsSetTwentyFourHourTime;
+                    IsSetTwentyFourHoursTime = true;
                 else if (deviceTimeFormet == "hh:mm tt") IsSetTwentyFourHoursTime = false;
                 CurrentTimeFormate = deviceTimeFormet;
                 Helpers.Settings.TimeFormate = CurrentTimeFormate;
