@@ -344,8 +344,8 @@ namespace MvvmCrossLib.Droid.Net.HttpClient
             {
                 if (!string.IsNullOrEmpty(item.ContentValue))
                 {
-                    // ASCII encoding turns non-ASCII characters into '?'.
-                    var v = System.Text.Encoding.ASCII.GetBytes(item.ContentValue);
+                    // The value is written as UTF-8 bytes.
+                    var v = System.Text.Encoding.UTF8.GetBytes(item.ContentValue);
                     outputStream.Write(v);
                     progress += v.Length;
                     if (listener != null)
