@@ -45,7 +45,7 @@ namespace MvvmCrossLib.Droid.Service.Bluetooth {
             {
 				if (_bluetoothAdapter == null)
 					return false;
-				return _bluetoothAdapter.IsDiscovering;
+				return _isLeScanning || _bluetoothAdapter.IsDiscovering;
             }
         }
 
@@ -60,6 +60,7 @@ namespace MvvmCrossLib.Droid.Service.Bluetooth {
 		}
 
 		private BluetoothScanCallback _scanCallback;
+		private volatile bool _isLeScanning;
 		/// <summary>
 		/// Milliseconds to wait before a connect attempt.
 		/// </summary>
@@ -83,7 +84,7 @@ namespace MvvmCrossLib.Droid.Service.Bluetooth {
 				try {
 					MvvmCrossLib.Helper.Logs.Logs.LogInfo("Start scanning bluetooth device", true);
 					// Stops any running scan first so the same callback is not registered twice.
-					if (_bluetoothAdapter.IsDiscovering) {
+					if (IsScanning) {
 						_bluetoothAdapter.BluetoothLeScanner.StopScan(_scanCallback);
 					}
 
@@ -92,6 +93,7 @@ namespace MvvmCrossLib.Droid.Service.Bluetooth {
 					var scanSettings = settingsBuilder.Build();
 					// A null filter list reports every advertising device.
 					_bluetoothAdapter.BluetoothLeScanner.StartScan(null, scanSettings, _scanCallback);
+					_isLeScanning = true;
 				} catch (Exception ex) {
 					MvvmCrossLib.Helper.Logs.Logs.LogEx(ex, "BluetoothAdapter StartScanningForDevicesAsync is failed", true);
 				}
@@ -100,7 +102,8 @@ namespace MvvmCrossLib.Droid.Service.Bluetooth {
 
 		public void StopScanningForDevices() {
 			try {
-				_bluetoothAdapter.BluetoothLeScanner.StopScan(_scanCallback);
+				_bluetoothAdapter.BluetoothLeScanner?.StopScan(_scanCallback);
+				_isLeScanning = false;
 			} catch (Java.Lang.IllegalArgumentException ex) {
 				ex.PrintStackTrace();
 			}
@@ -157,6 +160,8 @@ namespace MvvmCrossLib.Droid.Service.Bluetooth {
 				ConnectedGattList.Remove(connectedGatt);
 				connectedGatt.Close();
 				connectedGatt = null;
+			} else {
+				gatt.Close();
 			}
 			var device = ConnectedDevicesList.FirstOrDefault(d => d.Address.Equals(strAddress));
 			device.IsConnected = false;
@@ -178,7 +183,7 @@ namespace MvvmCrossLib.Droid.Service.Bluetooth {
 		/// connect call was made.
 		/// </summary>
 		public System.Threading.Tasks.Task ConnectedDevice(MvvmCrossLib.Model.BluetoothDevice device) {
-			System.Threading.Tasks.Task.Delay(System.TimeSpan.FromMilliseconds(BTM_BLE_CONN_INT_MIN_LIMIT));
+			System.Threading.Tasks.Task.Delay(System.TimeSpan.FromMilliseconds(BTM_BLE_CONN_INT_MIN_LIMIT)).Wait();
 
 			if (device == null) {
 				MvvmCrossLib.Helper.Logs.Logs.LogInfo("BluetoothAdapter ConnectedDevice device is null", true);
