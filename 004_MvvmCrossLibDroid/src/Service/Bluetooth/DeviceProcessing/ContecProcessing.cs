@@ -18,7 +18,7 @@ namespace MvvmCrossLib.Droid.Service.Bluetooth.DeviceProcessing
     /// </summary>
     public class ContecProcessing : IContecProcessing
     {
-        UUID _bluetoothServiceUUID = UUID.FromString("000011101-0000-1000-8000-00805F9B34FB");
+        UUID _bluetoothServiceUUID = UUID.FromString("00001101-0000-1000-8000-00805F9B34FB");
         BluetoothSocket _bluetoothsocket;
         Stream _inputStream;
         Stream _outputStream;
@@ -54,6 +54,7 @@ namespace MvvmCrossLib.Droid.Service.Bluetooth.DeviceProcessing
             catch (Exception e)
             {
                 Logs.LogEx(e, "ContecProcessing StartUpdate is failed");
+                OnDisconnectedDevice();
             }
         }
 
@@ -132,8 +133,8 @@ namespace MvvmCrossLib.Droid.Service.Bluetooth.DeviceProcessing
             byte reservedValue;
             byte endPackageValue;
             // Bytes are skipped until one has bit 7 set; that byte is taken as the frame header.
-            // ReadByte returns -1 at end of stream, which casts to 0xFF and so passes this test,
-            // so a closed stream keeps producing frames of 0xFF bytes.
+            // ReadByte returns -1 at end of stream, and WaitForNextByte then throws
+            // EndOfStreamException.
             do
             {
                 start = WaitForNextByte();
@@ -162,11 +163,27 @@ namespace MvvmCrossLib.Droid.Service.Bluetooth.DeviceProcessing
 
         byte WaitForNextByte()
         {
-            return (byte)_inputStream.ReadByte();
+            int value = _inputStream.ReadByte();
+            if (value < 0)
+                throw new EndOfStreamException("ContecProcessing InputStream reached end of stream");
+            return (byte)value;
         }
 
         public void OnDisconnectedDevice()
         {
+            try
+            {
+                _inputStream?.Close();
+                _outputStream?.Close();
+                _bluetoothsocket?.Close();
+            }
+            catch (Exception e)
+            {
+                Logs.LogEx(e, "ContecProcessing OnDisconnectedDevice is failed");
+            }
+            _inputStream = null;
+            _outputStream = null;
+            _bluetoothsocket = null;
         }
     }
 }
