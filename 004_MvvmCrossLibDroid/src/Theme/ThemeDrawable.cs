@@ -39,6 +39,7 @@ namespace MvvmCrossLib.Droid.Theme
         {
             View controlView = Control as View;
             RectF rectF = new RectF(0, 0, controlView.Width, controlView.Height);
+            _paintBackround.SetShader(null);
 
             if (!string.IsNullOrEmpty(StyleDrawable.BackgroundColor))
             {
@@ -128,9 +129,8 @@ namespace MvvmCrossLib.Droid.Theme
                         }
                     }
                     
-                    // Finds SetTextColor by reflection and takes the first overload found. It must
-                    // accept a ColorStateList, or Invoke will throw.
-                    var listMethodsForText = type.GetMethods().Where(m => m.Name.Contains("SetTextColor")).ToList();
+                    // Finds the SetTextColor overload that accepts a ColorStateList by reflection.
+                    var listMethodsForText = type.GetMethods().Where(m => m.Name.Contains("SetTextColor") && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(ColorStateList)).ToList();
 
                     if(listMethodsForText != null && listMethodsForText.Count > 0)
                     {
@@ -139,6 +139,7 @@ namespace MvvmCrossLib.Droid.Theme
                         if (!string.IsNullOrEmpty(StyleDrawable.TextColor))
                         {
                             Color colorText = Color.ParseColor(StyleDrawable.TextColor);
+                            _paintBackround.Color = colorText;
                             ColorStateList textColorStateList = ColorStateList.ValueOf(colorText);
 
                             setTextColor?.Invoke(Control, new object[] { textColorStateList });
@@ -188,17 +189,18 @@ namespace MvvmCrossLib.Droid.Theme
                         }
                     }
 
+                    _paintBackround.SetShader(null);
                     var textBounds = new Rect();
-                    // Text is centred from the view size. Subtracting half the bounds height moves
-                    // the text up from the centre. Because the x position is already centred, a
-                    // Center TextAlign shifts it a second time.
+                    // Text is centred from the view size. The x position accounts for the paint's
+                    // TextAlign and the y position is offset by the centre of the text bounds.
                     var cx = controlView.Width / 2;
                     var cy = controlView.Height / 2;
 
                     _paintBackround.GetTextBounds(text, 0, text.Length, textBounds);
 
                     var textWidth = _paintBackround.MeasureText(text);
-                    canvas.DrawText(text, cx - (textWidth / 2), cy - (textBounds.Height() / 2), _paintBackround);
+                    float textX = _paintBackround.TextAlign == Paint.Align.Center ? cx : _paintBackround.TextAlign == Paint.Align.Right ? cx + (textWidth / 2) : cx - (textWidth / 2);
+                    canvas.DrawText(text, textX, cy - textBounds.ExactCenterY(), _paintBackround);
                 }
             }
         }
