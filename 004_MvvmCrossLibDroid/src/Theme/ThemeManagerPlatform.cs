@@ -195,7 +195,7 @@ namespace MvvmCrossLib.Droid.Theme
                 Console.WriteLine($"ThemeManagerPlatform Apply is failed. StyleName is empty. Type is {typeof(TKey)}");
                 return;
             }
-            var style = Current.GetStyleByName(styleName);
+            var style = Current?.GetStyleByName(styleName);
             if (style == null)
             {
                 Console.WriteLine(
