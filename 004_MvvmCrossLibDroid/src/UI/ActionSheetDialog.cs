@@ -28,10 +28,11 @@ namespace MvvmCrossLib.Droid.UI
                 return;
             }
 
-            // A null Item is only logged here. The posted lambda would still dereference it.
+            // A null Item is logged and Show returns without posting anything.
             if (Item == null)
             {
                 Logs.LogInfo("ActionSheetDialog Item is null", false);
+                return;
             }
 
             // Posted to the application's UI synchronization context, so Show can be called from
