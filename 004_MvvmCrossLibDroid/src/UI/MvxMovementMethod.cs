@@ -5,8 +5,8 @@ using Android.Views;
 namespace MvvmCrossLib.Droid.UI
 {
     /// <summary>
-    /// Link movement method that also raises OnClick with an empty string on every touch event,
-    /// including move and up. The touched link is never identified.
+    /// Link movement method that also raises OnClick with an empty string once a touch on the text
+    /// is released. The touched link is never identified.
     /// </summary>
     public class MvxMovementMethod : LinkMovementMethod
     {
@@ -16,8 +16,11 @@ namespace MvvmCrossLib.Droid.UI
 
         public override bool OnTouchEvent(Android.Widget.TextView widget, ISpannable buffer, MotionEvent evt)
         {
-            // Runs before the base handling, for any touch on the text and not only on links.
-            OnClick?.Invoke("");
+            // Runs before the base handling, for a released touch anywhere on the text.
+            if (evt.Action == MotionEventActions.Up)
+            {
+                OnClick?.Invoke("");
+            }
 
             return base.OnTouchEvent(widget, buffer, evt);
         }
