@@ -15,7 +15,7 @@ namespace MvvmCrossLib.Droid.Views.Activities
 
         void HideSoftKeyboard();
         ActionBar SupportMainActionBar { get; }
-        void SetSupportMainActionBar(Toolbar toolbar);
+        void SetSupportMainActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar);
         ProgressBar ProgressBarControl { get; set; }
     }
 }
