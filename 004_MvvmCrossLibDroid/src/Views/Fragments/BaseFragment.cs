@@ -44,11 +44,9 @@ namespace MvvmCrossLib.Droid.Views.Fragments
             var view = this.BindingInflate(FragmentId, null);
 
             Toolbar = GetToolBar(view);
-            if (Toolbar != null)
+            // The toolbar is installed only on an IMainActivity host.
+            if (Toolbar != null && Activity is IMainActivity mainActivity)
             {
-                // On a host that is not IMainActivity, this return skips InitControls and
-                // BindControls.
-                if (!(Activity is IMainActivity mainActivity)) return view;
                 mainActivity.SetSupportMainActionBar(Toolbar);
                 SetRightViewToActionBar(mainActivity.SupportMainActionBar);
                 // Subclasses must set ShowHamburgerMenu before calling base.OnCreateView, because
