@@ -1,3 +1,4 @@
+using System;
 using Android.Views;
 using Android.OS;
 using AndroidX.RecyclerView.Widget;
@@ -16,6 +17,8 @@ namespace MvvmCrossLib.Droid.Views.Fragments
     public class BluetoothListLayout<TViewModel> : BaseFragment<TViewModel> where TViewModel : BaseBluetoothViewModel<object>
     {
         MvxSwipeRefreshLayout _refreshControl;
+        AppBarLayout _appbar;
+        EventHandler<AppBarLayout.OffsetChangedEventArgs> _offsetChangedHandler;
         protected override int FragmentId => Resource.Layout.bluetoothListLayout;
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
@@ -49,15 +52,28 @@ namespace MvvmCrossLib.Droid.Views.Fragments
             AppBarLayout appbar = Activity.FindViewById<AppBarLayout>(Resource.Id.appbar);
             if (appbar != null)
             {
-                appbar.OffsetChanged += (object sender, AppBarLayout.OffsetChangedEventArgs args) =>
+                _appbar = appbar;
+                _offsetChangedHandler = (object sender, AppBarLayout.OffsetChangedEventArgs args) =>
                 {
                     // Pull-to-refresh is enabled only while the app bar is fully expanded, so it
                     // does not compete with collapsing the bar.
                     swipeToRefresh.Enabled = (args.VerticalOffset == 0);
                 };
+                appbar.OffsetChanged += _offsetChangedHandler;
             }
 
             return view;
+        }
+
+        public override void OnDestroyView()
+        {
+            if (_appbar != null && _offsetChangedHandler != null)
+            {
+                _appbar.OffsetChanged -= _offsetChangedHandler;
+            }
+            _appbar = null;
+            _offsetChangedHandler = null;
+            base.OnDestroyView();
         }
 
         public override AndroidX.AppCompat.Widget.Toolbar GetToolBar(View view)
