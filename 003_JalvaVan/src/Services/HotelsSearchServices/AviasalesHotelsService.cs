@@ -7,6 +7,7 @@ namespace JalvaVan.Services.HotelsSearchServices
     using System;
     using System.Collections;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Linq;
     using System.Text;
     using System.Threading.Tasks;
@@ -90,8 +91,8 @@ namespace JalvaVan.Services.HotelsSearchServices
             urlFields.Append($"&adults={query.AdultsCount + query.SeniorsCount}");
             urlFields.Append($"&children={query.ChildrenCount}");
             urlFields.Append("&currency=" + Settings.CurrentCurrency);
-            urlFields.Append("&checkIn=" + query.DateCheckIn.ToString("yyyy-MM-dd"));
-            urlFields.Append("&checkOut=" + query.DateCheckOut.ToString("yyyy-MM-dd"));
+            urlFields.Append("&checkIn=" + query.DateCheckIn.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+            urlFields.Append("&checkOut=" + query.DateCheckOut.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
             // At most 100 hotels are requested.
             urlFields.Append("&limit=100");
             return urlFields.ToString();
@@ -145,8 +146,8 @@ namespace JalvaVan.Services.HotelsSearchServices
             string urlFields = $"hotelId={item.HotelId}" +
                     "&currency=" + Settings.CurrentCurrency +
                     "&language=" + Settings.Language +
-                    "&checkIn=" + query.DateCheckIn.ToString("yyyy-MM-dd") +
-                    "&checkOut=" + query.DateCheckOut.ToString("yyyy-MM-dd") +
+                    "&checkIn=" + query.DateCheckIn.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) +
+                    "&checkOut=" + query.DateCheckOut.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) +
                     $"&adults={query.AdultsCount + query.SeniorsCount}";
 
             // children is added only when above zero, so a link without children carries no
