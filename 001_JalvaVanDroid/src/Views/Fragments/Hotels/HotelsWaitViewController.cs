@@ -56,6 +56,7 @@ namespace JalvaVan.Droid.Views.Fragments.Hotels
         public override void OnDestroyView()
         {
             _timer.Stop();
+            ViewModel.OnShowResultView -= OnShowResultView;
             base.OnDestroyView();
         }
 
