@@ -212,10 +212,16 @@ namespace JalvaVan.Services.RepeatedService
             DateTime startTime = DateTimeHelper.DateTimeFromString(settings.StartTime, "h:mm tt");
             DateTime endTime = DateTimeHelper.DateTimeFromString(settings.EndTime, "h:mm tt");
             string strDateTimeTask = dateTimeTask.ToString();
-            // An AlarmPeriodSecond of 0 never moves the time, so this loops forever whenever the
-            // first time falls inside the range.
+            // A whole-day period keeps the time of day, so such a run moves to the end of the range
+            // instead.
             while (DateTimeHelper.IsInTimeRange(strDateTimeTask, startTime, endTime))
             {
+                if (task.AlarmPeriodSecond % 86400 == 0)
+                {
+                    var endOfRange = dateTimeTask.Date.Add(endTime.TimeOfDay);
+                    dateTimeTask = endOfRange > dateTimeTask ? endOfRange : endOfRange.AddDays(1);
+                    break;
+                }
                 dateTimeTask = dateTimeTask.AddSeconds(task.AlarmPeriodSecond);
                 strDateTimeTask = dateTimeTask.ToString();
             }
