@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 using SQLite;
 using JalvaVan.Helpers;
@@ -114,7 +115,7 @@ namespace JalvaVan.Models.BaseSearchObject
                 nfi.NumberDecimalSeparator = PricaFormatDecimalSeparator;
                 // The stored format is a composite template whose {0} receives the currency
                 // symbol; the result is then used as a custom numeric format string.
-                string customFormat = string.Format(PricaFormatWithCurrency, symbol);
+                string customFormat = string.Format(PricaFormatWithCurrency, Regex.Replace(symbol, ".", @"\$0", RegexOptions.Singleline));
                 // The NumberFormatInfo carries only the stored separators, so output does not
                 // follow the device culture.
                 string customPrice = LimitPrice.ToString(customFormat, nfi);

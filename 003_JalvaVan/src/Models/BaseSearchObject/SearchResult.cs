@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.Text.RegularExpressions;
 using MvvmCross.ViewModels;
 using Newtonsoft.Json;
 using SQLite;
@@ -82,7 +83,7 @@ namespace JalvaVan.Models.BaseSearchObject
                 nfi.NumberDecimalSeparator = PricaFormatDecimalSeparator;
                 // {0} in the stored template receives the symbol before the numeric format is
                 // applied.
-                string customFormat = string.Format(PricaFormatWithCurrency, symbol);
+                string customFormat = string.Format(PricaFormatWithCurrency, Regex.Replace(symbol, ".", @"\$0", RegexOptions.Singleline));
                 string customPrice = Price.ToString(customFormat, nfi);
                 
                 return customPrice;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using Microsoft.Extensions.Logging;
 using MvvmCross;
 using MvvmCross.Navigation;
@@ -348,7 +349,7 @@ namespace JalvaVan.ViewModels.Settings
                 // placeholder is filled first, then the result is applied to the sample number
                 // using the user's chosen separators.
                 string currentSymbolForPrice = _currencyStore.GetSymbolByCode(Helpers.Settings.CurrentCurrency);
-                string currentFormat = string.Format(Helpers.Settings.PriceFormat,currentSymbolForPrice);
+                string currentFormat = string.Format(Helpers.Settings.PriceFormat, Regex.Replace(currentSymbolForPrice, ".", @"\$0", RegexOptions.Singleline));
                 var customProvider = new System.Globalization.NumberFormatInfo();
                 customProvider.NumberDecimalSeparator = Helpers.Settings.PriceFormatDecimalSeparator;
                 customProvider.NumberGroupSeparator = Helpers.Settings.PriceFormatGroupSeparator;
