@@ -74,6 +74,7 @@ namespace JalvaVan.Droid.Views.Fragments.RentalCar.ResultView
 
         public void Update  (RentalCarResult result)
         {
+            _result = result;
             SetResultInCell(result);
         }
 
@@ -168,6 +169,8 @@ namespace JalvaVan.Droid.Views.Fragments.RentalCar.ResultView
                 {
                     (_context as Activity).RunOnUiThread(() =>
                     {
+                        if (_result.ImageUrl != imageURL)
+                            return;
                         File file = new File(path);
                         System.Console.WriteLine("AbsolutePath:" + file.AbsolutePath);
 
