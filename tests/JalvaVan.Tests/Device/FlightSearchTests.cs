@@ -8,7 +8,7 @@ using Xunit;
 namespace JalvaVan.Tests.OnDevice
 {
     /// <summary>
-    /// Issue 11: a flight search from the app's form against the remote APIs' stand-in. The results
+    /// A flight search from the app's form against the remote APIs' stand-in. The results
     /// the providers answer are stored and shown grouped by carrier (or by time), and a group's Buy
     /// opens its booking link; a route the timetable doesn't fly ends in the "no results" alert on
     /// the wait screen, and the form again.

@@ -14,7 +14,7 @@ using Xunit;
 namespace JalvaVan.Tests.OnDevice
 {
     /// <summary>
-    /// Issue 13: a hotel search from the form (a landmark the geocoder places in Paris) through the wait screen to the stored and shown results of
+    /// A hotel search from the form (a landmark the geocoder places in Paris) through the wait screen to the stored and shown results of
     /// both providers, then a stored hotel's detail from the backend and a hotel it has not stored in the
     /// browser.
     /// </summary>
@@ -59,7 +59,7 @@ namespace JalvaVan.Tests.OnDevice
             Assert.Empty(Device.Crashes);
         }
 
-        /// <summary>Issue 20: a finger drags the price slider's upper thumb to a third; Done leaves fewer hotels,
+        /// <summary>A finger drags the price slider's upper thumb to a third; Done leaves fewer hotels,
         /// each at or under the price its label shows.</summary>
         [Fact]
         public void DraggingThePriceSliderLeavesTheHotelsWithinItsLabel()

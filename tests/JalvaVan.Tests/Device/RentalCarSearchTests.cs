@@ -10,7 +10,7 @@ using Xunit;
 namespace JalvaVan.Tests.OnDevice
 {
     /// <summary>
-    /// Issue 14: the rental car search from the form (airport and return time): the wait screen's
+    /// The rental car search from the form (airport and return time): the wait screen's
     /// count follows the stored cars, the results show them, a car-type button keeps that type, a
     /// car opens its offer.
     /// </summary>

@@ -11,7 +11,7 @@ using Xunit;
 namespace JalvaVan.Tests.OnDevice
 {
     /// <summary>
-    /// Issue 16: each choice on the settings screen shows where it takes effect and is kept after a
+    /// Each choice on the settings screen shows where it takes effect and is kept after a
     /// restart: language, currency (with its search), price format, date formats, 24-hour time, the
     /// About dialog, and the browser with its confirm dialog on the next opened link.
     /// </summary>

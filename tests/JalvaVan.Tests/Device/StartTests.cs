@@ -8,7 +8,7 @@ using Xunit;
 namespace JalvaVan.Tests.OnDevice
 {
     /// <summary>
-    /// Issue 8: the app starts on the device as Android starts it: on a new data folder with the
+    /// The app starts on the device as Android starts it: on a new data folder with the
     /// wizard's first page; once the settings say the wizard is finished, with the flight search
     /// form and the menu in the drawer.
     /// </summary>

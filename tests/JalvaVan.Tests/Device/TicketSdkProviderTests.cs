@@ -16,7 +16,7 @@ using Xunit;
 namespace JalvaVan.Tests.OnDevice
 {
     /// <summary>
-    /// Issue 12: the ticket SDK's provider (001's AviaSalesService through 005's binding and the SDK's
+    /// The ticket SDK's provider (001's AviaSalesService through 005's binding and the SDK's
     /// Java side) finds flights on the SDK's server and gets a proposal's booking url.
     /// </summary>
     [Collection("Device")]

@@ -21,7 +21,7 @@ using Xunit;
 namespace JalvaVan.Tests.OnDevice
 {
     /// <summary>
-    /// Issue 15: the travel assistant. A task made on the assistant's form is registered with the tasks
+    /// The travel assistant. A task made on the assistant's form is registered with the tasks
     /// backend; when its start comes, the app's repeating alarm wakes the background service, whose search
     /// keeps the best price within the task's limit and posts the "found price" notification, which opens the
     /// results. The device's `wait` moves the device's clock, which the alarm follows; the app compares a

@@ -7,7 +7,7 @@ using Xunit;
 namespace JalvaVan.Tests.OnDevice
 {
     /// <summary>
-    /// Issue 16: the first-run wizard walks its seven pages, keeps each page's choice when walked
+    /// The first-run wizard walks its seven pages, keeps each page's choice when walked
     /// back, and Finish opens the flight form with those settings, also on the next start.
     /// </summary>
     [Collection("Device")]

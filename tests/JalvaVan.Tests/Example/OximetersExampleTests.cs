@@ -10,7 +10,7 @@ using Xunit;
 namespace JalvaVan.Tests.Example
 {
     /// <summary>
-    /// Issue 17: the example of the library jobs the travel app doesn't call, started on the device as the README
+    /// The example of the library jobs the travel app doesn't call, started on the device as the README
     /// starts it (the servers and the socket link in-process), driven by typed commands.
     /// </summary>
     [Collection("Device")]
