@@ -143,8 +143,7 @@ namespace JalvaVan.Droid.Controls
 			
 			// The dialog is built on the current activity rather than the view's context, so it
 			// needs a live foreground activity.
-			var abc = ManagerActivity.CurrentActivity;
-			AlertDialog.Builder builder = new AlertDialog.Builder(abc);
+			AlertDialog.Builder builder = new AlertDialog.Builder(ManagerActivity.CurrentActivity);
 			builder.SetView(_picker);
 			builder.SetPositiveButton("Done", OnDoneDialog);
 			

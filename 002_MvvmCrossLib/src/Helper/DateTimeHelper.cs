@@ -9,9 +9,7 @@ namespace MvvmCrossLib.Helper
         /// </summary>
         public static double NowMillis()
         {
-            var foo = DateTime.Now;
-            foo = foo.ToUniversalTime();
-            return foo.Subtract(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
+            return DateTime.Now.ToUniversalTime().Subtract(new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
         }
     }
 }

@@ -99,11 +99,9 @@ namespace JalvaVan.Models.RepeatedTask
         /// </summary>
         private int GetDelayTask()
         {
-            double _delay = 0;
-            _delay = (double.Parse(Settings.PeriodSecondRepeatedSearch, System.Globalization.CultureInfo.InvariantCulture));
-            _delay += (double) 0;
+            double delay = double.Parse(Settings.PeriodSecondRepeatedSearch, System.Globalization.CultureInfo.InvariantCulture);
 
-            return (int)_delay;
+            return (int)delay;
         }
 
         public virtual string BestPriceResult()

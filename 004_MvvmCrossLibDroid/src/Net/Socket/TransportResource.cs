@@ -264,8 +264,7 @@ namespace MvvmCrossLib.Droid.Net.Socket
             var utf8String = String.Format("{0}{1:D8}{2}", header, length, header);
             // Casting each char to a byte is enough because the header holds only ASCII
             // characters.
-            var x = utf8String.Select(c => (byte)c).ToArray();
-            return x;
+            return utf8String.Select(c => (byte)c).ToArray();
         }
 
 
