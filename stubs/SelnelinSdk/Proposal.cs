@@ -22,8 +22,5 @@ namespace SelnelinSdk
 
         /// <summary>Each gate's terms, by gate key.</summary>
         public Dictionary<string, Terms> getNativePrices() => _terms;
-
-        /// <summary>The gates left by the filters; the SDK here filters none out.</summary>
-        public Dictionary<string, Terms> getFiltredNativePrices() => _terms;
     }
 }
