@@ -136,9 +136,9 @@ namespace JalvaVan.Droid.Controls
                 return;
             }
 
-            // The period picker is found in both modes, so this three-argument path is the one
-            // taken when it exists, even in 24-hour mode.
-            if (_timePeriodPicker != null)
+            // The period picker is found in both modes but shown only in 12-hour mode, the one mode
+            // whose hour needs its AM or PM.
+            if (_timePeriodPicker?.Visibility == ViewStates.Visible)
             {
                 OnTimeSet(_hoursPicker.Value, _minsPicker.Value, _timePeriodPicker.Value);
                 return;

@@ -10,7 +10,7 @@ using Xunit;
 namespace JalvaVan.Tests.OnDevice
 {
     /// <summary>
-    /// The rental car search from the form (airport and return time): the wait screen's
+    /// The rental car search from the form (airport, noon pick-up and return time): the wait screen's
     /// count follows the stored cars, the results show them, a car-type button keeps that type, a
     /// car opens its offer.
     /// </summary>
@@ -28,7 +28,7 @@ namespace JalvaVan.Tests.OnDevice
             string shown;
             try
             {
-                shown = session.Run("tap tab_rental_car", "type carAutoCompleteControl LHR", "tap returnTime", "type hours 18", "tap Ok", "tap buttonSearch");
+                shown = session.Run("tap tab_rental_car", "type carAutoCompleteControl LHR", "tap pickUpTime", "type hours 12", "tap Ok", "tap returnTime", "type hours 18", "tap Ok", "tap buttonSearch");
             }
             finally
             {
@@ -38,6 +38,7 @@ namespace JalvaVan.Tests.OnDevice
             var manager = new ManagerRentalCarService();
             var query = (RentalCarQuery)manager.GetLastQuery();
             Assert.Equal("LHR", query.Location);
+            Assert.Equal(TimeSpan.FromHours(12), query.PickUpDate.TimeOfDay);
             Assert.Equal(TimeSpan.FromHours(18), query.ReturnDate.TimeOfDay);
             var cars = manager.GetResultsByQueryId(query.Id).Cast<RentalCarResult>().ToList();
             Assert.NotEmpty(cars);
