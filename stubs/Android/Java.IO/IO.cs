@@ -138,7 +138,11 @@ namespace Java.IO
     public class BufferedInputStream : InputStream
     {
         public BufferedInputStream(Stream @in) : base(@in) { }
-        public BufferedInputStream(Stream @in, int size) : base(@in) { }
+        public BufferedInputStream(Stream @in, int size) : base(@in)
+        {
+            if (size <= 0)
+                throw new Java.Lang.IllegalArgumentException("Buffer size <= 0");
+        }
     }
 
     public class FileOutputStream : OutputStream

@@ -53,7 +53,22 @@ namespace JalvaVan.Tests.Droid004
             {
                 var context = await _server.GetContextAsync();
                 Interlocked.Increment(ref _requests);
-                context.Response.ContentLength64 = Photo.Length;
+                var how = context.Request.Url.Segments[1];
+                if (how == "moved/")
+                {
+                    context.Response.Redirect(_address + PhotoPath);
+                    context.Response.Close();
+                    continue;
+                }
+                context.Response.SendChunked = how == "chunked/";
+                if (how != "chunked/")
+                    context.Response.ContentLength64 = Photo.Length;
+                if (context.Request.HttpMethod != "HEAD" && how == "broken/")
+                {
+                    context.Response.OutputStream.Write(Photo, 0, 100);
+                    context.Response.Abort();
+                    continue;
+                }
                 if (context.Request.HttpMethod != "HEAD")
                     context.Response.OutputStream.Write(Photo);
                 context.Response.Close();
@@ -84,6 +99,25 @@ namespace JalvaVan.Tests.Droid004
             Assert.Equal(first, second);
             Assert.Equal(requests, _requests);
             Assert.Equal(Photo, File.ReadAllBytes(second));
+        }
+
+        [Theory]
+        [InlineData("moved/")]
+        [InlineData("chunked/")]
+        public async Task ARedirectOrAnAnswerWithoutALengthGivesTheFile(string how)
+        {
+            var path = await new CacheManager().GetPathFileFromUrl(_address + how + PhotoPath, "h42");
+
+            Assert.Equal(Photo, File.ReadAllBytes(path));
+        }
+
+        [Fact]
+        public async Task ABrokenDownloadGivesNoPathAndLeavesNoFileToBeServedLater()
+        {
+            var path = await new CacheManager().GetPathFileFromUrl(_address + "broken/" + PhotoPath, "h42");
+
+            Assert.Equal("", path);
+            Assert.False(File.Exists(Path.Combine(ExternalDir, "h42")));
         }
 
         public void Dispose()

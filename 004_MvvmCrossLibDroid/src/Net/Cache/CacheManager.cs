@@ -9,7 +9,7 @@ namespace MvvmCrossLib.Droid.Net.Cache
 {
     /// <summary>
     /// Downloads a URL into the cache directory once and returns the local path, or an empty string
-    /// when the URL is empty or the final response is not 200.
+    /// when the URL is empty, the final response is not 200 or the download fails.
     /// </summary>
     public class CacheManager : ICacheManager
     {
@@ -50,7 +50,7 @@ namespace MvvmCrossLib.Droid.Net.Cache
                     httpConnection.Connect();
 
                     bool isRedirected = false;
-                    if ((int)httpConnection.ResponseCode == HttpPermanentRedirect)
+                    if ((int)httpConnection.ResponseCode == HttpPermanentRedirect || httpConnection.ResponseCode == Java.Net.HttpStatus.MovedPerm || httpConnection.ResponseCode == Java.Net.HttpStatus.MovedTemp)
                     {
                         isRedirected = true;
                         string newUrl = httpConnection.GetHeaderField("Location");      
@@ -77,7 +77,11 @@ namespace MvvmCrossLib.Droid.Net.Cache
                     }
 
                     //------------------
+                    // An answer without a length (a chunked one) gives -1, and the stream then takes
+                    // Java's default buffer.
                     var imageLength = httpConnection.ContentLength;
+                    if (imageLength <= 0)
+                        imageLength = 8192;
                     if (isRedirected)
                     {
                         stream = new Java.IO.BufferedInputStream(httpConnection.InputStream, imageLength);
@@ -109,9 +113,13 @@ namespace MvvmCrossLib.Droid.Net.Cache
             }
             catch (Exception e)
             {
-                // On failure the partly built path is still returned, and may point at an empty or
-                // partial file.
+                // A failed download gives an empty string, as a failed answer does, and leaves no
+                // empty or partial file to be taken for the cached one.
                 Logs.LogEx(e, $"GetPathFileFromUrl android is failed - {url}");
+                var file = new Java.IO.File(pathToFile);
+                if (file.IsFile)
+                    file.Delete();
+                pathToFile = "";
             }
             finally
             {
