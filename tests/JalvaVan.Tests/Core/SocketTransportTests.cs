@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using MvvmCross;
+using MvvmCrossLib.Droid.Net.Socket;
 using MvvmCrossLib.Net.Socket;
 using MvvmCrossLib.Service;
 using Newtonsoft.Json.Linq;
@@ -42,6 +45,34 @@ namespace JalvaVan.Tests.Core
             Assert.Equal("connect", (string)message["action"]);
             Assert.Equal("token-1", (string)message["token"]);
             Assert.Equal(("chat.example", 7000), (transport.Host, transport.Port));
+        }
+
+        [Fact]
+        public async Task TransportReadsWhatTheServerSendsFirstAndWhatFollows()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var received = new List<string>();
+            var transport = new TransportResource { Host = "127.0.0.1", Port = ((IPEndPoint)listener.LocalEndpoint).Port };
+            transport.DataReceived += data => { lock (received) received.Add(Encoding.UTF8.GetString(data)); };
+            var accepted = Task.Run(() =>
+            {
+                var link = listener.AcceptTcpClient();
+                link.GetStream().Write(Encoding.UTF8.GetBytes("0000000005hello"));
+                return link;
+            });
+            // The first message is on its way while the link's listeners hear it come up.
+            transport.Connection += connected => { accepted.Wait(); Thread.Sleep(200); };
+
+            await transport.ConnectAsync();
+            using var server = await accepted;
+            Assert.True(SpinWait.SpinUntil(() => { lock (received) return received.Count == 1; }, 5000));
+            server.GetStream().Write(Encoding.UTF8.GetBytes("0000000005again"));
+
+            Assert.True(SpinWait.SpinUntil(() => { lock (received) return received.Count == 2; }, 5000));
+            Assert.Equal(new[] { "hello", "again" }, received);
+            transport.Dispose();
+            listener.Stop();
         }
 
         private class FakeTransport : ITransportResource

@@ -49,10 +49,10 @@ namespace MvvmCrossLib.Droid.Net.Socket
                 {
                     Logs.LogInfo($"===========TcpClient error Connected ======================");
                 }
-                // Listening starts before IsConnected is set true, so a very early receive
-                // callback sees IsConnected false and returns without re-arming.
-                StartListening();
+                // IsConnected is set true before listening starts, so a receive that completes at
+                // once, on data the server sent first, is read and re-armed.
                 IsConnected = true;
+                StartListening();
             }
             catch (Exception e)
             {
