@@ -24,7 +24,8 @@ namespace JalvaVan.Tests.Core
     /// <summary>
     /// The flight wait screen's Stop and Cancel while one provider has answered and another has
     /// not: Stop shows what came, Cancel drops it and closes the screen, the late answer is not
-    /// stored, and the next search on the same manager runs to its results.
+    /// stored, and the next search on the same manager runs to its results, as it does with every
+    /// provider after a repeated query.
     /// </summary>
     public class SearchStopCancelTests
     {
@@ -57,6 +58,26 @@ namespace JalvaVan.Tests.Core
             Assert.Equal(new[] { 100.0, 150.0 }, ShownResults(navigation, again).Select(r => r.Price));
             Assert.Equal(stop ? 1 : 0, Stored(query));
             Assert.Equal(stop ? 1 : 0, navigation.Shown.Count(s => (s.Parameter as SearchResultsWithQuery)?.Query == query));
+        }
+
+        [Fact]
+        public void ARepeatedQueryLeavesAProviderWithoutBackgroundSearchOnForTheNextSearch()
+        {
+            var manager = new Manager(new Provider(100, answered: true), new Provider(150, answered: true));
+            manager.Services[1].IsSupportBackgroundSearch = false;
+            var finished = new ManualResetEventSlim();
+            manager.OnSearchFinish += finished.Set;
+            var repeated = Query();
+            repeated.QueryType = SearchQueryType.REPEATED_QUERY;
+
+            manager.StartSearch(repeated);
+            Assert.True(finished.Wait(TimeSpan.FromSeconds(10)));
+            Assert.Equal(1, Stored(repeated));
+
+            var navigation = new RecordingNavigation();
+            var again = Query();
+            new Wait(manager, navigation).Prepare(again);
+            Assert.Equal(new[] { 100.0, 150.0 }, ShownResults(navigation, again).Select(r => r.Price));
         }
 
         private static FlightQuery Query() => new FlightQuery
@@ -100,6 +121,8 @@ namespace JalvaVan.Tests.Core
                 foreach (var provider in providers)
                     _services.Add(new SearchServiceItem { ServiceObject = provider, TypeService = TypeServise.Sabre, SupportCurrencies = DeveloperOptions.SABRE_SUPPORT_CURRENCIES, Enable = true });
             }
+
+            public List<SearchServiceItem> Services => _services;
 
             protected override void SetupServices()
             {

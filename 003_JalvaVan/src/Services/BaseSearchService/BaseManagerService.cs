@@ -95,18 +95,19 @@ namespace JalvaVan.Services.BaseSearchService
 
                          // Only providers supporting the current currency are considered. One task
                          // and one token are created per enabled provider, and the token lets
-                         // CancelSearch and StopSearch stop each provider separately.
+                         // CancelSearch and StopSearch stop each provider separately. Each token is
+                         // linked to the search's own, so a provider reached after the search was
+                         // cancelled or stopped is cancelled too.
                          foreach (var service in GetSearchServices())
                          {
-                             // A repeated query overwrites the Enable flag on the shared service
-                             // item. The change persists for later searches, so a following simple
-                             // search sees the background-search value.
-                             if (query.QueryType == SearchQueryType.REPEATED_QUERY)
-                                 service.Enable = service.IsSupportBackgroundSearch;
-                             if (!service.Enable)
+                             // A repeated query takes the providers that support background search,
+                             // and leaves the shared service item's Enable flag as it is for later
+                             // searches.
+                             var enable = query.QueryType == SearchQueryType.REPEATED_QUERY ? service.IsSupportBackgroundSearch : service.Enable;
+                             if (!enable)
                                  continue;
 
-                             var cancellationToken = new CancellationTokenSource();
+                             var cancellationToken = CancellationTokenSource.CreateLinkedTokenSource(searchCancellation.Token);
                              var task = Task.Run(async () =>
                                                  {
                                                      try
@@ -181,9 +182,7 @@ namespace JalvaVan.Services.BaseSearchService
                          while (!isRanToCompletion)
                          {
                              // Caps the completion wait at three minutes after the 30-second
-                             // WaitAll. If a task never reaches RanToCompletion (faulted or
-                             // cancelled), this loop spins until the cap, since only that status
-                             // ends it early.
+                             // WaitAll. A task cancelled before it started counts as completed.
                              if ((DateTime.Now - startTime).TotalSeconds >= 60 * 3)
                              {
                                  isRanToCompletion = true;
@@ -192,7 +191,7 @@ namespace JalvaVan.Services.BaseSearchService
 
                              isRanToCompletion = true;
                              foreach (var task in _runingTasks)
-                                 if (task.Status != TaskStatus.RanToCompletion)
+                                 if (!task.IsCompleted)
                                  {
                                      isRanToCompletion = false;
                                      break;
@@ -251,7 +250,7 @@ namespace JalvaVan.Services.BaseSearchService
         /// </summary>
         public void CancelSearch()
         {
-            foreach (var cancellationToken in _cancellationTokens)
+            foreach (var cancellationToken in _cancellationTokens.ToArray())
                 cancellationToken.Cancel();
             _cancellationToken.Cancel();
             _dbResultStory.ClearResults(_query.Id);
@@ -265,7 +264,7 @@ namespace JalvaVan.Services.BaseSearchService
         {
             _stopSearch = true;
             _dbResultStory.IsSendEventAddResult = false;
-            foreach (var cancellationToken in _cancellationTokens)
+            foreach (var cancellationToken in _cancellationTokens.ToArray())
                 cancellationToken.Cancel();
             _cancellationToken.Cancel();
             OnSearchFinish?.Invoke();
