@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Android.StandIn;
 using JalvaVan.Models;
@@ -22,7 +23,7 @@ namespace JalvaVan.Tests.OnDevice
 {
     /// <summary>
     /// The travel assistant. A task made on the assistant's form is registered with the tasks
-    /// backend; when its start comes, the app's repeating alarm wakes the background service, whose search
+    /// backend, its start in a fixed format; when its start comes, the app's repeating alarm wakes the background service, whose search
     /// keeps the best price within the task's limit and posts the "found price" notification, which opens the
     /// results. The device's `wait` moves the device's clock, which the alarm follows; the app compares a
     /// task's start with the wall clock, so the tests set the stored start to now, as time passing would.
@@ -45,6 +46,7 @@ namespace JalvaVan.Tests.OnDevice
             try
             {
                 Assert.Equal("enable", Backend(task).State);
+                Assert.Equal(task.StartDateTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), Backend(task).StartDateTime);
                 RunInTheBackground(phone, task);
 
                 var posted = phone.Run("notifications");

@@ -6,6 +6,7 @@ using MvvmCrossLib.Service;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using JalvaVan.Helpers;
 using JalvaVan.Models.RepeatedTask;
@@ -121,8 +122,7 @@ namespace JalvaVan.Services.RequrestService
 
         /// <summary>
         /// Fire-and-forget registration of a repeat search. The server learns its start time and
-        /// repeat period in seconds. StartDateTime.ToString() uses the current culture's format, so
-        /// the server receives whatever format the device locale produces.
+        /// repeat period in seconds, the start in the fixed format of the other requests' dates.
         /// </summary>
         public void CreateSearchTask(RepeatedTask task)
         {
@@ -135,7 +135,7 @@ namespace JalvaVan.Services.RequrestService
                         new HttpContent("phoneId", GetIdPhone()),
                         new HttpContent("taskId", task.Id.ToString()),
                         new HttpContent("timeZone", GetTimeZone()),
-                        new HttpContent("startDateTime", task.StartDateTime.ToString()),
+                        new HttpContent("startDateTime", task.StartDateTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)),
                         new HttpContent("periodStart", task.AlarmPeriodSecond.ToString())
                     };
                     await PostAsync<string>("https://tasks-backend.example/task/web/index.php/?r=createSearchTask", fields);
@@ -195,7 +195,7 @@ namespace JalvaVan.Services.RequrestService
                         new HttpContent("appVersion", AboutApp.BuildInfo().AppVersion),
                         new HttpContent("appBuild", AboutApp.BuildInfo().AppBuild),
                         new HttpContent("revision", AboutApp.BuildInfo().AppVersion + "." + AboutApp.BuildInfo().AppBuild),
-                        new HttpContent("revisionDate", revisionDate.ToString("yyyy-MM-dd HH:mm:ss")),
+                        new HttpContent("revisionDate", revisionDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)),
                         new HttpContent("language", Settings.Language)
                     };
                     var res = await PostAsync<BaseServerResponce<CheckAppResponce>>("https://tasks-backend.example/task/web/index.php/?r=checkApp", fields);
@@ -233,7 +233,7 @@ namespace JalvaVan.Services.RequrestService
                         new HttpContent("appVersion", AboutApp.BuildInfo().AppVersion),
                         new HttpContent("appBuild", AboutApp.BuildInfo().AppBuild),
                         new HttpContent("revision", AboutApp.BuildInfo().AppVersion + "." + AboutApp.BuildInfo().AppBuild),
-                        new HttpContent("revisionDate", revisionDate.ToString("yyyy-MM-dd HH:mm:ss")),
+                        new HttpContent("revisionDate", revisionDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)),
                         new HttpContent("language", Settings.Language)
                     };
                 // The extra true argument is the only difference from the other posts. Its meaning
@@ -277,7 +277,7 @@ namespace JalvaVan.Services.RequrestService
                             new HttpContent("appVersion", AboutApp.BuildInfo().AppVersion),
                             new HttpContent("appBuild", AboutApp.BuildInfo().AppBuild),
                             new HttpContent("revision", AboutApp.BuildInfo().AppVersion + "." + AboutApp.BuildInfo().AppBuild),
-                            new HttpContent("revisionDate", revisionDate.ToString("yyyy-MM-dd HH:mm:ss")),
+                            new HttpContent("revisionDate", revisionDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)),
                             new HttpContent("language", Settings.Language)
                         };
                      var res = await PostAsync<BaseServerResponce<string>>("https://tasks-backend.example/task/web/index.php/?r=voipPush", fields);
