@@ -111,16 +111,13 @@ namespace JalvaVan.ViewModels.Call
         }
 
         /// <summary>
-        /// Runs on every showing of the view: the contact table is emptied and refilled from the
-        /// friend list each time.
+        /// Runs on every showing of the view: friends not yet in the contact table are added to it,
+        /// and contacts saved by hand stay.
         /// </summary>
         private void ReloadData()
         {
             Mvx.IoCProvider.Resolve<IFacebookService>().GetFriendList((List<Contact> frieds) =>
             {
-                // Clearing first means contacts saved by hand are removed as well before the
-                // friends are stored.
-                _contactStore.ClearTable();
                 _contactStore.SaveFacebookUsers(frieds);
 
                 AllContacts = _contactStore.GetContacts();
