@@ -32,8 +32,8 @@ namespace JalvaVan.Droid.Adapters
         }
 
         /// <summary>
-        /// A recycled item view is reused only when its class matches the task's type; otherwise a
-        /// new cell is built and replaces the holder's view. Only the flights and car types build a
+        /// A cell shows the task it was built with and is not rebound, so each bind builds the
+        /// position's cell, which replaces the holder's view. Only the flights and car types build a
         /// cell, so any other type leaves cell null and the event wiring below throws.
         /// </summary>
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
@@ -42,26 +42,18 @@ namespace JalvaVan.Droid.Adapters
             var taskRepeated = ViewModel.Tasks[position];
             if(taskRepeated.SearchPluginType == (int)PluginTypes.FLIGHT)
             {
-                cell = holder.ItemView as FlightHistoryRepeatedSearchCell;
-                if(cell == null)
-                {
-                    var data = new FlightRepeatedTask(taskRepeated);
-                    cell = new FlightHistoryRepeatedSearchCell(_context, data, position);
-                    holder.ItemView = cell as FlightHistoryRepeatedSearchCell;
-                }
+                var data = new FlightRepeatedTask(taskRepeated);
+                cell = new FlightHistoryRepeatedSearchCell(_context, data, position);
+                holder.ItemView = cell as FlightHistoryRepeatedSearchCell;
             }else if(taskRepeated.SearchPluginType == (int)PluginTypes.RENTAL_CAR)
             {
-                cell = holder.ItemView as RentalCartHistoryRepeatedSearchCell;
-                if (cell == null)
-                {
-                    var data = new RentalCarRepeatedTask(taskRepeated);
-                    cell = new RentalCartHistoryRepeatedSearchCell(_context, data, position);
-                    holder.ItemView = cell as RentalCartHistoryRepeatedSearchCell;
-                }
+                var data = new RentalCarRepeatedTask(taskRepeated);
+                cell = new RentalCartHistoryRepeatedSearchCell(_context, data, position);
+                holder.ItemView = cell as RentalCartHistoryRepeatedSearchCell;
             }
 
-            // Removing before adding keeps exactly one subscription per handler when the same cell
-            // is bound again, so one tap raises one event.
+            // Removing before adding keeps exactly one subscription per handler, so one tap raises
+            // one event.
             cell.OnDeleteAction -= OnDeleteTask;
             cell.OnDeleteAction += OnDeleteTask;
             cell.OnEnable -= OnEnableTask;
