@@ -60,8 +60,9 @@ namespace JalvaVan.Tests.Droid004
                     context.Response.Close();
                     continue;
                 }
-                context.Response.SendChunked = how == "chunked/";
-                if (how != "chunked/")
+                if (how == "chunked/")
+                    context.Response.SendChunked = true;
+                else
                     context.Response.ContentLength64 = Photo.Length;
                 if (context.Request.HttpMethod != "HEAD" && how == "broken/")
                 {
